@@ -1,0 +1,67 @@
+using System;
+using System.ComponentModel;
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using System.Data.OleDb;
+using WebHelp;
+
+
+namespace EldaRen.Include
+{
+	/// <summary>
+	/// pk 的摘要说明。
+	/// </summary>
+	public class pk : System.Web.UI.Page
+	{
+		protected System.Web.UI.WebControls.Button Button1;
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{			
+		}
+
+		#region Web Form Designer generated code
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Button1.Click += new System.EventHandler(this.Button1_Click);
+			this.Load += new System.EventHandler(this.Page_Load);
+
+		}
+		#endregion
+
+		private void Button1_Click(object sender, System.EventArgs e)
+		{
+			ADOHelper adoh = new ADOHelper();
+
+
+			string strCmd="update Melvovex_StarCRM_Employee"
+				+" set PassWord='1'" 
+				+",DeleteFlag='N'"
+			    +";";
+			
+			strCmd +="update Melvovex_StarCRM_Employee"
+				+" set PassWord='1234'" 
+				+",DeleteFlag='N'"
+				+" where Melvovex_StarCRM_Name='admin'"
+				+";";
+
+			adoh.ExecuteUpdate(strCmd);
+			adoh.DisposeD();
+		}
+	}
+}
