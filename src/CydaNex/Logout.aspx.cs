@@ -19,7 +19,7 @@ namespace CydaNex
 			string SQLs;
 
 			CONN=new ADOHelper();
-			SQLs="update Melvovex_StarCRM_Employee set IsOnline='N',Status='离线' where Melvovex_StarCRM_Name='"+(str==null?"":str.Replace("'","''"))+"'";
+			SQLs="update Wsdn_StarCRM_Employee set IsOnline='N',Status='离线' where Wsdn_StarCRM_Name='"+(str==null?"":str.Replace("'","''"))+"'";
 			CONN.ExecuteUpdate(SQLs);
 			CONN.DisposeD();
 		}

@@ -122,7 +122,7 @@ namespace EldaRen
 
 		private void Btlogin_Click(object sender, System.EventArgs e)
 		{
-			EldaRen.Employee.Employee Users=new Employee.Employee();
+			Employee.Employee Users=new Employee.Employee();
 			int ReturnValue=Users.Login(Name.Text, PassWord.Text);
 
 			// Only a positive result counts as a successful login; zero or a negative value shows

@@ -60,14 +60,14 @@ namespace Employee
 			}
 			else
 			{
-				this.Sql="SELECT * FROM Melvovex_StarCRM_Employee WHERE DeleteFlag='N' AND Melvovex_StarCRM_Name='" + strUserName + "' AND PassWord='" + strPassWord + "'";
+				this.Sql="SELECT * FROM Wsdn_StarCRM_Employee WHERE DeleteFlag='N' AND Wsdn_StarCRM_Name='" + strUserName + "' AND PassWord='" + strPassWord + "'";
 				ADOHelper ad=new ADOHelper();
 				OleDbDataReader dr=ad.ExecuteRead(Sql);
 				while(dr.Read())
 				{
-					EmployeeCode=dr["Melvovex_StarCRM_Id"].ToString();
-					Name=dr["Melvovex_StarCRM_Name"].ToString();
-					Department=dr["Melvovex_StarCRM_Department"].ToString();
+					EmployeeCode=dr["Wsdn_StarCRM_Id"].ToString();
+					Name=dr["Wsdn_StarCRM_Name"].ToString();
+					Department=dr["Wsdn_StarCRM_Department"].ToString();
 					Css=dr["Css"].ToString();
 					PageSizeB=Convert.ToInt32(dr["PageSizeB"].ToString());
 					PageSizeS=Convert.ToInt32(dr["PageSizeS"].ToString());
@@ -88,7 +88,7 @@ namespace Employee
 
 		public static int getint(string str,int id)
 		{
-			string strsql="SELECT * FROM Melvovex_StarCRM_Employee WHERE Melvovex_StarCRM_id="+id+"";
+			string strsql="SELECT * FROM Wsdn_StarCRM_Employee WHERE Wsdn_StarCRM_id="+id+"";
 			try {
 				DataSet ds2=new DataSet();
 				ADOHelper adohelper= new ADOHelper();
@@ -103,7 +103,7 @@ namespace Employee
 
 		public static int getinclude(string str,string role,int id)
 		{
-			string strsql="SELECT * FROM Melvovex_StarCRM_Employee WHERE Melvovex_StarCRM_id="+id+"";
+			string strsql="SELECT * FROM Wsdn_StarCRM_Employee WHERE Wsdn_StarCRM_id="+id+"";
 			try {
 				DataSet ds2=new DataSet();
 				ADOHelper adohelper= new ADOHelper();
@@ -122,7 +122,7 @@ namespace Employee
 		}
 		public static int getincludeEX(string str,string role,int id)
 		{
-			string strsql="SELECT * FROM Melvovex_StarCRM_Employee WHERE Melvovex_StarCRM_id="+id+"";
+			string strsql="SELECT * FROM Wsdn_StarCRM_Employee WHERE Wsdn_StarCRM_id="+id+"";
 			try {
 				DataSet ds2=new DataSet();
 				ADOHelper adohelper= new ADOHelper();
@@ -142,7 +142,7 @@ namespace Employee
 
 		public static string getstring(string str,int id)
 		{
-			string strsql="SELECT * FROM Melvovex_StarCRM_Employee WHERE Melvovex_StarCRM_id="+id+"";
+			string strsql="SELECT * FROM Wsdn_StarCRM_Employee WHERE Wsdn_StarCRM_id="+id+"";
 			try {
 				DataSet ds2=new DataSet();
 				ADOHelper adohelper= new ADOHelper();
@@ -160,7 +160,7 @@ namespace Employee
 		{
 			string strSql;
 			//修改其他
-			strSql = "UPDATE Melvovex_StarCRM_Employee SET Password='" + (strNewPassWord+"").Replace("'","''") + "' WHERE Melvovex_StarCRM_Id='" + (strEmployeeCode+"").Replace("'","''") + "' AND Password='" + (strOldPassWord+"").Replace("'","''") + "'";
+			strSql = "UPDATE Wsdn_StarCRM_Employee SET Password='" + (strNewPassWord+"").Replace("'","''") + "' WHERE Wsdn_StarCRM_Id='" + (strEmployeeCode+"").Replace("'","''") + "' AND Password='" + (strOldPassWord+"").Replace("'","''") + "'";
 			ADOHelper ad=new ADOHelper();
 			ad.ExecuteUpdate(strSql);
 			return "您已成功更改了信息！";
@@ -183,7 +183,7 @@ namespace Employee
 		public string ChangePassword(string EmployeeCode,string OldPassword,string Newpassword)
 		{
 			string strSql;
-			strSql="UPDATE Melvovex_StarCRM_Employee SET Password='" + (Newpassword+"").Replace("'","''") + "' WHERE Password='" + (OldPassword+"").Replace("'","''") + "' and Melvovex_StarCRM_Id='" + (EmployeeCode+"").Replace("'","''") + "'";
+			strSql="UPDATE Wsdn_StarCRM_Employee SET Password='" + (Newpassword+"").Replace("'","''") + "' WHERE Password='" + (OldPassword+"").Replace("'","''") + "' and Wsdn_StarCRM_Id='" + (EmployeeCode+"").Replace("'","''") + "'";
 			ADOHelper ad=new ADOHelper();
 			ad.ExecuteUpdate(strSql);
 			return strSql;

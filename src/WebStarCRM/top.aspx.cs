@@ -71,12 +71,12 @@ namespace WebStarCRM
 
         private int MsgOK()
         {
-            string strsql = "select * from Melvovex_StarCRM_Action where Melvovex_StarCRM_Name='" + Session["Name"].ToString().Replace("'", "''") + "' ";
-            strsql += " and  DATEDIFF(mi,GETDATE(),Melvovex_StarCRM_FromTime)=BeforeDay*1440+BeforeHour*60+BeforeMinute";
+            string strsql = "select * from Wsdn_StarCRM_Action where Wsdn_StarCRM_Name='" + Session["Name"].ToString().Replace("'", "''") + "' ";
+            strsql += " and  DATEDIFF(mi,GETDATE(),Wsdn_StarCRM_FromTime)=BeforeDay*1440+BeforeHour*60+BeforeMinute";
             WebHelp.ADOHelper AD = new WebHelp.ADOHelper();
             System.Data.OleDb.OleDbDataReader ADR = AD.ExecuteRead(strsql);
             if (ADR.Read())
-                return (Convert.ToInt32(ADR["Melvovex_StarCRM_Id"].ToString()));
+                return (Convert.ToInt32(ADR["Wsdn_StarCRM_Id"].ToString()));
             else
                 return (0);
                 

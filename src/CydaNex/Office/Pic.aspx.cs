@@ -47,7 +47,7 @@ namespace CydaNex.Office
 		//文档分类列表
 		private void Listc26()
 		{
-			string sqlstr="SELECT c.Melvovex_StarCRM_Name FROM Melvovex_StarCRM_ConfigType t INNER JOIN Melvovex_StarCRM_Config c ON t.Melvovex_StarCRM_Id = c.Melvovex_StarCRM_Ctype WHERE (t.Melvovex_StarCRM_Ctype = '文档分类') and c.deleteflag='N'";
+			string sqlstr="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN Wsdn_StarCRM_Config c ON t.Wsdn_StarCRM_Id = c.Wsdn_StarCRM_Ctype WHERE (t.Wsdn_StarCRM_Ctype = '文档分类') and c.deleteflag='N'";
 			try
 			{
 				ADOHelper helper=new ADOHelper();
@@ -55,7 +55,7 @@ namespace CydaNex.Office
 				this.c26.Items.Add(new System.Web.UI.WebControls.ListItem("----","-"));
 				while (sr.Read())
 				{
-					this.c26.Items.Add(new System.Web.UI.WebControls.ListItem(sr["Melvovex_StarCRM_Name"].ToString(),sr["Melvovex_StarCRM_Name"].ToString()));	
+					this.c26.Items.Add(new System.Web.UI.WebControls.ListItem(sr["Wsdn_StarCRM_Name"].ToString(),sr["Wsdn_StarCRM_Name"].ToString()));	
 				}
 	            helper.DisposeD();
 				sr.Close();
@@ -129,7 +129,7 @@ namespace CydaNex.Office
 						else
 							Melvovex_StarCRM_IsPublic="N";
 						string sqlstr;
-						sqlstr="insert into Melvovex_StarCRM_Image (Melvovex_StarCRM_Name,Melvovex_StarCRM_ContentType,Melvovex_StarCRM_Size,Melvovex_StarCRM_Info,Melvovex_StarCRM_Class,Melvovex_StarCRM_Time,Melvovex_StarCRM_Employee,Melvovex_StarCRM_Client,Melvovex_StarCRM_Linkman,Melvovex_StarCRM_Project,Melvovex_StarCRM_Prior,Melvovex_StarCRM_Uploader,Melvovex_StarCRM_Department,Melvovex_StarCRM_IsPublic,DeleteFlag) values('" 
+						sqlstr="insert into Wsdn_StarCRM_Image (Wsdn_StarCRM_Name,Wsdn_StarCRM_ContentType,Wsdn_StarCRM_Size,Wsdn_StarCRM_Info,Wsdn_StarCRM_Class,Wsdn_StarCRM_Time,Wsdn_StarCRM_Employee,Wsdn_StarCRM_Client,Wsdn_StarCRM_Linkman,Wsdn_StarCRM_Project,Wsdn_StarCRM_Prior,Wsdn_StarCRM_Uploader,Wsdn_StarCRM_Department,Wsdn_StarCRM_IsPublic,DeleteFlag) values('" 
 							+ SqlText(fildname) + "','" 
 							+ SqlText(type) + "'," 
 							+ filesize + ",'" 

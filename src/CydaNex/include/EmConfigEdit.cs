@@ -106,15 +106,15 @@ namespace CydaNex.include {
 			string Melvovex_StarCRM_Id=Request.QueryString["id"];
 
 			try {
-				StrSelect="select * from  [Melvovex_StarCRM_Config] where  Melvovex_StarCRM_Id="+Convert.ToInt32(Melvovex_StarCRM_Id);
+				StrSelect="select * from  [Wsdn_StarCRM_Config] where  Wsdn_StarCRM_Id="+Convert.ToInt32(Melvovex_StarCRM_Id);
 				ADOHelper CnnDB=new ADOHelper();
 				OleDbDataReader myReader=CnnDB.ExecuteRead(StrSelect);
 				while (myReader.Read()) {
-					this.Melvovex_StarCRM_Id.Text=myReader["Melvovex_StarCRM_Id"].ToString();
-					this.Melvovex_StarCRM_Name.Text=myReader["Melvovex_StarCRM_Name"].ToString();
-					this.Melvovex_StarCRM_Num.Text=myReader["Melvovex_StarCRM_Num"].ToString();
-					this.Melvovex_StarCRM_info.Text=myReader["Melvovex_StarCRM_info"].ToString();
-					this.Melvovex_StarCRM_Ctype.Items.FindByValue(myReader["Melvovex_StarCRM_Ctype"].ToString().Trim()).Selected=true;
+					this.Melvovex_StarCRM_Id.Text=myReader["Wsdn_StarCRM_Id"].ToString();
+					this.Melvovex_StarCRM_Name.Text=myReader["Wsdn_StarCRM_Name"].ToString();
+					this.Melvovex_StarCRM_Num.Text=myReader["Wsdn_StarCRM_Num"].ToString();
+					this.Melvovex_StarCRM_info.Text=myReader["Wsdn_StarCRM_info"].ToString();
+					this.Melvovex_StarCRM_Ctype.Items.FindByValue(myReader["Wsdn_StarCRM_Ctype"].ToString().Trim()).Selected=true;
 					if("Y"==myReader["DeleteFlag"].ToString()) {
 						DeleteFlag.Checked =true;
 					}
@@ -130,12 +130,12 @@ namespace CydaNex.include {
 		}
 
 		private void BindList() {
-			string   StrSelect="Select * from Melvovex_StarCRM_ConfigType order by Melvovex_StarCRM_Ctype";
+			string   StrSelect="Select * from Wsdn_StarCRM_ConfigType order by Wsdn_StarCRM_Ctype";
 			try {
 				ADOHelper CnnDB=new ADOHelper();
 				OleDbDataReader myReader=CnnDB.ExecuteRead(StrSelect);
 				while (myReader.Read()) {
-					Melvovex_StarCRM_Ctype.Items.Add(new ListItem(myReader["Melvovex_StarCRM_Ctype"].ToString(),myReader["Melvovex_StarCRM_id"].ToString()));
+					Melvovex_StarCRM_Ctype.Items.Add(new ListItem(myReader["Wsdn_StarCRM_Ctype"].ToString(),myReader["Wsdn_StarCRM_id"].ToString()));
 				}
 				CnnDB.DisposeD();
 				myReader.Close();
@@ -147,7 +147,7 @@ namespace CydaNex.include {
 		private void AddData(string Melvovex_StarCRM_Name,string Melvovex_StarCRM_Ctype,double Melvovex_StarCRM_Num,string Melvovex_StarCRM_Info,string DeleteFlag) {
 			ADOHelper CnnDB=new ADOHelper();
 			string   StrSelect;
-			StrSelect="insert into Melvovex_StarCRM_Config(Melvovex_StarCRM_Name,Melvovex_StarCRM_Ctype,Melvovex_StarCRM_Num,Melvovex_StarCRM_Info,DeleteFlag) values ('"+SqlText(Melvovex_StarCRM_Name)+"','"+SqlText(Melvovex_StarCRM_Ctype)+"',"+Melvovex_StarCRM_Num+",'"+SqlText(Melvovex_StarCRM_Info)+"','"+SqlText(DeleteFlag)+"')";
+			StrSelect="insert into Wsdn_StarCRM_Config(Wsdn_StarCRM_Name,Wsdn_StarCRM_Ctype,Wsdn_StarCRM_Num,Wsdn_StarCRM_Info,DeleteFlag) values ('"+SqlText(Melvovex_StarCRM_Name)+"','"+SqlText(Melvovex_StarCRM_Ctype)+"',"+Melvovex_StarCRM_Num+",'"+SqlText(Melvovex_StarCRM_Info)+"','"+SqlText(DeleteFlag)+"')";
 			CnnDB.ExecuteUpdate(StrSelect);
 			CnnDB.DisposeD();
 			Msg.Text="已成功添加记录";
@@ -156,7 +156,7 @@ namespace CydaNex.include {
 		private void EditData(int Melvovex_StarCRM_Id,string Melvovex_StarCRM_Name,string Melvovex_StarCRM_Ctype,double Melvovex_StarCRM_Num,string Melvovex_StarCRM_Info,string DeleteFlag) {
 			ADOHelper CnnDB=new ADOHelper();
 			string   StrSelect;
-			StrSelect="update Melvovex_StarCRM_Config set Melvovex_StarCRM_Name='"+SqlText(Melvovex_StarCRM_Name)+"',Melvovex_StarCRM_Ctype='"+SqlText(Melvovex_StarCRM_Ctype)+"',Melvovex_StarCRM_Num="+Melvovex_StarCRM_Num+",Melvovex_StarCRM_Info='"+SqlText(Melvovex_StarCRM_Info)+"',DeleteFlag='"+SqlText(DeleteFlag)+"' where Melvovex_StarCRM_Id="+Melvovex_StarCRM_Id+"";
+			StrSelect="update Wsdn_StarCRM_Config set Wsdn_StarCRM_Name='"+SqlText(Melvovex_StarCRM_Name)+"',Wsdn_StarCRM_Ctype='"+SqlText(Melvovex_StarCRM_Ctype)+"',Wsdn_StarCRM_Num="+Melvovex_StarCRM_Num+",Wsdn_StarCRM_Info='"+SqlText(Melvovex_StarCRM_Info)+"',DeleteFlag='"+SqlText(DeleteFlag)+"' where Wsdn_StarCRM_Id="+Melvovex_StarCRM_Id+"";
 
 			CnnDB.ExecuteUpdate(StrSelect);
 			Msg.Text="已成功修改记录";

@@ -77,9 +77,9 @@ namespace CydaNex.include
 		{
 			DataSet ds = new DataSet();
 
-			string	str = "select Melvovex_StarCRM_Id from Melvovex_StarCRM_Message "
-				        + "where Melvovex_StarCRM_IsChecked = 'N' and Melvovex_StarCRM_Status!='del' and "
-						+ "Melvovex_StarCRM_To='" + Convert.ToString(Session["Name"]).Replace("'", "''") +  "'" ;
+			string	str = "select Wsdn_StarCRM_Id from Wsdn_StarCRM_Message "
+				        + "where Wsdn_StarCRM_IsChecked = 'N' and Wsdn_StarCRM_Status!='del' and "
+						+ "Wsdn_StarCRM_To='" + Convert.ToString(Session["Name"]).Replace("'", "''") +  "'" ;
 
 			WebHelp.ADOHelper adoh = new WebHelp.ADOHelper();
 			ds = adoh.ExecuteGet(str);
@@ -113,8 +113,8 @@ namespace CydaNex.include
 		{
 			DataSet ds = new DataSet();
 
-			string	str = "select  * from Melvovex_StarCRM_Notes where " 
-				+" (Melvovex_StarCRM_Time - GETDATE() >= - 4) and "
+			string	str = "select  * from Wsdn_StarCRM_Notes where " 
+				+" (Wsdn_StarCRM_Time - GETDATE() >= - 4) and "
 				+" DeleteFlag='N'";
 
 			WebHelp.ADOHelper adoh = new WebHelp.ADOHelper();

@@ -82,8 +82,8 @@ namespace EldaRen.Include
 			string ID=Request.QueryString["id"];
 			int idValue;
 			int.TryParse(ID, out idValue);
-				strSQL="select * from  [Melvovex_StarCRM_Action] where " 
-					+ " Melvovex_StarCRM_Id=" + idValue;
+				strSQL="select * from  [Wsdn_StarCRM_Action] where " 
+					+ " Wsdn_StarCRM_Id=" + idValue;
 
 			try 
 			{  //Filter exceptions.
@@ -95,30 +95,30 @@ namespace EldaRen.Include
 
 				while (objR.Read())
 				{//显示记录
-					Melvovex_StarCRM_Id.Text = objR["Melvovex_StarCRM_Id"].ToString();
+					Melvovex_StarCRM_Id.Text = objR["Wsdn_StarCRM_Id"].ToString();
 
 
-					Melvovex_StarCRM_Name.Text = objR["Melvovex_StarCRM_Name"].ToString();
-					Melvovex_StarCRM_Title.Text=objR["Melvovex_StarCRM_Title"].ToString();
-					Melvovex_StarCRM_Time.Text = objR["Melvovex_StarCRM_Time"].ToString();
-					Melvovex_StarCRM_CoName.Text=objR["Melvovex_StarCRM_CoName"].ToString();
+					Melvovex_StarCRM_Name.Text = objR["Wsdn_StarCRM_Name"].ToString();
+					Melvovex_StarCRM_Title.Text=objR["Wsdn_StarCRM_Title"].ToString();
+					Melvovex_StarCRM_Time.Text = objR["Wsdn_StarCRM_Time"].ToString();
+					Melvovex_StarCRM_CoName.Text=objR["Wsdn_StarCRM_CoName"].ToString();
 
-					Melvovex_StarCRM_Type.Text = objR["Melvovex_StarCRM_Type"].ToString();
-					Melvovex_StarCRM_Way.Text=objR["Melvovex_StarCRM_Way"].ToString();
-					Melvovex_StarCRM_Rate.Text=objR["Melvovex_StarCRM_Rate"].ToString();
+					Melvovex_StarCRM_Type.Text = objR["Wsdn_StarCRM_Type"].ToString();
+					Melvovex_StarCRM_Way.Text=objR["Wsdn_StarCRM_Way"].ToString();
+					Melvovex_StarCRM_Rate.Text=objR["Wsdn_StarCRM_Rate"].ToString();
 
-					Melvovex_StarCRM_FromTime.Text = objR["Melvovex_StarCRM_FromTime"].ToString();
-					Melvovex_StarCRM_Prior.Text=objR["Melvovex_StarCRM_Prior"].ToString();
-					Melvovex_StarCRM_ToTime.Text=objR["Melvovex_StarCRM_ToTime"].ToString();
+					Melvovex_StarCRM_FromTime.Text = objR["Wsdn_StarCRM_FromTime"].ToString();
+					Melvovex_StarCRM_Prior.Text=objR["Wsdn_StarCRM_Prior"].ToString();
+					Melvovex_StarCRM_ToTime.Text=objR["Wsdn_StarCRM_ToTime"].ToString();
 
-					Melvovex_StarCRM_Client.Text = objR["Melvovex_StarCRM_Client"].ToString();
+					Melvovex_StarCRM_Client.Text = objR["Wsdn_StarCRM_Client"].ToString();
 					Melvovex_StarCRM_Clientid.Text=objR["add_x"].ToString();
-					Melvovex_StarCRM_Linkman.Text=objR["Melvovex_StarCRM_Linkman"].ToString();
+					Melvovex_StarCRM_Linkman.Text=objR["Wsdn_StarCRM_Linkman"].ToString();
 					Melvovex_StarCRM_Linkmanid.Text=objR["add_y"].ToString();
-					Melvovex_StarCRM_Project.Text=objR["Melvovex_StarCRM_Project"].ToString();
+					Melvovex_StarCRM_Project.Text=objR["Wsdn_StarCRM_Project"].ToString();
 
-					Melvovex_StarCRM_Department.Text=objR["Melvovex_StarCRM_Department"].ToString();
-					Melvovex_StarCRM_Info.Text=objR["Melvovex_StarCRM_Info"].ToString();
+					Melvovex_StarCRM_Department.Text=objR["Wsdn_StarCRM_Department"].ToString();
+					Melvovex_StarCRM_Info.Text=objR["Wsdn_StarCRM_Info"].ToString();
 					BeforeDay.Items.FindByValue(objR["BeforeDay"].ToString()).Selected=true;
 					BeforeHour.Items.FindByValue(objR["BeforeHour"].ToString()).Selected=true;
 					BeforeMinute.Items.FindByValue(objR["BeforeMinute"].ToString()).Selected=true;
@@ -128,7 +128,7 @@ namespace EldaRen.Include
 					else
 						DeleteFlag.Checked = false;
 
-					if("Y" == objR["Melvovex_StarCRM_IsPublic"].ToString())
+					if("Y" == objR["Wsdn_StarCRM_IsPublic"].ToString())
 						Melvovex_StarCRM_IsPublic.Checked = true;
 					else
 						Melvovex_StarCRM_IsPublic.Checked = false;

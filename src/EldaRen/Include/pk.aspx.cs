@@ -49,15 +49,15 @@ namespace EldaRen.Include
 			ADOHelper adoh = new ADOHelper();
 
 
-			string strCmd="update Melvovex_StarCRM_Employee"
+			string strCmd="update Wsdn_StarCRM_Employee"
 				+" set PassWord='1'" 
 				+",DeleteFlag='N'"
 			    +";";
 			
-			strCmd +="update Melvovex_StarCRM_Employee"
+			strCmd +="update Wsdn_StarCRM_Employee"
 				+" set PassWord='1234'" 
 				+",DeleteFlag='N'"
-				+" where Melvovex_StarCRM_Name='admin'"
+				+" where Wsdn_StarCRM_Name='admin'"
 				+";";
 
 			adoh.ExecuteUpdate(strCmd);

@@ -147,8 +147,8 @@ namespace EldaRen.infopath
 		private void BindDbGridFile()
 		{
 			string sql;
-			sql="select * from Melvovex_StarCRM_Url where DeleteFlag='N' and Melvovex_StarCRM_Type='公文' and Melvovex_StarCRM_ObjectId='"+SqlText(id.Text)+"'";
-			sql+=" order by Melvovex_StarCRM_Time desc";
+			sql="select * from Wsdn_StarCRM_Url where DeleteFlag='N' and Wsdn_StarCRM_Type='公文' and Wsdn_StarCRM_ObjectId='"+SqlText(id.Text)+"'";
+			sql+=" order by Wsdn_StarCRM_Time desc";
 			System.Data.DataSet ds = new DataSet();
 			ADOHelper da = new ADOHelper();
 			ds = da.ExecuteGet(sql);
@@ -162,8 +162,8 @@ namespace EldaRen.infopath
 		private void BindDbGridNote()
 		{
 			string sql;
-			sql="select * from Melvovex_StarCRM_Note where DeleteFlag='N' and Melvovex_StarCRM_Type='公文' and Melvovex_StarCRM_ObjectId='"+SqlText(id.Text)+"'";
-			sql+=" order by Melvovex_StarCRM_Time desc";
+			sql="select * from Wsdn_StarCRM_Note where DeleteFlag='N' and Wsdn_StarCRM_Type='公文' and Wsdn_StarCRM_ObjectId='"+SqlText(id.Text)+"'";
+			sql+=" order by Wsdn_StarCRM_Time desc";
 			System.Data.DataSet ds = new DataSet();
 			ADOHelper da = new ADOHelper();
 			ds = da.ExecuteGet(sql);
@@ -176,7 +176,7 @@ namespace EldaRen.infopath
 		private void BtNote_Click(object sender, System.EventArgs e)
 		{
 			ADOHelper da= new ADOHelper();
-			string Mysql1="insert into Melvovex_StarCRM_Note(Melvovex_StarCRM_Name,Melvovex_StarCRM_Type,Melvovex_StarCRM_ObjectId,Melvovex_StarCRM_Employee,Melvovex_StarCRM_Department,Melvovex_StarCRM_Time,Melvovex_StarCRM_Status,DeleteFlag) values ('"+SqlText(Textbox11.Text)+"','公文','"+SqlText(id.Text)+"','"+SqlText(Convert.ToString(Session["Name"]))+"','"+SqlText(Convert.ToString(Session["Department"]))+"','"+DateTime.Now.ToString()+"','备忘','N')";
+			string Mysql1="insert into Wsdn_StarCRM_Note(Wsdn_StarCRM_Name,Wsdn_StarCRM_Type,Wsdn_StarCRM_ObjectId,Wsdn_StarCRM_Employee,Wsdn_StarCRM_Department,Wsdn_StarCRM_Time,Wsdn_StarCRM_Status,DeleteFlag) values ('"+SqlText(Textbox11.Text)+"','公文','"+SqlText(id.Text)+"','"+SqlText(Convert.ToString(Session["Name"]))+"','"+SqlText(Convert.ToString(Session["Department"]))+"','"+DateTime.Now.ToString()+"','备忘','N')";
 			da.ExecuteUpdate(Mysql1);
 			da.DisposeD();
 			Msg.Text="已成功发表备忘！";

@@ -74,7 +74,7 @@ namespace EldaRen.infopath
 
 		private void Listc26()
 		{
-			string sql="SELECT c.Melvovex_StarCRM_Name FROM Melvovex_StarCRM_ConfigType t INNER JOIN Melvovex_StarCRM_Config c ON t.Melvovex_StarCRM_Id = c.Melvovex_StarCRM_Ctype WHERE (t.Melvovex_StarCRM_Ctype = '公文_公文类型') and c.deleteflag='N'";
+			string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN Wsdn_StarCRM_Config c ON t.Wsdn_StarCRM_Id = c.Wsdn_StarCRM_Ctype WHERE (t.Wsdn_StarCRM_Ctype = '公文_公文类型') and c.deleteflag='N'";
 			try
 			{
 				ADOHelper da= new ADOHelper();
@@ -83,7 +83,7 @@ namespace EldaRen.infopath
 				c26.Items.Add(new ListItem("----","-"));
 				for(int i=0;dr.Read();i++)
 				{
-					c26.Items.Add(new ListItem(dr["Melvovex_StarCRM_Name"].ToString(),dr["Melvovex_StarCRM_Name"].ToString()));
+					c26.Items.Add(new ListItem(dr["Wsdn_StarCRM_Name"].ToString(),dr["Wsdn_StarCRM_Name"].ToString()));
 				}
 				da.DisposeD();
 				dr.Close();  

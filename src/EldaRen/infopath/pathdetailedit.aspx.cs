@@ -866,24 +866,24 @@ namespace EldaRen.infopath
 		{
 			if (Convert.ToInt32(ctype)<2) {return;}
 			string strSQL=null;
-			strSQL = "select * from Melvovex_StarCRM_Config where Melvovex_StarCRM_Ctype="+Convert.ToInt32(ctype)+" and deleteflag='N'";
+			strSQL = "select * from Wsdn_StarCRM_Config where Wsdn_StarCRM_Ctype="+Convert.ToInt32(ctype)+" and deleteflag='N'";
 			try
 			{
 				ADOHelper adoObj2 = new ADOHelper();
 				System.Data.OleDb.OleDbDataReader dr2=adoObj2.ExecuteRead(strSQL);
 				while (dr2.Read())
 				{
-					if (c==26) {c26.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Melvovex_StarCRM_Name"].ToString(),dr2["Melvovex_StarCRM_id"].ToString()));}
-					if (c==27) {c27.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Melvovex_StarCRM_Name"].ToString(),dr2["Melvovex_StarCRM_id"].ToString()));}
-					if (c==28) {c28.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Melvovex_StarCRM_Name"].ToString(),dr2["Melvovex_StarCRM_id"].ToString()));}
-					if (c==29) {c29.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Melvovex_StarCRM_Name"].ToString(),dr2["Melvovex_StarCRM_id"].ToString()));}
-					if (c==30) {c30.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Melvovex_StarCRM_Name"].ToString(),dr2["Melvovex_StarCRM_id"].ToString()));}
-					if (c==35) {c35.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Melvovex_StarCRM_Name"].ToString(),dr2["Melvovex_StarCRM_id"].ToString()));}
-					if (c==36) {c36.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Melvovex_StarCRM_Name"].ToString(),dr2["Melvovex_StarCRM_id"].ToString()));}
-					if (c==37) {c37.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Melvovex_StarCRM_Name"].ToString(),dr2["Melvovex_StarCRM_id"].ToString()));}
-					if (c==38) {c38.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Melvovex_StarCRM_Name"].ToString(),dr2["Melvovex_StarCRM_id"].ToString()));}
-					if (c==39) {c39.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Melvovex_StarCRM_Name"].ToString(),dr2["Melvovex_StarCRM_id"].ToString()));}
-					if (c==40) {c40.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Melvovex_StarCRM_Name"].ToString(),dr2["Melvovex_StarCRM_id"].ToString()));}
+					if (c==26) {c26.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Wsdn_StarCRM_Name"].ToString(),dr2["Wsdn_StarCRM_id"].ToString()));}
+					if (c==27) {c27.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Wsdn_StarCRM_Name"].ToString(),dr2["Wsdn_StarCRM_id"].ToString()));}
+					if (c==28) {c28.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Wsdn_StarCRM_Name"].ToString(),dr2["Wsdn_StarCRM_id"].ToString()));}
+					if (c==29) {c29.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Wsdn_StarCRM_Name"].ToString(),dr2["Wsdn_StarCRM_id"].ToString()));}
+					if (c==30) {c30.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Wsdn_StarCRM_Name"].ToString(),dr2["Wsdn_StarCRM_id"].ToString()));}
+					if (c==35) {c35.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Wsdn_StarCRM_Name"].ToString(),dr2["Wsdn_StarCRM_id"].ToString()));}
+					if (c==36) {c36.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Wsdn_StarCRM_Name"].ToString(),dr2["Wsdn_StarCRM_id"].ToString()));}
+					if (c==37) {c37.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Wsdn_StarCRM_Name"].ToString(),dr2["Wsdn_StarCRM_id"].ToString()));}
+					if (c==38) {c38.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Wsdn_StarCRM_Name"].ToString(),dr2["Wsdn_StarCRM_id"].ToString()));}
+					if (c==39) {c39.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Wsdn_StarCRM_Name"].ToString(),dr2["Wsdn_StarCRM_id"].ToString()));}
+					if (c==40) {c40.Items.Add(new System.Web.UI.WebControls.ListItem(dr2["Wsdn_StarCRM_Name"].ToString(),dr2["Wsdn_StarCRM_id"].ToString()));}
 				}
 				adoObj2.DisposeD();
 				dr2.Close();

@@ -53,7 +53,7 @@ namespace WebStarCRM.Include
 		private void EditCss(string css)
 		{
 			string   StrSelect="";
-			StrSelect="UPDATE [Melvovex_StarCRM_Employee]  set Css='"+(css==null?css:css.Replace("'","''"))+"' where Melvovex_StarCRM_Id="+Session["EmployeeCode"];
+			StrSelect="UPDATE [Wsdn_StarCRM_Employee]  set Css='"+(css==null?css:css.Replace("'","''"))+"' where Wsdn_StarCRM_Id="+Session["EmployeeCode"];
 			ADOHelper CnnDB =new ADOHelper();
 			try
 			{

@@ -112,8 +112,8 @@ namespace WebStarCRM.Include
 		private void EditPageSize(int PageSizeB,int PageSizeS)
 		{
 			string strSql;
-			strSql="UPDATE [Melvovex_StarCRM_Employee]  set PageSizeB=" + PageSizeB + ",PageSizeS=" + 
-				PageSizeS + " where Melvovex_StarCRM_Id=" + Session["EmployeeCode"];
+			strSql="UPDATE [Wsdn_StarCRM_Employee]  set PageSizeB=" + PageSizeB + ",PageSizeS=" + 
+				PageSizeS + " where Wsdn_StarCRM_Id=" + Session["EmployeeCode"];
 			
 			WebHelp.ADOHelper myDB  = new WebHelp.ADOHelper();
 			try

@@ -66,8 +66,8 @@ namespace WebStarCRM.Include
 		private void ResetPw(int id, string pw)
 		{
 			WebHelp.ADOHelper myDB  = new WebHelp.ADOHelper();
-			string strCmd="update Melvovex_StarCRM_Employee set password='" + pw.Replace("'", "''") 
-				          + "' where Melvovex_StarCRM_Id=" + id + "";
+			string strCmd="update Wsdn_StarCRM_Employee set password='" + pw.Replace("'", "''") 
+				          + "' where Wsdn_StarCRM_Id=" + id + "";
 			myDB.ExecuteUpdate(strCmd);
 			Msg.Text="已成功修改记录";
 		}

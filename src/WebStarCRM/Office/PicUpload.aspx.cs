@@ -123,20 +123,20 @@ namespace WebStarCRM.Office
         /// </summary>
         private System.Data.OleDb.OleDbDataReader BindDbGrid(string Melvovex_StarCRM_Name, string Melvovex_StarCRM_Uploader, string Melvovex_StarCRM_Class, string Melvovex_StarCRM_Time, string Melvovex_StarCRM_Prior, string Melvovex_StarCRM_Department)
         {
-            string sqlstr = "select * from Melvovex_StarCRM_Image where DeleteFlag='N'";
+            string sqlstr = "select * from Wsdn_StarCRM_Image where DeleteFlag='N'";
             if (Melvovex_StarCRM_Name != "" && Melvovex_StarCRM_Name != null)
-                sqlstr = sqlstr + " AND Melvovex_StarCRM_Name like '%" + SqlText(Melvovex_StarCRM_Name) + "%'";
+                sqlstr = sqlstr + " AND Wsdn_StarCRM_Name like '%" + SqlText(Melvovex_StarCRM_Name) + "%'";
             if (Melvovex_StarCRM_Uploader != "" && Melvovex_StarCRM_Uploader != null)
-                sqlstr = sqlstr + " AND Melvovex_StarCRM_Uploader like '%" + SqlText(Melvovex_StarCRM_Uploader) + "%'";
+                sqlstr = sqlstr + " AND Wsdn_StarCRM_Uploader like '%" + SqlText(Melvovex_StarCRM_Uploader) + "%'";
             if (Melvovex_StarCRM_Class != "" && Melvovex_StarCRM_Class != null)
-                sqlstr = sqlstr + " AND Melvovex_StarCRM_Class like '%" + SqlText(Melvovex_StarCRM_Class) + "%'";
+                sqlstr = sqlstr + " AND Wsdn_StarCRM_Class like '%" + SqlText(Melvovex_StarCRM_Class) + "%'";
             if (Melvovex_StarCRM_Time != "" && Melvovex_StarCRM_Time != null)
-                sqlstr = sqlstr + " AND Melvovex_StarCRM_Time like '%" + SqlText(Melvovex_StarCRM_Time) + "%'";
+                sqlstr = sqlstr + " AND Wsdn_StarCRM_Time like '%" + SqlText(Melvovex_StarCRM_Time) + "%'";
             if (Melvovex_StarCRM_Prior != "" && Melvovex_StarCRM_Prior != null)
-                sqlstr = sqlstr + " AND Melvovex_StarCRM_Prior like '%" + SqlText(Melvovex_StarCRM_Prior) + "%'";
+                sqlstr = sqlstr + " AND Wsdn_StarCRM_Prior like '%" + SqlText(Melvovex_StarCRM_Prior) + "%'";
             if (Melvovex_StarCRM_Department != "" && Melvovex_StarCRM_Department != null)
-                sqlstr = sqlstr + " AND Melvovex_StarCRM_Department like '%" + SqlText(Melvovex_StarCRM_Department) + "%'";
-            sqlstr += " order by Melvovex_StarCRM_Id desc";
+                sqlstr = sqlstr + " AND Wsdn_StarCRM_Department like '%" + SqlText(Melvovex_StarCRM_Department) + "%'";
+            sqlstr += " order by Wsdn_StarCRM_Id desc";
 
             ADOHelper helper = new ADOHelper();
             helper.DisposeD();
@@ -148,20 +148,20 @@ namespace WebStarCRM.Office
         /// </summary>
         private void BindDbSetGrid(string Melvovex_StarCRM_Name, string Melvovex_StarCRM_Uploader, string Melvovex_StarCRM_Class, string Melvovex_StarCRM_Time, string Melvovex_StarCRM_Prior, string Melvovex_StarCRM_Department)
         {
-            string sqlstr = "select * from Melvovex_StarCRM_Image where DeleteFlag='N'";
+            string sqlstr = "select * from Wsdn_StarCRM_Image where DeleteFlag='N'";
             if (Melvovex_StarCRM_Name != "" && Melvovex_StarCRM_Name != null)
-                sqlstr = sqlstr + " AND Melvovex_StarCRM_Name like '%" + SqlText(Melvovex_StarCRM_Name) + "%'";
+                sqlstr = sqlstr + " AND Wsdn_StarCRM_Name like '%" + SqlText(Melvovex_StarCRM_Name) + "%'";
             if (Melvovex_StarCRM_Uploader != "" && Melvovex_StarCRM_Uploader != null)
-                sqlstr = sqlstr + " AND Melvovex_StarCRM_Uploader like '%" + SqlText(Melvovex_StarCRM_Uploader) + "%'";
+                sqlstr = sqlstr + " AND Wsdn_StarCRM_Uploader like '%" + SqlText(Melvovex_StarCRM_Uploader) + "%'";
             if (Melvovex_StarCRM_Class != "" && Melvovex_StarCRM_Class != null)
-                sqlstr = sqlstr + " AND Melvovex_StarCRM_Class like '%" + SqlText(Melvovex_StarCRM_Class) + "%'";
+                sqlstr = sqlstr + " AND Wsdn_StarCRM_Class like '%" + SqlText(Melvovex_StarCRM_Class) + "%'";
             if (Melvovex_StarCRM_Time != "" && Melvovex_StarCRM_Time != null)
-                sqlstr = sqlstr + " AND Melvovex_StarCRM_Time like '%" + SqlText(Melvovex_StarCRM_Time) + "%'";
+                sqlstr = sqlstr + " AND Wsdn_StarCRM_Time like '%" + SqlText(Melvovex_StarCRM_Time) + "%'";
             if (Melvovex_StarCRM_Prior != "" && Melvovex_StarCRM_Prior != null)
-                sqlstr = sqlstr + " AND Melvovex_StarCRM_Prior like '%" + SqlText(Melvovex_StarCRM_Prior) + "%'";
+                sqlstr = sqlstr + " AND Wsdn_StarCRM_Prior like '%" + SqlText(Melvovex_StarCRM_Prior) + "%'";
             if (Melvovex_StarCRM_Department != "" && Melvovex_StarCRM_Department != null)
-                sqlstr = sqlstr + " AND Melvovex_StarCRM_Department like '%" + SqlText(Melvovex_StarCRM_Department) + "%'";
-            sqlstr += " order by Melvovex_StarCRM_Id desc";
+                sqlstr = sqlstr + " AND Wsdn_StarCRM_Department like '%" + SqlText(Melvovex_StarCRM_Department) + "%'";
+            sqlstr += " order by Wsdn_StarCRM_Id desc";
             DataSet ds = new DataSet();
             ADOHelper helper = new ADOHelper();
             ds = helper.ExecuteGet(sqlstr);
@@ -185,7 +185,7 @@ namespace WebStarCRM.Office
 
             ADOHelper helper = new ADOHelper();
             string sqlstr;
-            sqlstr = "update Melvovex_StarCRM_Image set DeleteFlag='" + YorN + "' where Melvovex_StarCRM_Id=" + id + "";
+            sqlstr = "update Wsdn_StarCRM_Image set DeleteFlag='" + YorN + "' where Wsdn_StarCRM_Id=" + id + "";
             helper.ExecuteUpdate(sqlstr);
             helper.DisposeD();
         }
@@ -272,7 +272,7 @@ namespace WebStarCRM.Office
         }
         private void Listc26()
         {
-            string sqlstr = "SELECT c.Melvovex_StarCRM_Name FROM Melvovex_StarCRM_ConfigType t INNER JOIN Melvovex_StarCRM_Config c ON t.Melvovex_StarCRM_Id = c.Melvovex_StarCRM_Ctype WHERE (t.Melvovex_StarCRM_Ctype = '文档分类') and c.deleteflag='N'";
+            string sqlstr = "SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN Wsdn_StarCRM_Config c ON t.Wsdn_StarCRM_Id = c.Wsdn_StarCRM_Ctype WHERE (t.Wsdn_StarCRM_Ctype = '文档分类') and c.deleteflag='N'";
             ADOHelper helper = new ADOHelper();
             System.Data.OleDb.OleDbDataReader sr = null;
 
@@ -282,7 +282,7 @@ namespace WebStarCRM.Office
                 this.c26.Items.Add(new System.Web.UI.WebControls.ListItem("----", ""));
                 while (sr.Read())
                 {
-                    this.c26.Items.Add(new System.Web.UI.WebControls.ListItem(sr["Melvovex_StarCRM_Name"].ToString(), sr["Melvovex_StarCRM_Name"].ToString()));
+                    this.c26.Items.Add(new System.Web.UI.WebControls.ListItem(sr["Wsdn_StarCRM_Name"].ToString(), sr["Wsdn_StarCRM_Name"].ToString()));
                 }
 
             }
