@@ -2,7 +2,8 @@
 // It keeps the OleDb types that the code calls and runs their SQL on a SQLite file (Mono.Data.Sqlite),
 // keeping the SQL Server behaviours the code relies on: TOP n, GETDATE(), DATEDIFF/DATEPART with bare unit
 // words, "date - GETDATE()" as days, string '+', Int32 integers, bit columns as Boolean, case-insensitive
-// column names, dates ordered as dates, several statements in one command and positional '?' parameters.
+// column names, dates ordered as dates, several statements in one command, positional '?' parameters and
+// @@IDENTITY (the connection's last inserted id).
 // Results are read whole when a command runs, so a reader holds no lock and may be closed at any time.
 using System.Collections;
 using System.Collections.Generic;
@@ -251,6 +252,7 @@ namespace System.Data.OleDb
 		static readonly Regex Top = new Regex(@"^(\s*select\s+(?:distinct\s+)?)top\s+(\d+)\s+", RegexOptions.IgnoreCase);
 		static readonly Regex Unit = new Regex(@"\b(datediff|datepart)\s*\(\s*(\w+)\s*,", RegexOptions.IgnoreCase);
 		static readonly Regex MinusNow = new Regex(@"([\w\.\]\[]+)\s*-\s*getdate\(\)", RegexOptions.IgnoreCase);
+		static readonly Regex Identity = new Regex(@"@@identity\b", RegexOptions.IgnoreCase);
 
 		public static string Translate(string sql)
 		{
@@ -260,6 +262,7 @@ namespace System.Data.OleDb
 				string s = Concatenation(statement);
 				s = Unit.Replace(s, "$1('$2',");
 				s = MinusNow.Replace(s, "SQLSERVER_DAYS($1, GETDATE())");
+				s = Identity.Replace(s, "last_insert_rowid()");
 				Match m = Top.Match(s);
 				if (m.Success) s = Top.Replace(s, "$1") + " LIMIT " + m.Groups[2].Value;
 				all.Append(s).Append(";\n");

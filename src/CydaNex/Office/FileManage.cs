@@ -63,13 +63,13 @@ namespace CydaNex.Office
 						byteSize            = dr.GetInt32(3);
 						contentType         = dr.GetString(2);
 
-						sb.Append("<tr><td><a href=\"file.aspx?file_id=");
+						sb.Append("<tr><td><a href=\"File.aspx?file_id=");
 						sb.Append(fileId);
 						sb.Append("&mode=view\">");
-						sb.Append(filename + "</a> [ <a href=\"file.aspx?file_id=");
+						sb.Append(filename + "</a> [ <a href=\"File.aspx?file_id=");
 						sb.Append(fileId);
 						sb.Append("&mode=delete\">Del</a> ]");
-						sb.Append(" [ <a href=\"file.aspx?file_id=");
+						sb.Append(" [ <a href=\"File.aspx?file_id=");
 						sb.Append(fileId);
 						sb.Append("&mode=download\">Dnld</a> ]");
 

@@ -1,0 +1,1 @@
+<%@ Page language="c#" Inherits="CydaNex.Office.File" AutoEventWireup="false" %>
