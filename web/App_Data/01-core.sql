@@ -247,3 +247,27 @@ INSERT INTO Wsdn_StarCRM_Employee (Wsdn_StarCRM_Name, PassWord, right1, Wsdn_Sta
 VALUES ('b', '1', '1', '市场部');
 INSERT INTO Wsdn_StarCRM_Employee (Wsdn_StarCRM_Name, PassWord, right1, Wsdn_StarCRM_Department, upload, report, chart, pic, download, listoa)
 VALUES ('c', '1', '4', '总经办', 1, 1, 1, 1, 1, 1);
+
+-- Main menu: root branches (fid 0) and the pages they open in the main frame (links relative to include/).
+INSERT INTO StarCRM_TreeItem (id, name, fid, odr, url) VALUES
+	(1, '信息交流', 0, 1, ''),
+	(2, '文档图片', 0, 2, ''),
+	(3, '人事管理', 0, 3, ''),
+	(4, '办公事务', 0, 4, ''),
+	(5, '帮助与配置', 0, 5, ''),
+	(11, '消息箱', 1, 1, '../Message/Boxframe.htm'),
+	(12, '写消息', 1, 2, '../Message/addmsg.aspx'),
+	(21, '文档中心', 2, 1, '../Office/Files.aspx'),
+	(22, '上传文档', 2, 2, '../Office/FileUpload.aspx?type=New'),
+	(23, '图片库', 2, 3, '../Office/PicUpload.aspx'),
+	(24, '上传图片', 2, 4, '../Office/Pic.aspx'),
+	(31, '部门列表', 3, 1, '../human/Department.aspx'),
+	(32, '城市查询', 3, 2, '../include/citysearch.aspx'),
+	(41, '新建公文', 4, 1, '../Infopath/OfficialAdd1.aspx'),
+	(42, '公文列表', 4, 2, '../Infopath/OfficialList.aspx'),
+	(43, '考勤记录', 4, 3, '../Infopath/Main.aspx'),
+	(51, '帮助主题', 5, 1, '../help/Allhelp.aspx'),
+	(52, '用户配置中心', 5, 2, '../include/EmployeConfig.aspx');
+
+INSERT INTO Wsdn_StarCRM_Notes (Wsdn_StarCRM_Title, Wsdn_StarCRM_Info, Wsdn_StarCRM_Employee, Wsdn_StarCRM_Time)
+VALUES ('欢迎使用客户信息分析系统', '系统已启用，请各部门及时维护客户资料。', 'admin', '2026/12/1 9:00:00');

@@ -1,0 +1,1 @@
+<%@ Page language="c#" Inherits="EldaRen.Include.GetNodeInfo1" AutoEventWireup="false" %>

@@ -1,0 +1,56 @@
+<%@ Page language="c#" Inherits="EldaRen.Include.home" AutoEventWireup="false" %>
+<html>
+<head>
+<meta http-equiv="Content-Type" content="text/html; charset=utf-8">
+<title>首页</title>
+<style>
+  body, td { font-size: 12px; }
+  .WsdnOrgTitle1 { color: red; text-decoration: none; }
+</style>
+</head>
+<body>
+<form id="Form1" method="post" runat="server">
+<asp:Label id="Label1" runat="server" /><asp:Label id="Label2" runat="server" /><asp:Label id="Label3" runat="server" />
+<asp:Label id="Label4" runat="server" /><asp:Label id="Label5" runat="server" /><asp:Label id="Label6" runat="server" />
+<table width="100%" cellpadding="4">
+  <tr valign="top">
+    <td width="60%">
+      <b>我的消息</b>
+      <asp:DataGrid id="DataGrid1" runat="server" AutoGenerateColumns="False" Width="100%" BorderWidth="1">
+        <Columns>
+          <asp:HyperLinkColumn DataTextField="Wsdn_StarCRM_Title" DataNavigateUrlField="Wsdn_StarCRM_Id" DataNavigateUrlFormatString="../Message/Info.aspx?id={0}" HeaderText="标题" />
+          <asp:BoundColumn DataField="Wsdn_StarCRM_From" HeaderText="发送人" />
+          <asp:BoundColumn DataField="Wsdn_StarCRM_Time" HeaderText="时间" />
+          <asp:BoundColumn DataField="Wsdn_StarCRM_IsChecked" HeaderText="已读" />
+        </Columns>
+      </asp:DataGrid>
+      <b>公告</b>
+      <asp:DataGrid id="Datagrid7" runat="server" AutoGenerateColumns="False" Width="100%" BorderWidth="1">
+        <Columns>
+          <asp:BoundColumn DataField="Wsdn_StarCRM_Title" HeaderText="标题" />
+          <asp:BoundColumn DataField="Wsdn_StarCRM_Time" HeaderText="时间" />
+        </Columns>
+      </asp:DataGrid>
+      <asp:DataGrid id="Datagrid5" runat="server" AutoGenerateColumns="False" Width="100%" BorderWidth="1" Caption="最新文档">
+        <Columns>
+          <asp:HyperLinkColumn DataTextField="Wsdn_StarCRM_Name" DataNavigateUrlField="Wsdn_StarCRM_Id" DataNavigateUrlFormatString="../Office/File.aspx?file_id={0}&amp;mode=download" HeaderText="文档" />
+          <asp:BoundColumn DataField="Wsdn_StarCRM_Info" HeaderText="说明" />
+          <asp:BoundColumn DataField="Wsdn_StarCRM_Time" HeaderText="时间" />
+        </Columns>
+      </asp:DataGrid>
+      <asp:DataGrid id="Datagrid6" runat="server" AutoGenerateColumns="False" Width="100%" BorderWidth="1" Caption="最新图片">
+        <Columns>
+          <asp:HyperLinkColumn DataTextField="Wsdn_StarCRM_Name" DataNavigateUrlField="Wsdn_StarCRM_Name" DataNavigateUrlFormatString="../UploadIMG/{0}" Target="_blank" HeaderText="图片" />
+          <asp:BoundColumn DataField="Wsdn_StarCRM_Info" HeaderText="说明" />
+          <asp:BoundColumn DataField="Wsdn_StarCRM_Time" HeaderText="时间" />
+        </Columns>
+      </asp:DataGrid>
+    </td>
+    <td>
+      <asp:Calendar id="Calendar1" runat="server" Width="100%" />
+    </td>
+  </tr>
+</table>
+</form>
+</body>
+</html>
