@@ -1,0 +1,208 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Text;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace StarCRM.Tests
+{
+	// Documents, pictures and attachments: FileUpload, Files, File, Pic, PicUpload, include/fileup, home.
+	[Collection("server")]
+	public class FilesTests
+	{
+		readonly Server server;
+		public FilesTests(Server server) { this.server = server; }
+
+		static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
+
+		// Posts the page's form as multipart/form-data; files come as (field, file name, content type, content).
+		HttpResponseMessage Upload(Browser b, string path, string page, Dictionary<string, string> values, params string[] files)
+		{
+			Dictionary<string, string> d = Browser.Fields(page);
+			foreach (var v in values) d[v.Key] = v.Value;
+			MultipartFormDataContent form = new MultipartFormDataContent();
+			foreach (var f in d) form.Add(Part(f.Key, null, Encoding.UTF8.GetBytes(f.Value)));
+			for (int i = 0; i < files.Length; i += 4)
+			{
+				ByteArrayContent p = Part(files[i], files[i + 1], Latin1.GetBytes(files[i + 3]));
+				p.Headers.ContentType = new MediaTypeHeaderValue(files[i + 2]);
+				form.Add(p);
+			}
+			return b.Client.PostAsync(server.Url(path), form).Result;
+		}
+
+		static ByteArrayContent Part(string name, string file, byte[] data)
+		{
+			ByteArrayContent p = new ByteArrayContent(data);
+			p.Headers.TryAddWithoutValidation("Content-Disposition", "form-data; name=\"" + name + "\"" + (file == null ? "" : "; filename=\"" + file + "\""));
+			return p;
+		}
+
+		// Posts a list page back as a browser does: its category list box, with nothing chosen, sends nothing.
+		string Post(Browser b, string path, string page, Dictionary<string, string> values)
+		{
+			Dictionary<string, string> d = Browser.Fields(page);
+			d.Remove("c26");
+			foreach (var v in values) d[v.Key] = v.Value;
+			HttpResponseMessage r = b.Client.PostAsync(server.Url(path), new FormUrlEncodedContent(d)).Result;
+			Assert.Equal(HttpStatusCode.OK, r.StatusCode);
+			return Browser.Text(r);
+		}
+
+		string UploadDoc(Browser b, string name, string type, string content, string category = "-")
+		{
+			return Browser.Text(Upload(b, "Office/FileUpload.aspx", b.Get("Office/FileUpload.aspx"),
+				new Dictionary<string, string> { { "Submit1", "上传" }, { "c26", category } }, "File1", name, type, content));
+		}
+
+		[Fact]
+		public void UploadDocumentStoresItsBytes()
+		{
+			Browser b = server.Login("admin", "1234");
+			string page = b.Get("Office/FileUpload.aspx");
+			string text = Browser.Text(Upload(b, "Office/FileUpload.aspx", page, new Dictionary<string, string> { { "Submit1", "上传" }, { "c26", "合同" }, { "Wsdn_StarCRM_Client", "客户甲" } },
+				"File1", "up1.txt", "text/plain", "doc\u0001"));
+			Assert.Contains("* 上传成功", text);
+			Assert.Equal("合同|客户甲|4|646F6301|admin|N", server.Sql("select Wsdn_StarCRM_Class, Wsdn_StarCRM_Client, Wsdn_StarCRM_Size, hex(Wsdn_StarCRM_Ole), Wsdn_StarCRM_Uploader, DeleteFlag from Wsdn_StarCRM_File where Wsdn_StarCRM_Name='up1.txt'"));
+
+			text = Browser.Text(Upload(b, "Office/FileUpload.aspx", text, new Dictionary<string, string> { { "Submit1", "上传" } }, "File1", "", "application/octet-stream", ""));
+			Assert.Contains("* 您必须选择一个文件", text);
+		}
+
+		[Fact]
+		public void DocumentListSearchesFiltersPagesDeletesAndFollowsRights()
+		{
+			server.Login("b", "1"); // the database is made on first use
+			server.Sql("update Wsdn_StarCRM_Employee set PageSizeB=2 where Wsdn_StarCRM_Name='a'");
+			try
+			{
+				Browser b = server.Login("a", "1");
+				UploadDoc(b, "list1.txt", "text/plain", "1", "其他");
+				UploadDoc(b, "list2.txt", "text/plain", "2", "报价");
+				UploadDoc(b, "list3.txt", "text/plain", "3", "其他");
+				string page = b.Get("Office/Files.aspx");
+				Assert.Contains("list3.txt", page);
+				Assert.Contains("list2.txt", page);
+				Assert.DoesNotContain("list1.txt", page);
+				Assert.Contains("File.aspx?file_id=", page);
+
+				Assert.Contains("list1.txt", Post(b, "Office/Files.aspx", page, new Dictionary<string, string> { { "Tbpage", "2" }, { "Btpage", "跳转" } }));
+				string found = Post(b, "Office/Files.aspx", page, new Dictionary<string, string> { { "Txtsearch", "list1" }, { "Button1", "搜索" } });
+				Assert.Contains("list1.txt", found);
+				Assert.DoesNotContain("list3.txt", found);
+				found = Post(b, "Office/Files.aspx", page, new Dictionary<string, string> { { "__EVENTTARGET", "c26" }, { "c26", "报价" } });
+				Assert.Contains("list2.txt", found);
+				Assert.DoesNotContain("list3.txt", found);
+
+				string box = Regex.Match(page, "list3\\.txt.*?name=\"(DataGrid1\\$ctl\\d+\\$ChkDelete)\"", RegexOptions.Singleline).Groups[1].Value;
+				Assert.DoesNotContain("list3.txt", Post(b, "Office/Files.aspx", page, new Dictionary<string, string> { { box, "on" }, { "BtnDelete", "删除" } }));
+				Assert.Equal("Y", server.Sql("select DeleteFlag from Wsdn_StarCRM_File where Wsdn_StarCRM_Name='list3.txt'"));
+			}
+			finally { server.Sql("update Wsdn_StarCRM_Employee set PageSizeB=18 where Wsdn_StarCRM_Name='a'"); }
+
+			string plain = server.Login("b", "1").Get("Office/Files.aspx");
+			Assert.Contains("list2.txt", plain);
+			Assert.DoesNotContain("File.aspx?file_id=", plain);
+			Assert.DoesNotContain("ChkDelete", plain);
+			Assert.Matches("name=\"Button3\"[^>]*disabled", plain);
+		}
+
+		[Fact]
+		public void ViewAndDownloadGiveBackTheStoredBytes()
+		{
+			Browser b = server.Login("admin", "1234");
+			UploadDoc(b, "dl.bin", "application/x-test", "A\0B\u00ffC");
+			string id = server.Sql("select Wsdn_StarCRM_Id from Wsdn_StarCRM_File where Wsdn_StarCRM_Name='dl.bin'");
+			foreach (string mode in new[] { "download", "view" })
+			{
+				HttpResponseMessage r = b.Send("Office/File.aspx?file_id=" + id + "&mode=" + mode);
+				Assert.Equal(HttpStatusCode.OK, r.StatusCode);
+				Assert.Equal("application/x-test", r.Content.Headers.ContentType.MediaType);
+				Assert.Equal((mode == "download" ? "attachment; " : "") + "filename=dl.bin", string.Join("", r.Content.Headers.GetValues("Content-Disposition")));
+				Assert.Equal(Latin1.GetBytes("A\0B\u00ffC"), r.Content.ReadAsByteArrayAsync().Result);
+			}
+			HttpResponseMessage none = b.Send("Office/File.aspx?file_id=" + id);
+			Assert.Equal(HttpStatusCode.Redirect, none.StatusCode);
+			Assert.EndsWith("Office/Files.aspx", none.Headers.Location.ToString());
+		}
+
+		[Fact]
+		public void PictureUploadSavesGifAndJpgAndRefusesOthers()
+		{
+			Browser b = server.Login("admin", "1234");
+			string text = Browser.Text(Upload(b, "Office/Pic.aspx", b.Get("Office/Pic.aspx"), new Dictionary<string, string> { { "Submit1", "上传" }, { "c26", "产品图片" } },
+				"File1", "p1.jpg", "image/jpeg", "\u00ff\u00d8jpg", "File2", "p2.gif", "image/gif", "GIF89a", "File3", "p3.txt", "text/plain", "text"));
+			Assert.Matches("p1\\.jpg<BR>", text);
+			Assert.Matches("p3\\.txt <font color=\"red\">请您上传gif或jpg的格式的图片</font>", text);
+			string[] saved = Directory.GetFiles(Path.Combine(server.WebRoot, "UploadIMG")).Select(Path.GetFileName).ToArray();
+			Assert.Contains(saved, f => f.EndsWith("p1.jpg"));
+			Assert.Contains(saved, f => f.EndsWith("p2.gif"));
+			Assert.DoesNotContain(saved, f => f.EndsWith("p3.txt"));
+			Assert.Equal("2", server.Sql("select count(*) from Wsdn_StarCRM_Image where Wsdn_StarCRM_Name like '%p_.%' and Wsdn_StarCRM_Class='产品图片'"));
+
+			HttpResponseMessage back = b.PostBack("Office/Pic.aspx", text, new Dictionary<string, string> { { "Button1", "返回" } });
+			Assert.EndsWith("Office/PicUpload.aspx", back.Headers.Location.ToString());
+		}
+
+		[Fact]
+		public void PictureListFiltersPagesAndFollowsRights()
+		{
+			server.Login("b", "1"); // the database is made on first use
+			server.Sql("update Wsdn_StarCRM_Employee set PageSizeS=2 where Wsdn_StarCRM_Name='a'");
+			try
+			{
+				Browser b = server.Login("a", "1");
+				Upload(b, "Office/Pic.aspx", b.Get("Office/Pic.aspx"), new Dictionary<string, string> { { "Submit1", "上传" } },
+					"File1", "q1.jpg", "image/jpeg", "1", "File2", "q2.jpg", "image/jpeg", "2", "File3", "q3.gif", "image/gif", "3");
+				string page = b.Get("Office/PicUpload.aspx");
+				Assert.Contains("q3.gif", page);
+				Assert.DoesNotContain("q1.jpg", page);
+				Assert.Matches("<img src='../UploadIMG/-?\\d+q2\\.jpg'", page);
+				Assert.Contains("q1.jpg", Post(b, "Office/PicUpload.aspx", page, new Dictionary<string, string> { { "Tbpage", "2" }, { "Btpage", "跳转" } }));
+				string found = Post(b, "Office/PicUpload.aspx", page, new Dictionary<string, string> { { "Melvovex_StarCRM_Name", "q1" }, { "BtSearch", "搜索" } });
+				Assert.Contains("q1.jpg", found);
+				Assert.DoesNotContain("q3.gif", found);
+			}
+			finally { server.Sql("update Wsdn_StarCRM_Employee set PageSizeS=6 where Wsdn_StarCRM_Name='a'"); }
+
+			string plain = server.Login("b", "1").Get("Office/PicUpload.aspx");
+			Assert.DoesNotContain("<img src='../UploadIMG/", plain);
+			Assert.Matches("name=\"Btupload\"[^>]*disabled", plain);
+		}
+
+		[Fact]
+		public void AttachFromInfoIsStoredForInfosGrid()
+		{
+			Browser b = server.Login("admin", "1234");
+			string back = server.Url("Message/Info.aspx?id=77");
+			string path = "include/fileup.aspx?thisid=77&url=" + back + "&filetype=消息&Status=相关文件";
+			string page = b.Get(path);
+			HttpResponseMessage r = Upload(b, path, page, new Dictionary<string, string> { { "Submit1", "上传" } }, "File1", "att.txt", "text/plain", "attached");
+			Assert.Equal(HttpStatusCode.Redirect, r.StatusCode);
+			Assert.Equal(back, r.Headers.Location.ToString());
+
+			// Info's attachment grid query (without its date ordering, which the sqlite3 command cannot run).
+			string[] row = server.Sql("select Wsdn_StarCRM_Name, Wsdn_StarCRM_Url, Wsdn_StarCRM_Employee, Wsdn_StarCRM_Status from Wsdn_StarCRM_Url where DeleteFlag='N' and Wsdn_StarCRM_Type='消息' and Wsdn_StarCRM_ObjectId='77'").Split('|');
+			Assert.Equal(new[] { "att.txt", "admin", "相关文件" }, new[] { row[0], row[2], row[3] });
+			Assert.StartsWith("../Office/File.aspx?file_id=", row[1]);
+			Assert.Equal("attached", Browser.Text(b.Send("Office/" + row[1].Substring("../Office/".Length))));
+
+			Assert.Contains("* 您必须选择一个文件", Browser.Text(Upload(b, path, page, new Dictionary<string, string> { { "Submit1", "上传" } }, "File1", "", "application/octet-stream", "")));
+		}
+
+		[Fact]
+		public void HomeListsNewestFilesAndPictures()
+		{
+			Browser b = server.Login("admin", "1234");
+			UploadDoc(b, "home.txt", "text/plain", "h");
+			Upload(b, "Office/Pic.aspx", b.Get("Office/Pic.aspx"), new Dictionary<string, string> { { "Submit1", "上传" } }, "File1", "home.gif", "image/gif", "GIF89a");
+			string home = b.Get("include/home.aspx");
+			Assert.Matches("File.aspx\\?file_id=\\d+&amp;mode=download\">home.txt<", home);
+			Assert.Matches("UploadIMG/-?\\d+home.gif", home);
+		}
+	}
+}
