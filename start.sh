@@ -14,7 +14,7 @@ if [ ! -f web/bin/StarCRM.dll ] || [ -n "$(find src stubs StarCRM.csproj -newer 
   dotnet build StarCRM.csproj -nologo -v q
 fi
 
-run="$(mktemp -d)"
+run="$(mktemp -d)"; chmod 755 "$run"  # nginx workers (nobody) keep large request bodies under it
 mkdir -p "$run/tmp"
 cat > "$run/nginx.conf" <<CONF
 daemon off;
