@@ -250,6 +250,8 @@ namespace System.Data.OleDb
 	{
 		static readonly Regex Top = new Regex(@"^(\s*select\s+(?:distinct\s+)?)top\s+(\d+)\s+", RegexOptions.IgnoreCase);
 		static readonly Regex Unit = new Regex(@"\b(datediff|datepart)\s*\(\s*(\w+)\s*,", RegexOptions.IgnoreCase);
+		// DATEPART's result is an integer column to SQL Server, so "datepart(year,x)='2024'" compares as numbers.
+		static readonly Regex Part = new Regex(@"\bdatepart\s*\(('\w+',(?:[^()]|\([^()]*\))*)\)", RegexOptions.IgnoreCase);
 		static readonly Regex MinusNow = new Regex(@"([\w\.\]\[]+)\s*-\s*getdate\(\)", RegexOptions.IgnoreCase);
 
 		public static string Translate(string sql)
@@ -259,6 +261,7 @@ namespace System.Data.OleDb
 			{
 				string s = Concatenation(statement);
 				s = Unit.Replace(s, "$1('$2',");
+				s = Part.Replace(s, "CAST(DATEPART($1) AS integer)");
 				s = MinusNow.Replace(s, "SQLSERVER_DAYS($1, GETDATE())");
 				Match m = Top.Match(s);
 				if (m.Success) s = Top.Replace(s, "$1") + " LIMIT " + m.Groups[2].Value;

@@ -467,5 +467,49 @@ namespace EldaRen.infopath
 			}
 			adoh2.DisposeD();		
 		}
+
+		/// <summary>
+		/// Sets grid number "grid" (1 to 20) columns 3 to 40 from the StarCRM_Tabname row of tabname,
+		/// as seldo's showlabel does for its grid: header text, shown flag and width.
+		/// </summary>
+		private void showlabel(string tabname, int grid)
+		{
+			DataGrid g = new DataGrid[] { DataGrid1, DataGrid2, DataGrid3, DataGrid4, DataGrid5, DataGrid6, DataGrid7, DataGrid8, DataGrid9, DataGrid10,
+				Datagrid11, Datagrid12, Datagrid13, Datagrid14, Datagrid15, Datagrid16, Datagrid17, Datagrid18, Datagrid19, Datagrid20 }[grid - 1];
+			// Field of each column from index 3 on: c1-c4, c26-c30, lu1-lu4, c5-c25, c31-c34.
+			string[] f = { "1", "2", "3", "4", "26", "27", "28", "29", "30", "lu1", "lu2", "lu3", "lu4" };
+			string sql = "select * from StarCRM_Tabname where tname='" + tabname.Replace("'", "''") + "'";
+			try
+			{
+				WebHelp.ADOHelper ad = new WebHelp.ADOHelper();
+				System.Data.OleDb.OleDbDataReader dr = ad.ExecuteRead(sql);
+				while (dr.Read())
+				{
+					for (int k = 0; k < 38; k++)
+					{
+						string n = k < 13 ? f[k] : (k < 34 ? (k - 8).ToString() : (k - 3).ToString());
+						bool lu = n.StartsWith("lu");
+						DataGridColumn col = g.Columns[k + 3];
+						col.HeaderText = dr["c" + n].ToString();
+						// The lookup columns all take ilu1 and wlu1; c26-c30 hold a config type id, shown when above 0.
+						string shown = dr[lu ? "ilu1" : "i" + n].ToString();
+						col.Visible = (k >= 4 && k < 9) ? Convert.ToInt32(shown) > 0 : shown == "0";
+						col.HeaderStyle.Width = Convert.ToInt32(dr[lu ? "wlu1" : "w" + n].ToString());
+					}
+				}
+				ad.DisposeD(); dr.Close();
+			}
+			catch (Exception ss)
+			{
+				Msg.Text = ss.Message;
+			}
+		}
+
+		// ButtonN opens and closes PanelN (its linked rows), as pathdetailedit's panel buttons do.
+		protected void Button_Click(object sender, EventArgs e)
+		{
+			Panel p = (Panel)FindControl("Panel" + ((Button)sender).ID.Substring(6));
+			p.Visible = !p.Visible;
+		}
 	}
 }

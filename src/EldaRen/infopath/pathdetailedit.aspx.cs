@@ -397,7 +397,7 @@ namespace EldaRen.infopath
 			sql +=dec8;
 			sql +="";
 			
-			sql +="where id = "+id+"";
+			sql +=" where id = "+id+"";
 			ADOHelper adoObj = new ADOHelper();
 			adoObj.ExecuteUpdate(sql);
 			adoObj.DisposeD();
@@ -665,7 +665,7 @@ namespace EldaRen.infopath
 				xx=xx+" window.document.Form1."+dr["cname"].ToString()+".value = eval("+dr["seval"].ToString().Replace("[","eval(document.Form1.").Replace("]",".value)")+");";
 			}
 			xx=xx+"</script>";
-			this.RegisterClientScriptBlock("clientScript", xx);  
+			this.RegisterStartupScript("clientScript", xx);  
 			adoObj.DisposeD();
 			dr.Close();
 		}
