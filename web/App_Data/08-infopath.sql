@@ -184,13 +184,15 @@ INSERT INTO StarCRM_TabnameDetail (tname, d1, d2, d25, d26, d27) VALUES ('Info_c
 INSERT INTO Info_clientDetail (d1, d2, d25, d26, d27) VALUES ('打印机', 'P-100', 2, 1500, 3000), ('复印纸', 'A4', 10, 25, 250);
 INSERT INTO StarCRM_Calc (tname, cname, seval) VALUES ('Info_clientDetail', 'd27', '[d25]*[d26]');
 
--- 联系人, linked to 客户 by 客户名称 (c1): the linked rows under a 客户 record, and its lu1 picker.
+-- 联系人, linked to 客户 by 客户名称 (c1), and 客户 of the same 地区 (c3): the linked rows under a 客户 record,
+-- and the pickers of its lu1 and lu2.
 INSERT INTO StarCRM_Tabname (tname, c1, c2, c3, c4, i1, i2, i3, i4) VALUES ('Info_linkman', '客户名称', '姓名', '电话', '职务', 0, 0, 0, 0);
 INSERT INTO Info_linkman (c1, c2, c3, c4) VALUES
 	('北京燕莎', '王五', '13800000001', '采购经理'),
 	('北京燕莎', '陈六', '13800000002', '财务'),
 	('上海华联', '张三', '13900000001', '总经理');
-INSERT INTO StarCRM_Link (dtitle, mt, dt, mf, df, ord) VALUES ('联系人', 'Info_client', 'Info_linkman', 'c1', 'c1', 1);
+INSERT INTO StarCRM_Link (dtitle, mt, dt, mf, df, ord) VALUES ('联系人', 'Info_client', 'Info_linkman', 'c1', 'c1', 1),
+	('同地区客户', 'Info_client', 'Info_client', 'c3', 'c3', 2);
 INSERT INTO StarCRM_Sel (fname, tname, fc, tc) VALUES ('Info_linkman', 'Info_client', 'c2', 'c2');
 -- Employee a may open 客户 and does not see 联系人's 电话 (c3).
 UPDATE Wsdn_StarCRM_Employee SET Tabname = 'Info_client' WHERE Wsdn_StarCRM_Name = 'a';

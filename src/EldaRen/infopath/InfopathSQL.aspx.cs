@@ -334,15 +334,18 @@ namespace EldaRen.infopath
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
 			System.Data.DataTable dt=new System.Data.DataTable();
-			for(int col=0;col<DataGrid1.Columns.Count-1;col++)
+			// The grid's columns are generated from the report's SQL, so they are read from its header row.
+			DataGridItem head=null;
+			foreach(DataGridItem item in DataGrid1.Controls[0].Controls) if(item.ItemType==ListItemType.Header) head=item;
+			for(int col=0;col<head.Cells.Count;col++)
 			{
-				dt.Columns.Add(new DataColumn(DataGrid1.Columns[col].HeaderText,typeof(string)));
+				dt.Columns.Add(new DataColumn(head.Cells[col].Text,typeof(string)));
 			}
 
 			for(int i=0;i<DataGrid1.Items.Count;i++)
 			{
 				System.Data.DataRow dr=dt.NewRow();
-				for(int col2=0;col2<DataGrid1.Columns.Count-1;col2++)
+				for(int col2=0;col2<head.Cells.Count;col2++)
 				{
 					dr[col2]=DataGrid1.Items[i].Cells[col2].Text;
 				}

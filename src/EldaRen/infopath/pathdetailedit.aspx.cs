@@ -686,7 +686,7 @@ namespace EldaRen.infopath
 		private void ReadMasterData()
 		{
 			string strSQL="";
-			strSQL="select * from  "+Session["id"].ToString()+" where 自动编号="+Session["Detailid"].ToString()+"";
+			strSQL="select * from  "+Session["id"].ToString()+" where 自动编号="+Convert.ToInt32(Session["Detailid"])+"";
 			try 
 			{
 				ADOHelper adoObj = new ADOHelper();

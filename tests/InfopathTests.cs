@@ -1,0 +1,185 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace StarCRM.Tests
+{
+	// InfoPath: user tables opened through WebForm1, linked records, detail rows, saved searches, SQL reports,
+	// check-in records, official documents, lookup pickers and record reports.
+	[Collection("server")]
+	public class InfopathTests
+	{
+		readonly Server server;
+		public InfopathTests(Server server) { this.server = server; }
+
+		static Dictionary<string, string> F(params string[] kv)
+		{
+			Dictionary<string, string> d = new Dictionary<string, string>();
+			for (int i = 0; i < kv.Length; i += 2) d[kv[i]] = kv[i + 1];
+			return d;
+		}
+
+		// The postback target of the n-th link button (a grid's 选择) on a page.
+		static string Target(string page, int n) { return Regex.Matches(page, "__doPostBack\\(&#39;([^&]*)&#39;")[n].Groups[1].Value; }
+
+		// Logs in and opens table Info_client through WebForm1, as the InfoPath pages need.
+		Browser Open(string user, string pw, string table = "Info_client")
+		{
+			Browser b = server.Login(user, pw);
+			Assert.Equal(HttpStatusCode.Redirect, b.Send("Infopath/WebForm1.aspx?id=" + table + "&url=infofoot.aspx").StatusCode);
+			return b;
+		}
+
+		[Fact]
+		public void WebForm1OpensTheTableOrRefuses()
+		{
+			var r = server.Login("a", "1").Send("Infopath/WebForm1.aspx?id=Info_client&cty=1&dsc=客户&ise=Y&url=../Report/ReportShow.aspx%3Fid%3D2");
+			Assert.Equal(HttpStatusCode.Redirect, r.StatusCode);
+			Assert.EndsWith("Report/ReportShow.aspx?id=2", r.Headers.Location.OriginalString);
+			string refused = server.Login("b", "1").Get("Infopath/WebForm1.aspx?id=Info_client&url=infofoot.aspx");
+			Assert.Contains("很抱歉，您没有访问这个页面的权限。", refused);
+		}
+
+		[Fact]
+		public void InfofootShowsLinkedRowsWithLabelsLimitsAndPanels()
+		{
+			Browser a = Open("a", "1");
+			string page = a.Get("Infopath/infofoot.aspx?id=1");
+			Assert.Contains("value=\"联系人\"", page);
+			Assert.Contains(">姓名</td>", page);
+			Assert.Contains("陈六", page);
+			Assert.DoesNotContain("13800000002", page);       // 电话 (c3) is limited for a
+			Assert.DoesNotContain("上海华联", page);
+			Assert.Contains("value=\"同地区客户\"", page);
+			Assert.DoesNotContain("北京华联", page);           // Panel2 starts closed
+			page = a.Submit("Infopath/infofoot.aspx?id=1", page, F("Button2", "同地区客户"));
+			Assert.Contains("北京华联", page);
+			Assert.Contains("13800000001", Open("admin", "1234").Get("Infopath/infofoot.aspx?id=1"));
+
+			page = Open("admin", "1234", "Info_linkman").Get("Infopath/infofoot.aspx?id=1");
+			Assert.Contains("无关联信息显示", page);
+		}
+
+		[Fact]
+		public void DetailRowLoadsSavesAndCalculates()
+		{
+			Browser b = Open("admin", "1234");
+			string page = b.Get("Infopath/pathdetailedit.aspx?id=2");
+			Assert.Contains("单价", page);
+			Assert.Contains("value=\"复印纸\"", page);
+			Assert.Contains(">B级</option>", page);
+			page = b.Submit("Infopath/pathdetailedit.aspx?id=2", page, F("d1", "打印纸", "d25", "12", "BtMD", "保存"));
+			Assert.Contains("修改成功！", page);
+			Assert.Equal("打印纸|12", server.Sql("select d1, d25 from Info_clientDetail where id=2"));
+			page = b.Submit("Infopath/pathdetailedit.aspx?id=2", page, F("Button2", "计算"));
+			string script = "window.document.Form1.d27.value = eval(eval(document.Form1.d25.value)*eval(document.Form1.d26.value));";
+			Assert.True(page.IndexOf(script) > page.IndexOf("name=\"d27\""));
+		}
+
+		[Fact]
+		public void SavedSearchesListFilterAndPick()
+		{
+			Browser b = server.Login("admin", "1234");
+			string page = b.Get("Infopath/pathSearch.aspx?pid=公文");
+			Assert.Contains("总共有2条记录", page);
+			string found = b.Submit("Infopath/pathSearch.aspx?pid=公文", page, F("Txtsearch", "放假", "Btsearch", "查询"));
+			Assert.Contains("总共有1条记录", found);
+			string picked = b.Submit("Infopath/pathSearch.aspx?pid=公文", found, F("__EVENTTARGET", Target(found, 0)));
+			Assert.Contains("window.opener.document.Form1.Txtsearch.value ='放假';", picked);
+		}
+
+		[Fact]
+		public void SqlReportFromTheTreeShowsSearchesOrdersAndExports()
+		{
+			Browser b = server.Login("admin", "1234");
+			string root = server.Sql("select id from StarCRM_TreeItemSQL where name='统计报表'");
+			Match link = Regex.Match(b.Get("include/GetNodeInfo1.aspx?id=" + root), "href=\"../(Infopath/InfopathSQL.aspx\\?id=\\d+&Script=客户列表)\"");
+			string url = link.Groups[1].Value;
+			string page = b.Get(url);
+			Assert.Matches("(?s)广州百货.*广州友谊.*北京燕莎", page);  // order by 自动编号 desc
+			b.PostBack(url, page, F("Button1", "导出Word"));
+			string word = b.Get("include/PrintInfoWord.aspx");
+			Assert.Contains("<td>客户名称</td><td>联系人</td><td>地区</td><td>金额</td>", word);
+			Assert.Contains("<td>北京燕莎</td><td>王五</td><td>北京</td><td>150</td>", word);
+
+			string sum = "Infopath/InfopathSQL.aspx?id=" + server.Sql("select id from StarCRM_TreeItemSQL where name='地区客户汇总'");
+			page = b.Submit(sum, b.Get(sum), F("serachCol", "上海", "Btsearch", "查询"));
+			Assert.Contains("<td>上海</td><td>3</td><td>570</td>", page);
+		}
+
+		[Fact]
+		public void CheckInRecordsByNameYearAndMonth()
+		{
+			server.Sql("insert into StarCRM_Check(name,ctype,checkdate,checktime,info,ip) values ('c','上班','2025/11/3','2025/11/3 8:58:00','','127.0.0.1'),('c','下班','2025/11/3','2025/11/3 18:02:00','','127.0.0.1'),('c','上班','2025/10/31','2025/10/31 9:00:00','','127.0.0.1')");
+			Browser b = server.Login("c", "1");
+			string page = b.Get("Infopath/Main.aspx");
+			page = b.Submit("Infopath/Main.aspx", page, F("Melvovex_StarCRM_Employee", "c", "TextBox2", "2025", "TextBox3", "11", "Button1", "查询"));
+			Assert.Contains("2025/11/3 8:58:00", page);
+			Assert.Contains("2025/11/3 18:02:00", page);
+			Assert.DoesNotContain("2025/10/31", page);
+			Assert.Equal(2, Regex.Matches(page, "共有1条记录").Count);
+		}
+
+		[Fact]
+		public void OfficialDocumentIsCreatedListedAndProcessed()
+		{
+			Browser b = server.Login("admin", "1234");
+			string page = b.Get("Infopath/OfficialAdd1.aspx");
+			Assert.Equal(HttpStatusCode.Redirect, b.PostBack("Infopath/OfficialAdd1.aspx", page, F("TextBox1", "关于测试的请示", "c26", "请示", "TextBox3", "T-1", "Button1", "下一步")).StatusCode);
+			page = b.Get("Infopath/OfficialAdd.aspx");
+			Assert.Contains("value=\"关于测试的请示\"", page);
+			string id = Browser.Fields(page)["id"];
+			Assert.Contains("已成功发表备忘！", b.Submit("Infopath/OfficialAdd.aspx", page, F("Textbox11", "起草完成", "BtNote", "发表备忘")));
+
+			Assert.Contains("关于测试的请示", b.Get("Infopath/OfficialList.aspx"));
+			string edit = "Infopath/OfficialEdit.aspx?id=" + id;
+			page = b.Get(edit);
+			Assert.Contains("起草完成", page);
+			page = b.Submit(edit, page, F("Info2", "同意", "BAudi", "审核"));
+			Assert.Contains("已成功审核记录", page);
+			page = b.Submit(edit, page, F("Textbox11", "已审核", "BtNote", "发表备忘"));
+			Assert.Contains("<td>已审核</td>", page);
+			Assert.Contains("<td>起草完成</td>", page);
+			string list = b.Get("Infopath/OfficialList.aspx");
+			Assert.DoesNotContain("关于测试的请示", list);
+			Assert.Contains("关于测试的请示", b.Submit("Infopath/OfficialList.aspx", list, F("Button2", "处理中公文")));
+			page = b.Submit(edit, page, F("Limitdate", "永久", "Oclass", "人事", "Bsave", "存档"));
+			Assert.Contains("已成功存档", page);
+			Assert.Equal("admin|admin|永久|人事", server.Sql("select Audier, Saver, Limitdate, Oclass from StarCRM_Offic where id=" + id));
+		}
+
+		[Fact]
+		public void OfficialListNeedsListoa()
+		{
+			Assert.Contains("很抱歉，您没有访问这个页面的权限。", server.Login("b", "1").Get("Infopath/OfficialList.aspx"));
+		}
+
+		[Fact]
+		public void PickersListSearchAndWriteBack()
+		{
+			Browser b = Open("admin", "1234");
+			string page = b.Get("include/seldo.aspx?Stringname=1");
+			Assert.Contains("总共有3条记录", page);
+			page = b.Submit("include/seldo.aspx?Stringname=1", page, F("Txtsearch", "陈", "Btsearch", "查询"));
+			Assert.Contains("总共有1条记录", page);
+			string picked = b.Submit("include/seldo.aspx?Stringname=1", page, F("__EVENTTARGET", Target(page, 0)));
+			Assert.Contains("window.opener.document.Form1.lu1.value = '北京燕莎'; window.opener.document.Form1.c2.value = '陈六';", picked);
+
+			page = b.Get("include/SeldoDetail.aspx");
+			picked = b.Submit("include/SeldoDetail.aspx", page, F("__EVENTTARGET", Target(page, 0)));
+			Assert.Contains("window.opener.document.Form1.c2.value = '张三';", picked);
+		}
+
+		[Fact]
+		public void RecordReportRedirectsAndShowsOneRecord()
+		{
+			Browser b = Open("admin", "1234");
+			Assert.Equal("/Report/Report_Info_client.aspx?id=3", b.Send("Report/ReportRedi.aspx?id=3").Headers.Location.OriginalString);
+			Assert.Contains("客户报表", b.Get("Report/Report_Info_client.aspx?id=3"));
+			string page = b.Get("Report/ReportShow.aspx?id=3");
+			Assert.Matches("客户名称</span></td><td><span id=\"c1\">上海华联", page);
+			Assert.DoesNotContain("BtPrint", b.Submit("Report/ReportShow.aspx?id=3", page, F("BtPrint", "打印")));
+		}
+	}
+}
