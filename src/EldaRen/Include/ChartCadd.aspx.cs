@@ -56,7 +56,7 @@ namespace EldaRen.Include
 				Session["posttype"]="a";
 				Session["postnew"]="ChartC.aspx";
 				Session["postlist"]="ChartC.aspx";
-				this.Page.Response.Redirect("../Include/Isok.aspx");
+				this.Page.Response.Redirect("../include/Isok.aspx");
 			
 			
 			

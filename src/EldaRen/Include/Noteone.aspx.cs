@@ -16,9 +16,7 @@ namespace EldaRen.Include
 		protected System.Web.UI.WebControls.Label Label6;
 		protected System.Web.UI.WebControls.Label Label7;
 		protected System.Web.UI.WebControls.Label Label8;
-		protected System.Web.UI.WebControls.DropDownList beforeday;
 		protected System.Web.UI.WebControls.Label Label9;
-		protected System.Web.UI.WebControls.DropDownList beforehour;
 		protected System.Web.UI.WebControls.Label Label10;
 		protected System.Web.UI.WebControls.Label Label11;
 		protected System.Web.UI.WebControls.Button Button2;
