@@ -126,11 +126,6 @@ INSERT INTO Wsdn_StarCRM_Config (Wsdn_StarCRM_Name, Wsdn_StarCRM_Ctype, Wsdn_Sta
 INSERT INTO Melvovex_StarCRM_MConfigType (Melvovex_StarCRM_Ctype) VALUES ('产品类别'), ('付款方式');
 INSERT INTO Melvovex_StarCRM_MConfig (Melvovex_StarCRM_Name, Melvovex_StarCRM_Ctype, Melvovex_StarCRM_Num) VALUES ('软件', 1, 1);
 
--- Charts menu: one group with one chart under it.
-INSERT INTO StarCRM_TreeItemChart (name, fid, odr, url, tname, flabel, fvalue, ula) VALUES ('销售统计', 0, 1, '', '', '', '', '');
-INSERT INTO StarCRM_TreeItemChart (name, fid, odr, url, tname, flabel, fvalue, ula)
-SELECT '客户按地区', id, 1, '', '客户', 'c3', 'c1', '计数' FROM StarCRM_TreeItemChart WHERE name = '销售统计';
-
 -- A reminder for admin, as the calendar page would store it.
 INSERT INTO Wsdn_StarCRM_Action (Wsdn_StarCRM_Name, Wsdn_StarCRM_Title, Wsdn_StarCRM_Info, Wsdn_StarCRM_Time, Wsdn_StarCRM_FromTime, Wsdn_StarCRM_ToTime, BeforeDay, BeforeHour, BeforeMinute, Wsdn_StarCRM_Type, Wsdn_StarCRM_Way, Wsdn_StarCRM_Prior, Wsdn_StarCRM_Client, Wsdn_StarCRM_Linkman, IsNotify)
 VALUES ('admin', '拜访客户', '<p>带上新产品资料</p>', '2026/12/1 9:00:00', '2027/1/5 10:00:00', '2027/1/5 11:30:00', 1, 0, 30, '拜访', '上门', '高', '华北贸易公司', '张经理', 'Y');

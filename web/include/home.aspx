@@ -1,4 +1,5 @@
 <%@ Page language="c#" Inherits="EldaRen.Include.home" AutoEventWireup="false" %>
+<%@ Register TagPrefix="uc1" TagName="Checkcard" Src="Checkcard.ascx" %>
 <html>
 <head>
 <meta http-equiv="Content-Type" content="text/html; charset=utf-8">
@@ -47,6 +48,7 @@
       </asp:DataGrid>
     </td>
     <td>
+      <uc1:Checkcard id="Checkcard1" runat="server" />
       <asp:Calendar id="Calendar1" runat="server" Width="100%" />
     </td>
   </tr>
