@@ -120,16 +120,16 @@ ALTER TABLE Wsdn_StarCRM_Action ADD COLUMN IsNotify text DEFAULT 'N';
 INSERT INTO StarCRM_money (mtype) VALUES ('￥');
 INSERT INTO StarCRM_SMTP (name, pass) VALUES ('crm@localhost', '1234');
 
--- Option types and options (the top frame's 选项设置 link opens type 1).
+-- Option types and their options.
 INSERT INTO Wsdn_StarCRM_ConfigType (Wsdn_StarCRM_Ctype) VALUES ('客户级别'), ('客户来源');
-INSERT INTO Wsdn_StarCRM_Config (Wsdn_StarCRM_Name, Wsdn_StarCRM_Ctype, Wsdn_StarCRM_Num) VALUES ('VIP客户', 1, 1), ('普通客户', 1, 0);
+INSERT INTO Wsdn_StarCRM_Config (Wsdn_StarCRM_Name, Wsdn_StarCRM_Ctype, Wsdn_StarCRM_Num)
+SELECT v.column1, t.Wsdn_StarCRM_Id, v.column2 FROM Wsdn_StarCRM_ConfigType t, (VALUES ('VIP客户', 1), ('普通客户', 0)) v
+WHERE t.Wsdn_StarCRM_Ctype = '客户级别';
 INSERT INTO Melvovex_StarCRM_MConfigType (Melvovex_StarCRM_Ctype) VALUES ('产品类别'), ('付款方式');
-INSERT INTO Melvovex_StarCRM_MConfig (Melvovex_StarCRM_Name, Melvovex_StarCRM_Ctype, Melvovex_StarCRM_Num) VALUES ('软件', 1, 1);
+INSERT INTO Melvovex_StarCRM_MConfig (Melvovex_StarCRM_Name, Melvovex_StarCRM_Ctype, Melvovex_StarCRM_Num)
+SELECT '软件', Melvovex_StarCRM_Id, 1 FROM Melvovex_StarCRM_MConfigType WHERE Melvovex_StarCRM_Ctype = '产品类别';
 
 -- A reminder for admin, as the calendar page would store it.
 INSERT INTO Wsdn_StarCRM_Action (Wsdn_StarCRM_Name, Wsdn_StarCRM_Title, Wsdn_StarCRM_Info, Wsdn_StarCRM_Time, Wsdn_StarCRM_FromTime, Wsdn_StarCRM_ToTime, BeforeDay, BeforeHour, BeforeMinute, Wsdn_StarCRM_Type, Wsdn_StarCRM_Way, Wsdn_StarCRM_Prior, Wsdn_StarCRM_Client, Wsdn_StarCRM_Linkman, IsNotify)
 VALUES ('admin', '拜访客户', '<p>带上新产品资料</p>', '2026/12/1 9:00:00', '2027/1/5 10:00:00', '2027/1/5 11:30:00', 1, 0, 30, '拜访', '上门', '高', '华北贸易公司', '张经理', 'Y');
 
--- A lookup link and a linked field for the order form (订单 picks from 客户).
-INSERT INTO StarCRM_Link (dtitle, mt, dt, mf, df, ord) VALUES ('选择客户', '订单', '客户', 'c1', 'c1', 1);
-INSERT INTO StarCRM_Sel (fname, tname, fc, tc) VALUES ('客户', '订单', 'c2', 'c7');
