@@ -1066,7 +1066,7 @@ namespace WebStarCRM
 			Session["posttype"]="a";
 			Session["postnew"]="../human/EmpEdit.aspx?mode=add";//返回添加
 			Session["postlist"]="../human/EmpList.aspx";			//返回列表
-			this.Page.Response.Redirect("../Include/Isok.aspx");
+			this.Page.Response.Redirect("../include/Isok.aspx");
 		}
 
 		private void AddData(string Wsdn_StarCRM_Name,string Wsdn_StarCRM_Sex,string right1,string Wsdn_StarCRM_Department,string Wsdn_StarCRM_EngageType,string Wsdn_StarCRM_SalaryType, double Wsdn_StarCRM_Salary,string Wsdn_StarCRM_Postion,string Wsdn_StarCRM_Tech,string Wsdn_StarCRM_JoinCompanyTime,string Wsdn_StarCRM_FirstWorkTime,string Wsdn_StarCRM_Politi,string Wsdn_StarCRM_OfficePlace,string Wsdn_StarCRM_BargainBeginTime,string Wsdn_StarCRM_BargainEndTime,string Wsdn_StarCRM_GoodAt,string Wsdn_StarCRM_LeaveTime,string Wsdn_StarCRM_OldName,string Wsdn_StarCRM_Ename,string Wsdn_StarCRM_Cphone,string Wsdn_StarCRM_Email,string Wsdn_StarCRM_Address,string Wsdn_StarCRM_Postnum,string Wsdn_StarCRM_RegPlace, string Wsdn_StarCRM_NationPlace,string Wsdn_StarCRM_Nation,string Wsdn_StarCRM_Mobile,string Wsdn_StarCRM_Fphone,string Wsdn_StarCRM_Birthday,string Wsdn_StarCRM_ICQ,string Wsdn_StarCRM_OICQ,string Wsdn_StarCRM_MSN,string Wsdn_StarCRM_LT,string Wsdn_StarCRM_School,string Wsdn_StarCRM_Speciality,string Wsdn_StarCRM_Degree,string Wsdn_StarCRM_Graduate,string Wsdn_StarCRM_EduLanguage,string Wsdn_StarCRM_EduLangLevel,string Wsdn_StarCRM_EduComputer,string Wsdn_StarCRM_EduInfo,string Wsdn_StarCRM_Bank,string Wsdn_StarCRM_BankAccount,string Wsdn_StarCRM_Ismerry,string Wsdn_StarCRM_MateName,string Wsdn_StarCRM_ContactName,string Wsdn_StarCRM_ContactPhone,string Wsdn_StarCRM_Identity,string Wsdn_StarCRM_SocietyNO,string Wsdn_StarCRM_MedicaNO,string Wsdn_StarCRM_IsStay,string Wsdn_StarCRM_Info,string Tabname,string CheckTb,string PassTb,string Wsdn_StarCRM_IsPublic, int upload, int report, int chart, int search, int export, int pic, int download, int Notes, int Checkman, string DeleteFlag, string Locked)
@@ -1272,7 +1272,7 @@ namespace WebStarCRM
 			Session["posttype"]="e";
 			Session["postnew"]="../human/EmpEdit.aspx?mode=add";//返回添加
 			Session["postlist"]="../human/EmpList.aspx";			//返回列表
-			this.Page.Response.Redirect("../Include/Isok.aspx");
+			this.Page.Response.Redirect("../include/Isok.aspx");
 		}
 
 
@@ -1334,37 +1334,37 @@ namespace WebStarCRM
 
 		private void ImageButton1_Click(object sender, System.Web.UI.ImageClickEventArgs e)			//计算时间长度
 		{
-			Response.Redirect("../include/TimePast.aspx?StrTime='"+Wsdn_StarCRM_JoinCompanyTime.Text+"'");
+			Response.Redirect("../include/TimePast.aspx?StrTime="+Wsdn_StarCRM_JoinCompanyTime.Text);
 		}
 
 		private void Imagebutton2_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
-			Response.Redirect("../include/TimePast.aspx?StrTime='"+Wsdn_StarCRM_FirstWorkTime.Text+"'");
+			Response.Redirect("../include/TimePast.aspx?StrTime="+Wsdn_StarCRM_FirstWorkTime.Text);
 		}
 
 		private void Imagebutton3_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
-           Response.Redirect("../include/TimePast.aspx?StrTime='"+Wsdn_StarCRM_Birthday.Text+"'");
+           Response.Redirect("../include/TimePast.aspx?StrTime="+Wsdn_StarCRM_Birthday.Text);
 		}
 
 		private void Imagebutton4_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
-			Response.Redirect("../include/TimePast.aspx?StrTime='"+Wsdn_StarCRM_BargainBeginTime.Text+"'");
+			Response.Redirect("../include/TimePast.aspx?StrTime="+Wsdn_StarCRM_BargainBeginTime.Text);
 		}
 
 		private void Imagebutton5_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
-			Response.Redirect("../include/TimePast.aspx?StrTime='"+Wsdn_StarCRM_BargainEndTime.Text+"'");
+			Response.Redirect("../include/TimePast.aspx?StrTime="+Wsdn_StarCRM_BargainEndTime.Text);
 		}
 
 		private void Imagebutton7_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
-			Response.Redirect("../include/TimePast.aspx?StrTime='"+Wsdn_StarCRM_LeaveTime.Text+"'");
+			Response.Redirect("../include/TimePast.aspx?StrTime="+Wsdn_StarCRM_LeaveTime.Text);
 		}
 
 		private void Imagebutton6_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
-			Response.Redirect("../include/TimePast.aspx?StrTime='"+Wsdn_StarCRM_Graduate.Text+"'");
+			Response.Redirect("../include/TimePast.aspx?StrTime="+Wsdn_StarCRM_Graduate.Text);
 		}
 
 		private void CheckBox9_CheckedChanged(object sender, System.EventArgs e)

@@ -191,17 +191,17 @@ namespace EldaRen.Include
 
 		private void ImageButton1_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
-			Response.Redirect("../include/TimePast.aspx?StrTime='"+Melvovex_StarCRM_Time.Text+"'");
+			Response.Redirect("../include/TimePast.aspx?StrTime="+Melvovex_StarCRM_Time.Text);
 		}
 
 		private void Imagebutton2_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
-			Response.Redirect("../include/TimePast.aspx?StrTime='"+Melvovex_StarCRM_FromTime.Text+"'");
+			Response.Redirect("../include/TimePast.aspx?StrTime="+Melvovex_StarCRM_FromTime.Text);
 		}
 
 		private void Imagebutton3_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
-			Response.Redirect("../include/TimePast.aspx?StrTime='"+Melvovex_StarCRM_ToTime.Text+"'");
+			Response.Redirect("../include/TimePast.aspx?StrTime="+Melvovex_StarCRM_ToTime.Text);
 		}
 
 	}

@@ -45,6 +45,7 @@ namespace WebStarCRM.Include
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
 				DataGrid1.CurrentPageIndex=0;
+				Lprovince.SelectedIndex=-1;	// paging then stays on the search results
 				BindGrid(AreaCoding.Text,ZIP.Text,City.Text);
 		}
 
