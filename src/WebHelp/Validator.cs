@@ -54,7 +54,8 @@ namespace WebHelp
 			{
 				case CheckType.Money:
 					return decimal.TryParse(value, out money) ? null : "必须是数字";
-				case CheckType.Int:
+				case CheckType.Int:		// an empty value passes (EmpEdit saves an empty salary as 0)
+					return value.Length == 0 || int.TryParse(value, out number) ? null : "必须是整数";
 				case CheckType.IntegerType:
 					return int.TryParse(value, out number) ? null : "必须是整数";
 				case CheckType.MaxLength:
