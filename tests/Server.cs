@@ -150,7 +150,8 @@ namespace StarCRM.Tests
 			foreach (Match m in Regex.Matches(page, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
 			{
 				Match o = Regex.Match(m.Groups[2].Value, "<option[^>]*selected=\"selected\"[^>]*value=\"([^\"]*)\"");
-				if (!o.Success) o = Regex.Match(m.Groups[2].Value, "<option[^>]*value=\"([^\"]*)\"");
+				// a list box (size over 1) with nothing selected sends nothing; a drop-down sends its first option
+				if (!o.Success && !Regex.IsMatch(m.Value, "^<select[^>]*\\ssize=\"([2-9]|\\d\\d)")) o = Regex.Match(m.Groups[2].Value, "<option[^>]*value=\"([^\"]*)\"");
 				if (o.Success) d[m.Groups[1].Value] = WebUtility.HtmlDecode(o.Groups[1].Value);
 			}
 			foreach (Match m in Regex.Matches(page, "<textarea[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
