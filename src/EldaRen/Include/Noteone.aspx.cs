@@ -16,9 +16,7 @@ namespace EldaRen.Include
 		protected System.Web.UI.WebControls.Label Label6;
 		protected System.Web.UI.WebControls.Label Label7;
 		protected System.Web.UI.WebControls.Label Label8;
-		protected System.Web.UI.WebControls.DropDownList beforeday;
 		protected System.Web.UI.WebControls.Label Label9;
-		protected System.Web.UI.WebControls.DropDownList beforehour;
 		protected System.Web.UI.WebControls.Label Label10;
 		protected System.Web.UI.WebControls.Label Label11;
 		protected System.Web.UI.WebControls.Button Button2;
@@ -191,17 +189,17 @@ namespace EldaRen.Include
 
 		private void ImageButton1_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
-			Response.Redirect("../include/TimePast.aspx?StrTime='"+Melvovex_StarCRM_Time.Text+"'");
+			Response.Redirect("../include/TimePast.aspx?StrTime="+Melvovex_StarCRM_Time.Text);
 		}
 
 		private void Imagebutton2_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
-			Response.Redirect("../include/TimePast.aspx?StrTime='"+Melvovex_StarCRM_FromTime.Text+"'");
+			Response.Redirect("../include/TimePast.aspx?StrTime="+Melvovex_StarCRM_FromTime.Text);
 		}
 
 		private void Imagebutton3_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
-			Response.Redirect("../include/TimePast.aspx?StrTime='"+Melvovex_StarCRM_ToTime.Text+"'");
+			Response.Redirect("../include/TimePast.aspx?StrTime="+Melvovex_StarCRM_ToTime.Text);
 		}
 
 	}
