@@ -111,14 +111,18 @@ namespace StarCRM.Tests
 		[Fact]
 		public void CheckInRecordsByNameYearAndMonth()
 		{
-			server.Sql("insert into StarCRM_Check(name,ctype,checkdate,checktime,info,ip) values ('c','上班','2025/11/3','2025/11/3 8:58:00','','127.0.0.1'),('c','下班','2025/11/3','2025/11/3 18:02:00','','127.0.0.1'),('c','上班','2025/10/31','2025/10/31 9:00:00','','127.0.0.1')");
 			Browser b = server.Login("c", "1");
+			string home = b.Get("include/home.aspx");
+			b.Submit("include/home.aspx", home, F("Checkcard1$TextBox1", "外出", "Checkcard1$Button1", "上班"));
+			b.Submit("include/home.aspx", home, F("Checkcard1$Button2", "下班"));
 			string page = b.Get("Infopath/Main.aspx");
-			page = b.Submit("Infopath/Main.aspx", page, F("Melvovex_StarCRM_Employee", "c", "TextBox2", "2025", "TextBox3", "11", "Button1", "查询"));
-			Assert.Contains("2025/11/3 8:58:00", page);
-			Assert.Contains("2025/11/3 18:02:00", page);
-			Assert.DoesNotContain("2025/10/31", page);
+			Dictionary<string, string> now = Browser.Fields(page);
+			page = b.Submit("Infopath/Main.aspx", page, F("Melvovex_StarCRM_Employee", "c", "Button1", "查询"));
 			Assert.Equal(2, Regex.Matches(page, "共有1条记录").Count);
+			Assert.Contains("<td>外出</td>", page);
+			int month = int.Parse(now["TextBox3"]) % 12 + 1;
+			page = b.Submit("Infopath/Main.aspx", page, F("Melvovex_StarCRM_Employee", "c", "TextBox3", month.ToString(), "Button1", "查询"));
+			Assert.Equal(2, Regex.Matches(page, "共有0条记录").Count);
 		}
 
 		[Fact]
