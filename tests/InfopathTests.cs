@@ -111,17 +111,17 @@ namespace StarCRM.Tests
 		[Fact]
 		public void CheckInRecordsByNameYearAndMonth()
 		{
-			Browser b = server.Login("c", "1");
+			Browser b = server.Login("a", "1");
 			string home = b.Get("include/home.aspx");
 			b.Submit("include/home.aspx", home, F("Checkcard1$TextBox1", "外出", "Checkcard1$Button1", "上班"));
 			b.Submit("include/home.aspx", home, F("Checkcard1$Button2", "下班"));
 			string page = b.Get("Infopath/Main.aspx");
 			Dictionary<string, string> now = Browser.Fields(page);
-			page = b.Submit("Infopath/Main.aspx", page, F("Melvovex_StarCRM_Employee", "c", "Button1", "查询"));
+			page = b.Submit("Infopath/Main.aspx", page, F("Melvovex_StarCRM_Employee", "a", "Button1", "查询"));
 			Assert.Equal(2, Regex.Matches(page, "共有1条记录").Count);
 			Assert.Contains("<td>外出</td>", page);
 			int month = int.Parse(now["TextBox3"]) % 12 + 1;
-			page = b.Submit("Infopath/Main.aspx", page, F("Melvovex_StarCRM_Employee", "c", "TextBox3", month.ToString(), "Button1", "查询"));
+			page = b.Submit("Infopath/Main.aspx", page, F("Melvovex_StarCRM_Employee", "a", "TextBox3", month.ToString(), "Button1", "查询"));
 			Assert.Equal(2, Regex.Matches(page, "共有0条记录").Count);
 		}
 
