@@ -39,6 +39,7 @@ namespace CydaNex.Message
 		protected System.Web.UI.WebControls.Panel Panel1;
 		protected System.Web.UI.WebControls.Button Button5;
 		protected System.Web.UI.WebControls.Label Label1;
+		protected System.Web.UI.WebControls.Button BtFile;
 
 
 		private void Page_Load(object sender, System.EventArgs e)
@@ -156,6 +157,7 @@ namespace CydaNex.Message
 			this.Button1.Click += new System.EventHandler(this.Button1_Click);
 			this.Button2.Click += new System.EventHandler(this.Button2_Click);
 			this.Button3.Click +=new EventHandler(Button3_Click);
+			this.BtFile.Click +=new EventHandler(BtFile_Click);
 			this.Load += new System.EventHandler(this.Page_Load);
 		}
 		#endregion
