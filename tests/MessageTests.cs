@@ -37,6 +37,8 @@ namespace StarCRM.Tests
 			Assert.Equal("b|admin|N|act", server.Sql("select Wsdn_StarCRM_From,Wsdn_StarCRM_To,Wsdn_StarCRM_IsChecked,Wsdn_StarCRM_Status from Wsdn_StarCRM_Message where Wsdn_StarCRM_Title='" + title + "'"));
 			Browser admin = server.Login("admin", "1234");
 			Assert.Contains(title, admin.Get("Message/inbox.aspx"));
+			Assert.Contains(title, admin.Get("include/home.aspx"));
+			Assert.Contains("href=\"../Message/Boxframe.htm\" target=\"main\">新消息", admin.Get("include/top.aspx"));
 			Assert.Contains(title, admin.Get("Message/Info.aspx?id=" + Id(title)));
 			Assert.Equal("Y|1", server.Sql("select Wsdn_StarCRM_IsChecked, length(Wsdn_StarCRM_Readtime)>0 from Wsdn_StarCRM_Message where Wsdn_StarCRM_Title='" + title + "'"));
 		}
