@@ -90,6 +90,17 @@ namespace StarCRM.Tests
 		}
 
 		[Fact]
+		public void AttachButtonOnInfoOpensTheUploadPageForThisMessage()
+		{
+			string title = "attach" + Unique();
+			Browser b = server.Login("b", "1");
+			Write(b, "admin", title);
+			string info = "Message/Info.aspx?id=" + Id(title);
+			var r = b.PostBack(info, b.Get(info), new Dictionary<string, string> { { "BtFile", "附件" } });
+			Assert.StartsWith("../include/fileup.aspx?thisid=" + Id(title) + "&url=", r.Headers.Location.OriginalString);
+		}
+
+		[Fact]
 		public void InboxFoldersDeleteEmptyTheBinAndPage()
 		{
 			string tag = Unique();
