@@ -266,6 +266,7 @@ INSERT INTO StarCRM_TreeItem (id, name, fid, odr, url) VALUES
 	(41, '新建公文', 4, 1, '../Infopath/OfficialAdd1.aspx'),
 	(42, '公文列表', 4, 2, '../Infopath/OfficialList.aspx'),
 	(43, '考勤记录', 4, 3, '../Infopath/Main.aspx'),
+	(44, '客户资料关联信息', 4, 4, '../Infopath/WebForm1.aspx?id=Info_client&url=infofoot.aspx%3Fid%3D1'),
 	(51, '帮助主题', 5, 1, '../help/Allhelp.aspx'),
 	(52, '用户配置中心', 5, 2, '../include/EmployeConfig.aspx');
 
