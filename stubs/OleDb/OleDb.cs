@@ -251,6 +251,8 @@ namespace System.Data.OleDb
 	{
 		static readonly Regex Top = new Regex(@"^(\s*select\s+(?:distinct\s+)?)top\s+(\d+)\s+", RegexOptions.IgnoreCase);
 		static readonly Regex Unit = new Regex(@"\b(datediff|datepart)\s*\(\s*(\w+)\s*,", RegexOptions.IgnoreCase);
+		// DATEPART's result is an integer column to SQL Server, so "datepart(year,x)='2024'" compares as numbers.
+		static readonly Regex Part = new Regex(@"\bdatepart\s*\(('\w+',(?:[^()]|\([^()]*\))*)\)", RegexOptions.IgnoreCase);
 		static readonly Regex MinusNow = new Regex(@"([\w\.\]\[]+)\s*-\s*getdate\(\)", RegexOptions.IgnoreCase);
 		static readonly Regex Identity = new Regex(@"@@identity\b", RegexOptions.IgnoreCase);
 
@@ -261,6 +263,7 @@ namespace System.Data.OleDb
 			{
 				string s = Concatenation(statement);
 				s = Unit.Replace(s, "$1('$2',");
+				s = Part.Replace(s, "CAST(DATEPART($1) AS integer)");
 				s = MinusNow.Replace(s, "SQLSERVER_DAYS($1, GETDATE())");
 				s = Identity.Replace(s, "last_insert_rowid()");
 				Match m = Top.Match(s);
