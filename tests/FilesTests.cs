@@ -175,23 +175,27 @@ namespace StarCRM.Tests
 		}
 
 		[Fact]
-		public void AttachFromInfoIsStoredForInfosGrid()
+		public void AttachFromMessageInfoIsListedInItsGrid()
 		{
-			Browser b = server.Login("admin", "1234");
-			string back = server.Url("Message/Info.aspx?id=77");
-			string path = "include/fileup.aspx?thisid=77&url=" + back + "&filetype=消息&Status=相关文件";
+			server.Login("b", "1"); // the database is made on first use
+			server.Sql("insert into Wsdn_StarCRM_Message (Wsdn_StarCRM_From, Wsdn_StarCRM_To, Wsdn_StarCRM_Title, Wsdn_StarCRM_Time) values ('admin', 'b', '附件测试', '2026/12/1 10:00:00')");
+			string id = server.Sql("select max(Wsdn_StarCRM_Id) from Wsdn_StarCRM_Message");
+			Browser b = server.Login("b", "1");
+			string info = "Message/Info.aspx?id=" + id;
+			HttpResponseMessage r = b.PostBack(info, b.Get(info), new Dictionary<string, string> { { "BtFile", "附件" } });
+			// The redirect carries its Chinese query text as raw UTF-8 bytes, which the client reads as Latin-1.
+			string path = Encoding.UTF8.GetString(Latin1.GetBytes(r.Headers.Location.OriginalString));
+			Assert.Equal("../include/fileup.aspx?thisid=" + id + "&url=" + server.Url(info) + "&filetype=消息&Status=相关文件", path);
+			path = path.Substring(3);
 			string page = b.Get(path);
-			HttpResponseMessage r = Upload(b, path, page, new Dictionary<string, string> { { "Submit1", "上传" } }, "File1", "att.txt", "text/plain", "attached");
-			Assert.Equal(HttpStatusCode.Redirect, r.StatusCode);
-			Assert.Equal(back, r.Headers.Location.ToString());
-
-			// Info's attachment grid query (without its date ordering, which the sqlite3 command cannot run).
-			string[] row = server.Sql("select Wsdn_StarCRM_Name, Wsdn_StarCRM_Url, Wsdn_StarCRM_Employee, Wsdn_StarCRM_Status from Wsdn_StarCRM_Url where DeleteFlag='N' and Wsdn_StarCRM_Type='消息' and Wsdn_StarCRM_ObjectId='77'").Split('|');
-			Assert.Equal(new[] { "att.txt", "admin", "相关文件" }, new[] { row[0], row[2], row[3] });
-			Assert.StartsWith("../Office/File.aspx?file_id=", row[1]);
-			Assert.Equal("attached", Browser.Text(b.Send("Office/" + row[1].Substring("../Office/".Length))));
 
 			Assert.Contains("* 您必须选择一个文件", Browser.Text(Upload(b, path, page, new Dictionary<string, string> { { "Submit1", "上传" } }, "File1", "", "application/octet-stream", "")));
+			r = Upload(b, path, page, new Dictionary<string, string> { { "Submit1", "上传" } }, "File1", "att.txt", "text/plain", "attached");
+			Assert.Equal(server.Url(info), r.Headers.Location.ToString());
+			Match link = Regex.Match(b.Get(info), "href=\"\\.\\./(Office/File\\.aspx\\?file_id=\\d+&amp;mode=download)\"[^>]*>att\\.txt</a></td><td>b</td>");
+			Assert.True(link.Success);
+			Assert.Equal("attached", Browser.Text(b.Send(WebUtility.HtmlDecode(link.Groups[1].Value))));
+			Assert.Equal("相关文件", server.Sql("select Wsdn_StarCRM_Status from Wsdn_StarCRM_Url where Wsdn_StarCRM_Type='消息' and Wsdn_StarCRM_ObjectId='" + id + "'"));
 		}
 
 		[Fact]
