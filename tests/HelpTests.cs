@@ -3,6 +3,8 @@ using System.Net;
 using System.Net.Http;
 using Xunit;
 
+using static StarCRM.Tests.Browser;
+
 namespace StarCRM.Tests
 {
 	// Help topics: help/Allhelp.aspx (list), help/help.aspx (show one), help/helpedit.aspx (add, edit).
@@ -11,13 +13,6 @@ namespace StarCRM.Tests
 	{
 		readonly Server server;
 		public HelpTests(Server server) { this.server = server; }
-
-		static Dictionary<string, string> Fields(params string[] pairs)
-		{
-			Dictionary<string, string> d = new Dictionary<string, string>();
-			for (int i = 0; i < pairs.Length; i += 2) d[pairs[i]] = pairs[i + 1];
-			return d;
-		}
 
 		[Fact]
 		public void ListShowsShortenedTopicsSearchesAndPages()
@@ -28,11 +23,11 @@ namespace StarCRM.Tests
 			Assert.Contains("当前页有18条记录; 当前设置18条记录/每页", list);
 			Assert.DoesNotContain("登录日志记录", list);
 
-			string page2 = b.Submit("help/Allhelp.aspx", list, Fields("Tbpage", "2", "Btpage", "转到"));
+			string page2 = b.Submit("help/Allhelp.aspx", list, F("Tbpage", "2", "Btpage", "转到"));
 			Assert.Contains("<td>19</td><td>登录日志</td>", page2);
 			Assert.DoesNotContain("动态帮助的使用", page2);
 
-			string found = b.Submit("help/Allhelp.aspx", list, Fields("Txtsearch", "修改密码", "Btsearch", "查询"));
+			string found = b.Submit("help/Allhelp.aspx", list, F("Txtsearch", "修改密码", "Btsearch", "查询"));
 			Assert.Contains("<td>如何修改密码</td><td>密码</td>", found);
 			Assert.Contains("当前页有1条记录", found);
 		}
@@ -48,8 +43,8 @@ namespace StarCRM.Tests
 			string list = manager.Get("help/Allhelp.aspx");
 			Assert.Contains("name=\"Btoutput\"", list);
 			Assert.DoesNotContain("ChkDelete", list);
-			Assert.StartsWith("<Script language=javascript> window.open('helpedit.aspx?mode=add'", manager.Submit("help/Allhelp.aspx", list, Fields("ImBtAdd.x", "1", "ImBtAdd.y", "1")));
-			Assert.StartsWith("<Script language=javascript> window.open('helpedit.aspx?mode=edit&id=3'", manager.Submit("help/Allhelp.aspx", list, Fields("__EVENTTARGET", "DataGrid1$ctl04$ctl00")));
+			Assert.StartsWith("<Script language=javascript> window.open('helpedit.aspx?mode=add'", manager.Submit("help/Allhelp.aspx", list, F("ImBtAdd.x", "1", "ImBtAdd.y", "1")));
+			Assert.StartsWith("<Script language=javascript> window.open('helpedit.aspx?mode=edit&id=3'", manager.Submit("help/Allhelp.aspx", list, F("__EVENTTARGET", "DataGrid1$ctl04$ctl00")));
 
 			Assert.Contains("ChkDelete", server.Login("c", "1").Get("help/Allhelp.aspx"));
 		}
@@ -58,7 +53,7 @@ namespace StarCRM.Tests
 		public void ListExportsToWord()
 		{
 			Browser b = server.Login("a", "1");
-			HttpResponseMessage r = b.PostBack("help/Allhelp.aspx", b.Get("help/Allhelp.aspx"), Fields("Btoutput.x", "1", "Btoutput.y", "1"));
+			HttpResponseMessage r = b.PostBack("help/Allhelp.aspx", b.Get("help/Allhelp.aspx"), F("Btoutput.x", "1", "Btoutput.y", "1"));
 			Assert.Equal(HttpStatusCode.Redirect, r.StatusCode);
 			Assert.EndsWith("include/PrintInfoWord.aspx", r.Headers.Location.ToString());
 			HttpResponseMessage word = b.Send("include/PrintInfoWord.aspx");
@@ -86,14 +81,14 @@ namespace StarCRM.Tests
 		{
 			Browser b = server.Login("c", "1");
 			string add = b.Get("help/helpedit.aspx?mode=add");
-			Assert.Contains("已成功添加记录", b.Submit("help/helpedit.aspx?mode=add", add, Fields("Melvovex_StarCRM_title", "报表说明", "Melvovex_StarCRM_sname", "报表", "Melvovex_StarCRM_Info", "<b>报表</b>用于统计", "BtNew", "添加")));
+			Assert.Contains("已成功添加记录", b.Submit("help/helpedit.aspx?mode=add", add, F("Melvovex_StarCRM_title", "报表说明", "Melvovex_StarCRM_sname", "报表", "Melvovex_StarCRM_Info", "<b>报表</b>用于统计", "BtNew", "添加")));
 			string id = server.Sql("select Melvovex_StarCRM_Id from Melvovex_StarCRM_help where Melvovex_StarCRM_sname='报表' and DeleteFlag='N'");
-			Assert.Contains("<td>报表说明</td><td>报表</td><td><b>报表</b>用于统计...</td>", b.Submit("help/Allhelp.aspx", b.Get("help/Allhelp.aspx"), Fields("Txtsearch", "报表", "Btsearch", "查询")));
+			Assert.Contains("<td>报表说明</td><td>报表</td><td><b>报表</b>用于统计...</td>", b.Submit("help/Allhelp.aspx", b.Get("help/Allhelp.aspx"), F("Txtsearch", "报表", "Btsearch", "查询")));
 
 			string edit = b.Get("help/helpedit.aspx?mode=edit&id=" + id);
 			Assert.Contains("value=\"报表说明\"", edit);
-			Assert.Contains("已成功修改记录", b.Submit("help/helpedit.aspx?mode=edit&id=" + id, edit, Fields("Melvovex_StarCRM_title", "报表统计说明", "BtEdit", "保存修改")));
-			Assert.Contains("<td>报表统计说明</td><td>报表</td>", b.Submit("help/Allhelp.aspx", b.Get("help/Allhelp.aspx"), Fields("Txtsearch", "报表", "Btsearch", "查询")));
+			Assert.Contains("已成功修改记录", b.Submit("help/helpedit.aspx?mode=edit&id=" + id, edit, F("Melvovex_StarCRM_title", "报表统计说明", "BtEdit", "保存修改")));
+			Assert.Contains("<td>报表统计说明</td><td>报表</td>", b.Submit("help/Allhelp.aspx", b.Get("help/Allhelp.aspx"), F("Txtsearch", "报表", "Btsearch", "查询")));
 			Assert.Contains("<span id=\"Melvovex_StarCRM_title\">报表统计说明</span>", b.Get("help/help.aspx?id=" + WebUtility.UrlEncode("报表")));
 		}
 
@@ -101,7 +96,7 @@ namespace StarCRM.Tests
 		public void EmptyTitleIsSavedAsIsAndAddNeedsRightAboveThree()
 		{
 			Browser b = server.Login("admin", "1234");
-			Assert.Contains("已成功添加记录", b.Submit("help/helpedit.aspx?mode=add", b.Get("help/helpedit.aspx?mode=add"), Fields("Melvovex_StarCRM_title", "", "Melvovex_StarCRM_sname", "无标题", "Melvovex_StarCRM_Info", "内容", "BtNew", "添加")));
+			Assert.Contains("已成功添加记录", b.Submit("help/helpedit.aspx?mode=add", b.Get("help/helpedit.aspx?mode=add"), F("Melvovex_StarCRM_title", "", "Melvovex_StarCRM_sname", "无标题", "Melvovex_StarCRM_Info", "内容", "BtNew", "添加")));
 			Assert.Equal("|N", server.Sql("select Melvovex_StarCRM_Title, DeleteFlag from Melvovex_StarCRM_help where Melvovex_StarCRM_sname='无标题'"));
 
 			string add = server.Login("a", "1").Get("help/helpedit.aspx?mode=add");

@@ -3,6 +3,8 @@ using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
 
+using static StarCRM.Tests.Browser;
+
 namespace StarCRM.Tests
 {
 	// InfoPath: user tables opened through WebForm1, linked records, detail rows, saved searches, SQL reports,
@@ -12,13 +14,6 @@ namespace StarCRM.Tests
 	{
 		readonly Server server;
 		public InfopathTests(Server server) { this.server = server; }
-
-		static Dictionary<string, string> F(params string[] kv)
-		{
-			Dictionary<string, string> d = new Dictionary<string, string>();
-			for (int i = 0; i < kv.Length; i += 2) d[kv[i]] = kv[i + 1];
-			return d;
-		}
 
 		// The postback target of the n-th link button (a grid's 选择) on a page.
 		static string Target(string page, int n) { return Regex.Matches(page, "__doPostBack\\(&#39;([^&]*)&#39;")[n].Groups[1].Value; }

@@ -165,6 +165,14 @@ namespace StarCRM.Tests
 			return m.Success ? m.Groups[1].Value : null;
 		}
 
+		// Form values from name, value pairs.
+		public static Dictionary<string, string> F(params string[] pairs)
+		{
+			Dictionary<string, string> d = new Dictionary<string, string>();
+			for (int i = 0; i < pairs.Length; i += 2) d[pairs[i]] = pairs[i + 1];
+			return d;
+		}
+
 		public HttpResponseMessage PostBack(string path, string page, Dictionary<string, string> values)
 		{
 			Dictionary<string, string> d = Fields(page);

@@ -5,6 +5,8 @@ using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
 
+using static StarCRM.Tests.Browser;
+
 namespace StarCRM.Tests
 {
 	// System settings, menus, charts menu, lookups, option editors, clock-in and the reminder popup (include/).
@@ -13,13 +15,6 @@ namespace StarCRM.Tests
 	{
 		readonly Server server;
 		public SettingsTests(Server server) { this.server = server; }
-
-		static Dictionary<string, string> F(params string[] kv)
-		{
-			var d = new Dictionary<string, string>();
-			for (int i = 0; i < kv.Length; i += 2) d[kv[i]] = kv[i + 1];
-			return d;
-		}
 
 		static string Msg(string page, string id = "Msg") { return Regex.Match(page, "id=\"" + id + "\"[^>]*>([^<]*)").Groups[1].Value; }
 

@@ -5,6 +5,8 @@ using System.Net.Http;
 using System.Text.RegularExpressions;
 using Xunit;
 
+using static StarCRM.Tests.Browser;
+
 namespace StarCRM.Tests
 {
 	// Staff editor, departments, user settings, city lookup, login log, date picker, TimePast and Isok.
@@ -13,13 +15,6 @@ namespace StarCRM.Tests
 	{
 		readonly Server server;
 		public StaffTests(Server server) { this.server = server; }
-
-		static Dictionary<string, string> F(params string[] kv)
-		{
-			Dictionary<string, string> d = new Dictionary<string, string>();
-			for (int i = 0; i < kv.Length; i += 2) d[kv[i]] = kv[i + 1];
-			return d;
-		}
 
 		static string Span(string page, string id) { return Regex.Match(page, "id=\"" + id + "\"[^>]*>([^<]*)<").Groups[1].Value; }
 
