@@ -39,9 +39,9 @@ function expand2(id) { toggle('B', 'GetNodeInfo2.aspx', id); }
 <body>
 <form id="Form1" method="post" runat="server">
 <asp:HyperLink id="HyperLink1" runat="server" NavigateUrl="home.aspx" Target="main" Text="首页" />
-<asp:Panel id="Panel1" runat="server"><b>主菜单</b><uc:left1 id="Left1" runat="server" /></asp:Panel>
-<asp:Panel id="Panel2" runat="server"><b>报表</b><uc:left2 id="Left2" runat="server" /></asp:Panel>
-<asp:Panel id="Panel3" runat="server"><b>图表</b><uc:left3 id="Left3" runat="server" /></asp:Panel>
+<asp:Panel id="Panel1" runat="server"><b>主菜单</b><uc:left1 id="Left1" runat="server" /><br /></asp:Panel>
+<asp:Panel id="Panel2" runat="server"><b>报表</b><uc:left2 id="Left2" runat="server" /><br /></asp:Panel>
+<asp:Panel id="Panel3" runat="server"><b>图表</b><uc:left3 id="Left3" runat="server" /><br /></asp:Panel>
 <asp:Panel id="Panelconfig" runat="server" />
 </form>
 </body>
