@@ -90,8 +90,9 @@ namespace StarCRM.Tests
 				Assert.DoesNotContain("list1.txt", page);
 				Assert.Contains("File.aspx?file_id=", page);
 
-				Assert.Contains("list1.txt", Post(b, "Office/Files.aspx", page, new Dictionary<string, string> { { "Tbpage", "2" }, { "Btpage", "跳转" } }));
-				string found = Post(b, "Office/Files.aspx", page, new Dictionary<string, string> { { "Txtsearch", "list1" }, { "Button1", "搜索" } });
+				string second = Post(b, "Office/Files.aspx", page, new Dictionary<string, string> { { "Tbpage", "2" }, { "Btpage", "跳转" } });
+				Assert.Contains("list1.txt", second);
+				string found = Post(b, "Office/Files.aspx", second, new Dictionary<string, string> { { "Txtsearch", "list1" }, { "Button1", "搜索" } });
 				Assert.Contains("list1.txt", found);
 				Assert.DoesNotContain("list3.txt", found);
 				found = Post(b, "Office/Files.aspx", page, new Dictionary<string, string> { { "__EVENTTARGET", "c26" }, { "c26", "报价" } });
@@ -162,8 +163,9 @@ namespace StarCRM.Tests
 				Assert.Contains("q3.gif", page);
 				Assert.DoesNotContain("q1.jpg", page);
 				Assert.Matches("<img src='../UploadIMG/-?\\d+q2\\.jpg'", page);
-				Assert.Contains("q1.jpg", Post(b, "Office/PicUpload.aspx", page, new Dictionary<string, string> { { "Tbpage", "2" }, { "Btpage", "跳转" } }));
-				string found = Post(b, "Office/PicUpload.aspx", page, new Dictionary<string, string> { { "Melvovex_StarCRM_Name", "q1" }, { "BtSearch", "搜索" } });
+				string second = Post(b, "Office/PicUpload.aspx", page, new Dictionary<string, string> { { "Tbpage", "2" }, { "Btpage", "跳转" } });
+				Assert.Contains("q1.jpg", second);
+				string found = Post(b, "Office/PicUpload.aspx", second, new Dictionary<string, string> { { "Melvovex_StarCRM_Name", "q1" }, { "BtSearch", "搜索" } });
 				Assert.Contains("q1.jpg", found);
 				Assert.DoesNotContain("q3.gif", found);
 			}

@@ -92,6 +92,7 @@ namespace CydaNex.Message
 			strsql="delete from Wsdn_StarCRM_Message where Wsdn_StarCRM_Status='del' and  Wsdn_StarCRM_To= '"+SqlText(Session["Name"].ToString())+"' ";
 			WebHelp.ADOHelper ado=new WebHelp.ADOHelper();
 			ado.ExecuteUpdate(strsql);
+			DataGrid1.CurrentPageIndex=0;
 			DataGrid1.Columns[7].Visible=false;
 			Session["Status"]="del";
 			Session["direct"]="to";
@@ -103,6 +104,7 @@ namespace CydaNex.Message
 
 		private void ImageButton2_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
+			DataGrid1.CurrentPageIndex=0;
 			DataGrid1.Columns[7].Visible=false;
 			Session["Status"]="act";
 			Session["direct"]="from";
@@ -111,6 +113,7 @@ namespace CydaNex.Message
 
 		private void ImageButton3_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
+			DataGrid1.CurrentPageIndex=0;
 			DataGrid1.Columns[7].Visible=false;
 			Session["Status"]="del";
 			Session["direct"]="to";
@@ -143,6 +146,7 @@ namespace CydaNex.Message
 
 		private void Button1_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
+			DataGrid1.CurrentPageIndex=0;
 			DataGrid1.Columns[7].Visible=true;
 			Session["Status"]="act";
 			Session["direct"]="to";

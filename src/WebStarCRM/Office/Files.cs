@@ -158,6 +158,7 @@ namespace WebStarCRM.Office
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
 			DataGrid1.PageSize = Convert.ToInt32(Session["PageSizeB"]);
+			DataGrid1.CurrentPageIndex=0;
 			BindDbGrid(Wsdn_StarCRM_Name.Text,Wsdn_StarCRM_Uploader.Text,Wsdn_StarCRM_Prior.Text,Wsdn_StarCRM_Class.Text);
 		}
 
@@ -219,6 +220,7 @@ namespace WebStarCRM.Office
 		private void c26_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			Wsdn_StarCRM_Class.Text = c26.SelectedValue;
+			DataGrid1.CurrentPageIndex=0;
 			BindDbGrid(Wsdn_StarCRM_Name.Text,Wsdn_StarCRM_Uploader.Text,Wsdn_StarCRM_Prior.Text, c26.SelectedValue);
 		}
 

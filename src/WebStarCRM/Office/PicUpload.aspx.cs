@@ -193,6 +193,7 @@ namespace WebStarCRM.Office
         //条件查询
         private void BtSearch_Click(object sender, System.EventArgs e)
         {
+            this.DataGrid1.CurrentPageIndex = 0;
 
             BindDbSetGrid(this.Melvovex_StarCRM_Name.Text, this.Melvovex_StarCRM_Uploader.Text, this.Melvovex_StarCRM_Class.Text, this.Melvovex_StarCRM_Time.Text, this.Melvovex_StarCRM_Prior1.Text, this.Melvovex_StarCRM_Department.Text);
         }
@@ -268,6 +269,7 @@ namespace WebStarCRM.Office
         private void c26_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             this.Melvovex_StarCRM_Class.Text = this.c26.SelectedValue;
+            this.DataGrid1.CurrentPageIndex = 0;
             BindDbSetGrid(this.Melvovex_StarCRM_Name.Text, this.Melvovex_StarCRM_Uploader.Text, this.Melvovex_StarCRM_Class.Text, this.Melvovex_StarCRM_Time.Text, this.Melvovex_StarCRM_Prior1.Text, this.Melvovex_StarCRM_Department.Text);
         }
         private void Listc26()
