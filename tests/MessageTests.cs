@@ -93,9 +93,9 @@ namespace StarCRM.Tests
 		public void AttachButtonOnInfoOpensTheUploadPageForThisMessage()
 		{
 			string title = "attach" + Unique();
-			Browser b = server.Login("b", "1");
-			Write(b, "admin", title);
-			string info = "Message/Info.aspx?id=" + Id(title);
+			Write(server.Login("b", "1"), "admin", title);
+			Browser b = server.Login("admin", "1234");
+			const string info = "Message/Info.aspx";  // the message box's frame opens the newest message, with no id
 			var r = b.PostBack(info, b.Get(info), new Dictionary<string, string> { { "BtFile", "附件" } });
 			Assert.StartsWith("../include/fileup.aspx?thisid=" + Id(title) + "&url=", r.Headers.Location.OriginalString);
 		}
@@ -113,13 +113,13 @@ namespace StarCRM.Tests
 			Assert.Contains(tag + "-6", inbox);
 			Assert.DoesNotContain(tag + "-0", inbox);
 			string pager = Regex.Match(inbox, "__doPostBack\\(&#39;(DataGrid1[^&]*)&#39;").Groups[1].Value;
-			Assert.Contains(tag + "-0", c.Submit("Message/inbox.aspx", inbox, new Dictionary<string, string> { { "__EVENTTARGET", pager } }));
+			string second = c.Submit("Message/inbox.aspx", inbox, new Dictionary<string, string> { { "__EVENTTARGET", pager } });
+			Assert.Contains(tag + "-0", second);
 
 			string id = Id(tag + "-6");
 			Assert.Equal(HttpStatusCode.Redirect, c.Send("Message/DelMsg.aspx?id=" + id).StatusCode);
 			Assert.Equal("del", server.Sql("select Wsdn_StarCRM_Status from Wsdn_StarCRM_Message where Wsdn_StarCRM_Id=" + id));
-			inbox = c.Get("Message/inbox.aspx");
-			string bin = c.Submit("Message/inbox.aspx", inbox, new Dictionary<string, string> { { "Button3.x", "1" }, { "Button3.y", "1" } });
+			string bin = c.Submit("Message/inbox.aspx", second, new Dictionary<string, string> { { "Button3.x", "1" }, { "Button3.y", "1" } });
 			Assert.Contains(tag + "-6", bin);
 			Assert.DoesNotContain(tag + "-5", bin);
 			Assert.DoesNotContain("\"DelMsg.aspx", bin);
