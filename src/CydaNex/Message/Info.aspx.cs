@@ -67,6 +67,7 @@ namespace CydaNex.Message
 					Wsdn_StarCRM_From.Text=Request.QueryString["id"];
 
 				int id=Convert.ToInt32(Wsdn_StarCRM_From.Text.ToString());
+				ViewState["id"]=id.ToString();
 				ReadData(id);
 				BindDbGridFile();
 			}
@@ -227,7 +228,7 @@ namespace CydaNex.Message
 
 		private void BtFile_Click(object sender, System.EventArgs e)
 		{
-			Response.Redirect("../include/fileup.aspx?thisid=" +Request.QueryString["id"] +"&url=" + Request.Url.AbsoluteUri + "&filetype=消息&Status=相关文件");
+			Response.Redirect("../include/fileup.aspx?thisid=" +ViewState["id"] +"&url=" + Request.Url.AbsoluteUri + "&filetype=消息&Status=相关文件");
 		}
 
 
@@ -235,7 +236,7 @@ namespace CydaNex.Message
 		private void BindDbGridFile()
 		{
 			string strsql="";
-			strsql="select * from Wsdn_StarCRM_Url where DeleteFlag='N' and Wsdn_StarCRM_Type='消息' and Wsdn_StarCRM_ObjectId='"+SqlText(Request.QueryString["id"])+"'";
+			strsql="select * from Wsdn_StarCRM_Url where DeleteFlag='N' and Wsdn_StarCRM_Type='消息' and Wsdn_StarCRM_ObjectId='"+SqlText(ViewState["id"].ToString())+"'";
 			strsql=strsql+" order by Wsdn_StarCRM_Time desc";
 			//执行命令
 			DataSet ds=new DataSet();
