@@ -36,9 +36,9 @@ namespace StarCRM.Tests
 			Assert.Equal("/include/Isok.aspx", Location(r));
 			Assert.Contains("您已添加成功", admin.Get("include/Isok.aspx"));
 			Assert.Equal("销售部|3|1|0", server.Sql("select Wsdn_StarCRM_Department, right1, upload, Wsdn_StarCRM_Salary from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_new'"));
+			server.Login("staff_new", "1");
 			string edit = "human/EmpEdit.aspx?id=" + server.Sql("select Wsdn_StarCRM_Id from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_new'");
 			Assert.Contains("该用户的密码为1", Span(admin.Submit(edit, admin.Get(edit), F("PwReset", "密码复位")), "Msg"));
-			server.Login("staff_new", "1");
 		}
 
 		[Fact]
@@ -96,7 +96,7 @@ namespace StarCRM.Tests
 			Browser admin = server.Login("admin", "1234");
 			string page = admin.Get(edit);
 			Assert.Equal("/include/PrintInfo.aspx", Location(admin.PostBack(edit, page, F("BtPrint", "输出"))));
-			Assert.Contains("staff_print", admin.Get("include/PrintInfo.aspx"));
+			Assert.Matches("(?s)员工资料.*staff_print", admin.Get("include/PrintInfo.aspx"));
 			Assert.Equal("/include/PrintInfoWord.aspx", Location(admin.PostBack(edit, page, F("PrintList", "word", "BtPrint", "输出"))));
 			var word = admin.Send("include/PrintInfoWord.aspx");
 			Assert.Equal("application/msword", word.Content.Headers.ContentType.MediaType);
@@ -114,8 +114,10 @@ namespace StarCRM.Tests
 			string next = user.Submit("human/Department.aspx", list, F("__EVENTTARGET", Regex.Match(list, "__doPostBack\\(&#39;(DataGrid1[^&]*)").Groups[1].Value));
 			Assert.DoesNotContain(Regex.Match(list, "<td>(D0\\d)").Groups[1].Value, next);
 			const string del = "human/DepartmentDelete.aspx?id=T99";
-			Assert.Contains("disabled", Regex.Match(server.Login("admin", "1234").Get(del), "<input[^>]*Button1[^>]*>").Value);
-			Assert.EndsWith("/human/Department.aspx", Location(user.PostBack(del, user.Get(del), F("Button1", "删除"))));
+			Assert.Contains("disabled", Regex.Match(user.Get(del), "<input[^>]*Button1[^>]*>").Value);
+			Browser admin = server.Login("admin", "1234");
+			Assert.DoesNotContain("disabled", Regex.Match(admin.Get(del), "<input[^>]*Button1[^>]*>").Value);
+			Assert.EndsWith("/human/Department.aspx", Location(admin.PostBack(del, admin.Get(del), F("Button1", "删除"))));
 			Assert.Equal("Y", server.Sql("select DeleteFlag from Melvovex_StarCRM_DepartMent where DepartMentCode='T99'"));
 			Assert.DoesNotContain("测试部", user.Submit("human/Department.aspx", list, F("TextBox2", "测试", "Button1", "查询")));
 		}

@@ -4,7 +4,7 @@
 CREATE TABLE Wsdn_StarCRM_Employee (
 	Wsdn_StarCRM_Id integer PRIMARY KEY AUTOINCREMENT,
 	Wsdn_StarCRM_Name text COLLATE NOCASE NOT NULL,
-	PassWord text COLLATE NOCASE,
+	PassWord text COLLATE NOCASE DEFAULT '1',
 	right1 text DEFAULT '1',
 	Wsdn_StarCRM_Salary integer DEFAULT 0,
 	Wsdn_StarCRM_Sex text COLLATE NOCASE DEFAULT '',

@@ -18,7 +18,7 @@ namespace CydaNex.Employee
 		{
 			TextBox1.Text=Request.QueryString["id"].ToString();
 			Button1.Enabled=false;
-			if (WebHelp.Stringhelp.IsIn(Session["right1"].ToString(),"1"))
+			if (WebHelp.Stringhelp.IsIn(Session["right1"].ToString(),"5"))
 				Button1.Enabled=true;
 		}
 

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 namespace CydaNex.include
 {
 	/// <summary>
-	/// 打印页：显示 Session["PrintInfo"] 中的表，标题取自 title 参数。
+	/// 打印页：显示 Session["PrintInfo"] 中的表，标题取自 title 参数，没有时取自 Session["title"]。
 	/// </summary>
 	public class PrintInfo : System.Web.UI.Page
 	{
@@ -16,7 +16,7 @@ namespace CydaNex.include
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			Title1.Text = HttpUtility.HtmlEncode(Request.QueryString["title"]);
+			Title1.Text = HttpUtility.HtmlEncode(Request.QueryString["title"] ?? Convert.ToString(Session["title"]));
 			DataGrid1.DataSource = Session["PrintInfo"] as DataTable;
 			DataGrid1.DataBind();
 		}
