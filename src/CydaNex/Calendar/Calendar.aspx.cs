@@ -71,7 +71,7 @@ namespace CydaNex.Calendar
 				MonthSelect.Items.Add(list1) ;
 				dt			= dt.AddMonths(1);
 			}//end loop
-			for( i = 1900; i <= 2020 ; ++i ) YearSelect.Items.Add(i.ToString()) ;
+			for( i = 1900; i <= System.DateTime.Today.Year + 20 ; ++i ) YearSelect.Items.Add(i.ToString()) ;
 		}//end function
 		#endregion
 		
