@@ -101,6 +101,9 @@ namespace StarCRM.Tests
 			string sum = "Infopath/InfopathSQL.aspx?id=" + server.Sql("select id from StarCRM_TreeItemSQL where name='地区客户汇总'");
 			page = b.Submit(sum, b.Get(sum), F("serachCol", "上海", "Btsearch", "查询"));
 			Assert.Contains("<td>上海</td><td>3</td><td>570</td>", page);
+
+			server.Sql("insert into StarCRM_TreeItemSQL (name, fid, odr, info) values ('无排序', " + root + ", 9, 'select c1 from Info_client')");
+			Assert.Contains("北京燕莎", b.Get("Infopath/InfopathSQL.aspx?id=" + server.Sql("select id from StarCRM_TreeItemSQL where name='无排序'")));
 		}
 
 		[Fact]
@@ -175,7 +178,7 @@ namespace StarCRM.Tests
 		{
 			Browser b = Open("admin", "1234");
 			Assert.Equal("/Report/Report_Info_client.aspx?id=3", b.Send("Report/ReportRedi.aspx?id=3").Headers.Location.OriginalString);
-			Assert.Contains("客户报表", b.Get("Report/Report_Info_client.aspx?id=3"));
+			Assert.Matches("客户名称</span></td><td><input[^>]*value=\"上海华联", b.Get("Report/Report_Info_client.aspx?id=3"));
 			string page = b.Get("Report/ReportShow.aspx?id=3");
 			Assert.Matches("客户名称</span></td><td><span id=\"c1\">上海华联", page);
 			Assert.DoesNotContain("BtPrint", b.Submit("Report/ReportShow.aspx?id=3", page, F("BtPrint", "打印")));

@@ -18,6 +18,40 @@ namespace EldaRen.Report
 
         private void Page_Load(object sender, System.EventArgs e)
         {
+            BtPrint.Attributes["OnClick"] = "{return print();}";
+            if (!IsPostBack)
+            {
+                try
+                {
+                    WebHelp.ADOHelper db = new WebHelp.ADOHelper();
+                    System.Data.OleDb.OleDbDataReader myreader = db.ExecuteRead("select c1 from StarCRM_Tabname where tname='Info_client'");
+                    if (myreader.Read()) l1.Text = myreader["c1"].ToString();
+                    db.DisposeD();
+                    myreader.Close();
+
+                    System.Data.OleDb.OleDbConnection connection = new System.Data.OleDb.OleDbConnection(System.Configuration.ConfigurationManager.AppSettings["ConnectionString"]);
+                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("select 自动编号,c1 from Info_client where 自动编号=?", connection);
+                    cmd.Parameters.Add("@id", System.Data.OleDb.OleDbType.VarChar, 50).Value = Request.QueryString["id"];
+                    connection.Open();
+                    myreader = cmd.ExecuteReader();
+                    if (myreader.Read())
+                    {
+                        Id.Text = myreader["自动编号"].ToString();
+                        c1.Text = myreader["c1"].ToString();
+                    }
+                    myreader.Close();
+                    connection.Close();
+                }
+                catch (Exception ex)
+                {
+                    Msg.Text = ex.Message.ToString();
+                }
+            }
+        }
+
+        private void BtPrint_Click(object sender, System.EventArgs e)
+        {
+            BtPrint.Visible = false;
         }
 
         #region Web 窗体设计器生成的代码
@@ -36,6 +70,7 @@ namespace EldaRen.Report
         /// </summary>
         private void InitializeComponent()
         {
+            this.BtPrint.Click += new System.EventHandler(this.BtPrint_Click);
             this.Load += new System.EventHandler(this.Page_Load);
 
         }

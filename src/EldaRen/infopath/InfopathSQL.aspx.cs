@@ -82,7 +82,7 @@ namespace EldaRen.infopath
 					sql=sql+" "+GetCol()+"='"+serachcol+"'";
 				}
 			}
-			if(hasorder()<0)
+			if(hasorder()<0 && Getorder()!="")
 				sql=sql+" order by "+Getorder()+"";
 			
 			System.Data.DataSet ds = new DataSet();
