@@ -52,8 +52,8 @@ namespace WebHelp
 			int number;
 			switch (check)
 			{
-				case CheckType.Money:
-					return decimal.TryParse(value, out money) ? null : "必须是数字";
+				case CheckType.Money:	// an empty value passes (the option editors save it as 0)
+					return value.Length == 0 || decimal.TryParse(value, out money) ? null : "必须是数字";
 				case CheckType.Int:		// an empty value passes (EmpEdit saves an empty salary as 0)
 					return value.Length == 0 || int.TryParse(value, out number) ? null : "必须是整数";
 				case CheckType.IntegerType:
