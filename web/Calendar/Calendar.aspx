@@ -7,6 +7,7 @@
 <script type="text/javascript">
 function CloseWindow() { window.close(); }
 </script>
+<link rel="stylesheet" type="text/css" href="../<%= Session["Css"] %>">
 </head>
 <body>
 <form id="Calendar" method="post" runat="server">

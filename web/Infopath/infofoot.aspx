@@ -5,6 +5,7 @@
 <meta http-equiv="Content-Type" content="text/html; charset=utf-8">
 <title>关联信息</title>
 <style type="text/css">input.slot[value=""] { display: none; }</style>
+<link rel="stylesheet" type="text/css" href="../<%= Session["Css"] %>">
 </head>
 <body>
 <form id="Form1" method="post" runat="server">

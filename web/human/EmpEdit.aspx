@@ -16,6 +16,7 @@ function SetDate(formName, id, value, postBack) {
   if (postBack) document.forms[formName].submit();
 }
 </script>
+<link rel="stylesheet" type="text/css" href="../<%= Session["Css"] %>">
 </head>
 <body>
 <form id="Form1" method="post" runat="server">

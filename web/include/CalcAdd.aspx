@@ -4,6 +4,7 @@
 <head>
 <meta http-equiv="Content-Type" content="text/html; charset=utf-8">
 <title>计算公式</title>
+<link rel="stylesheet" type="text/css" href="../<%= Session["Css"] %>">
 </head>
 <body>
 <form id="Form1" method="post" runat="server">

@@ -4,6 +4,7 @@
 <head>
 <meta http-equiv="Content-Type" content="text/html; charset=utf-8">
 <title>版本说明</title>
+<link rel="stylesheet" type="text/css" href="../<%= Session["Css"] %>">
 </head>
 <body>
 <h3>版本说明</h3>

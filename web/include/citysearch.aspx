@@ -4,6 +4,7 @@
 <meta http-equiv="Content-Type" content="text/html; charset=utf-8">
 <title>城市查询</title>
 <style> body, td { font-size: 12px; } </style>
+<link rel="stylesheet" type="text/css" href="../<%= Session["Css"] %>">
 </head>
 <body>
 <form id="Form1" method="post" runat="server">

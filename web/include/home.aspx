@@ -8,6 +8,7 @@
   body, td { font-size: 12px; }
   .WsdnOrgTitle1 { color: red; text-decoration: none; }
 </style>
+<link rel="stylesheet" type="text/css" href="../<%= Session["Css"] %>">
 </head>
 <body>
 <form id="Form1" method="post" runat="server">

@@ -35,6 +35,7 @@ function expand(id) { toggle('', 'GetNodeInfo.aspx', id); }
 function expand1(id) { toggle('A', 'GetNodeInfo1.aspx', id); }
 function expand2(id) { toggle('B', 'GetNodeInfo2.aspx', id); }
 </script>
+<link rel="stylesheet" type="text/css" href="../<%= Session["Css"] %>">
 </head>
 <body>
 <form id="Form1" method="post" runat="server">

@@ -4,6 +4,7 @@
 <head>
 <meta http-equiv="Content-Type" content="text/html; charset=utf-8">
 <title>top</title>
+<link rel="stylesheet" type="text/css" href="../<%= Session["Css"] %>">
 </head>
 <body>
 <form id="Form1" method="post" runat="server">
@@ -24,7 +25,7 @@
       <asp:HyperLink id="Hyperlink4" runat="server" NavigateUrl="ChartC.aspx" Target="main" Text="图表设置" />
       <asp:HyperLink id="Hyperlink5" runat="server" NavigateUrl="GL.aspx" Target="main" Text="关联设置" />
       <asp:HyperLink id="Hyperlink6" runat="server" NavigateUrl="Pluslist.aspx" Target="main" Text="关联字段" />
-      <asp:HyperLink id="Hyperlink7" runat="server" NavigateUrl="CalcAdd.aspx" Target="main" Text="计算公式" />
+      <asp:HyperLink id="Hyperlink7" runat="server" NavigateUrl="../Infopath/WebForm1.aspx?id=Info_client&amp;url=../include/CalcAdd.aspx" Target="main" Text="计算公式" />
       <asp:HyperLink id="Hyperlink9" runat="server" NavigateUrl="EmConfigEdit.aspx?mode=add&amp;type=1" Target="main" Text="选项设置" />
       <asp:HyperLink id="Hyperlink10" runat="server" NavigateUrl="../Admin/ViewLogin.aspx" Target="main" Text="登录日志" />
       <asp:HyperLink id="Hyperlink11" runat="server" NavigateUrl="../human/EmpEdit.aspx?mode=add" Target="main" Text="添加员工" />
