@@ -82,8 +82,9 @@ namespace EldaRen.infopath
 					sql=sql+" "+GetCol()+"='"+serachcol+"'";
 				}
 			}
-			if(hasorder()<0 && Getorder()!="")
-				sql=sql+" order by "+Getorder()+"";
+			string order=hasorder()<0?Getorder():"";
+			if(order!="")
+				sql=sql+" order by "+order+"";
 			
 			System.Data.DataSet ds = new DataSet();
 			ADOHelper da = new ADOHelper();
