@@ -182,6 +182,11 @@ namespace StarCRM.Tests
 			string page = b.Get("Report/ReportShow.aspx?id=3");
 			Assert.Matches("客户名称</span></td><td><span id=\"c1\">上海华联", page);
 			Assert.DoesNotContain("BtPrint", b.Submit("Report/ReportShow.aspx?id=3", page, F("BtPrint", "打印")));
+
+			// Without a table opened (or after the session ends) both pages still answer.
+			Browser fresh = server.Login("admin", "1234");
+			Assert.Equal(HttpStatusCode.Redirect, fresh.Send("Report/ReportRedi.aspx?id=3").StatusCode);
+			fresh.Get("Report/ReportShow.aspx?id=3");
 		}
 	}
 }

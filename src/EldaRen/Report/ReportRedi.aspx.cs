@@ -16,7 +16,7 @@ namespace EldaRen.Report
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			// 在此处放置用户代码以初始化页面
-			Response.Redirect("../Report/Report_" + Session["id"].ToString() + ".aspx?id=" + HttpUtility.UrlEncode(Request.QueryString["id"]) + "");
+			Response.Redirect("../Report/Report_" + Convert.ToString(Session["id"]) + ".aspx?id=" + HttpUtility.UrlEncode(Request.QueryString["id"]) + "");
 		}
 		#region Web 窗体设计器生成的代码
 		override protected void OnInit(EventArgs e)

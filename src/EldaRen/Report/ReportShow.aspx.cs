@@ -139,11 +139,12 @@ namespace EldaRen.Report
 		}
 		private void showlabel()
 		{
-			string sql="select * from StarCRM_Tabname where tname='" + Session["id"].ToString()+"'";
+			string sql="select * from StarCRM_Tabname where tname='" + Convert.ToString(Session["id"])+"'";
+			WebHelp.ADOHelper db=new WebHelp.ADOHelper();
+			System.Data.OleDb.OleDbDataReader myreader=null;
 			try
 			{
-				WebHelp.ADOHelper db=new WebHelp.ADOHelper();
-				System.Data.OleDb.OleDbDataReader myreader=db.ExecuteRead(sql);
+				myreader=db.ExecuteRead(sql);
 				while(myreader.Read())
 				{
 					l1.Text=myreader["c1"].ToString();
@@ -201,12 +202,15 @@ namespace EldaRen.Report
 					ls3.Text=myreader["str3"].ToString();
 					ls4.Text=myreader["str4"].ToString();
 				}
-				db.DisposeD();
-				myreader.Close();
 			}
 			catch(Exception ex)
 			{
 				Msg.Text=ex.Message.ToString();
+			}
+			finally
+			{
+				db.DisposeD();
+				if(myreader!=null) myreader.Close();
 			}
 		}
 		
@@ -215,11 +219,12 @@ namespace EldaRen.Report
 			string strsql="";
 			long recordId;
 			long.TryParse(Request.QueryString["id"], out recordId);
-			strsql="select * from  "+ Session["id"].ToString() +" where 自动编号=" + recordId + "" ;
+			strsql="select * from  "+ Convert.ToString(Session["id"]) +" where 自动编号=" + recordId + "" ;
+			WebHelp.ADOHelper db=new WebHelp.ADOHelper();
+			System.Data.OleDb.OleDbDataReader myreader=null;
 			try
 			{
-				WebHelp.ADOHelper db=new WebHelp.ADOHelper();
-				System.Data.OleDb.OleDbDataReader myreader=db.ExecuteRead(strsql);
+				myreader=db.ExecuteRead(strsql);
 				while(myreader.Read())
 				{
 					c1.Text=myreader["c1"].ToString(); 
@@ -280,12 +285,15 @@ namespace EldaRen.Report
 					lu10.Text=myreader["lu10"].ToString();
 					Id.Text=myreader["自动编号"].ToString();
 				}
-				db.DisposeD();
-				myreader.Close();
 			}
 			catch(Exception ex)
 			{
 				Msg.Text=ex.Message.ToString();
+			}
+			finally
+			{
+				db.DisposeD();
+				if(myreader!=null) myreader.Close();
 			}
 		}
 		#region Web 窗体设计器生成的代码
