@@ -171,6 +171,31 @@ namespace StarCRM.Tests
 			page = b.Get("include/SeldoDetail.aspx");
 			picked = b.Submit("include/SeldoDetail.aspx", page, F("__EVENTTARGET", Target(page, 0)));
 			Assert.Contains("window.opener.document.Form1.c2.value = '张三';", picked);
+
+			// A value with a quote fills the opener's fields whole.
+			server.Sql("update Info_linkman set c1='O''Brien', c2='O''Brien' where 自动编号=2");
+			try
+			{
+				page = b.Get("include/seldo.aspx?Stringname=1");
+				picked = b.Submit("include/seldo.aspx?Stringname=1", page, F("__EVENTTARGET", Target(page, 1)));
+				foreach (string field in new[] { "lu1", "c2" })
+					Assert.Equal("O'Brien", Regex.Unescape(Regex.Match(picked, "Form1\\." + field + "\\.value = '((?:[^'\\\\]|\\\\.)*)';").Groups[1].Value));
+			}
+			finally { server.Sql("update Info_linkman set c1='北京燕莎', c2='陈六' where 自动编号=2"); }
+
+			// After a search the page list holds only the pages found (one row a page here).
+			server.Sql("update Wsdn_StarCRM_Employee set PageSizeB=1 where Wsdn_StarCRM_Name='a'");
+			try
+			{
+				Browser a = Open("a", "1");
+				foreach (string url in new[] { "include/seldo.aspx?Stringname=1", "include/SeldoDetail.aspx" })
+				{
+					page = a.Get(url);
+					Assert.Contains(">3</option>", page);
+					Assert.DoesNotContain(">2</option>", a.Submit(url, page, F("Txtsearch", "陈", "Btsearch", "查询")));
+				}
+			}
+			finally { server.Sql("update Wsdn_StarCRM_Employee set PageSizeB=18 where Wsdn_StarCRM_Name='a'"); }
 		}
 
 		[Fact]

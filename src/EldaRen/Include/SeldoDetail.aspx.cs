@@ -81,9 +81,11 @@ namespace EldaRen.Include
 
 		private void Btsearch_Click(object sender, System.EventArgs e)
 		{
-			// A new search can return fewer pages, so paging restarts at the first page.
+			// A new search can return fewer pages, so paging restarts at the first page and the
+			// page list is rebuilt.
 			DataGrid1.CurrentPageIndex=0;
 			BindDbGrid("自动编号",thisid.Text);
+			Tbpagelist();
 		}
 
 
@@ -405,10 +407,11 @@ namespace EldaRen.Include
 		private void showlabel(string  tabname)
 		{   
 			string cmdtext="select * from StarCRM_Tabname where tname='"+tabname.Replace("'","''")+"'";
+			WebHelp.ADOHelper MyAdoHelper=new WebHelp.ADOHelper();
+			System.Data.OleDb.OleDbDataReader  rd=null;
 			try
 			{  
-				WebHelp.ADOHelper MyAdoHelper=new WebHelp.ADOHelper();
-				System.Data.OleDb.OleDbDataReader  rd=MyAdoHelper.ExecuteRead(cmdtext);
+				rd=MyAdoHelper.ExecuteRead(cmdtext);
 			 
 			   while (rd.Read())
 			   {
@@ -462,12 +465,12 @@ namespace EldaRen.Include
 				DataGrid1.Columns[9].Visible=System.Convert.ToInt32(rd["i28"].ToString())>0;
 				DataGrid1.Columns[10].Visible=System.Convert.ToInt32(rd["i29"].ToString())>0;
 				DataGrid1.Columns[11].Visible=System.Convert.ToInt32(rd["i30"].ToString())>0;
-				// Columns 12 to 15 all take their visibility from ilu1, and their widths further
-				// down from wlu1.
+				// Columns 12 to 15 take their visibility from ilu1 to ilu4, and their widths further
+				// down from wlu1 to wlu4.
 				DataGrid1.Columns[12].Visible=rd["ilu1"].ToString()=="0";
-				DataGrid1.Columns[13].Visible=rd["ilu1"].ToString()=="0";
-				DataGrid1.Columns[14].Visible=rd["ilu1"].ToString()=="0";
-				DataGrid1.Columns[15].Visible=rd["ilu1"].ToString()=="0";
+				DataGrid1.Columns[13].Visible=rd["ilu2"].ToString()=="0";
+				DataGrid1.Columns[14].Visible=rd["ilu3"].ToString()=="0";
+				DataGrid1.Columns[15].Visible=rd["ilu4"].ToString()=="0";
 				DataGrid1.Columns[16].Visible=rd["i5"].ToString()=="0";
 				DataGrid1.Columns[17].Visible=rd["i6"].ToString()=="0";
 				DataGrid1.Columns[18].Visible=rd["i7"].ToString()=="0";
@@ -504,9 +507,9 @@ namespace EldaRen.Include
 				DataGrid1.Columns[10].HeaderStyle.Width=System.Convert.ToInt32(rd["w29"].ToString());
 				DataGrid1.Columns[11].HeaderStyle.Width=System.Convert.ToInt32(rd["w30"].ToString());
 				DataGrid1.Columns[12].HeaderStyle.Width=System.Convert.ToInt32(rd["wlu1"].ToString());
-				DataGrid1.Columns[13].HeaderStyle.Width=System.Convert.ToInt32(rd["wlu1"].ToString());
-				DataGrid1.Columns[14].HeaderStyle.Width=System.Convert.ToInt32(rd["wlu1"].ToString());
-				DataGrid1.Columns[15].HeaderStyle.Width=System.Convert.ToInt32(rd["wlu1"].ToString());
+				DataGrid1.Columns[13].HeaderStyle.Width=System.Convert.ToInt32(rd["wlu2"].ToString());
+				DataGrid1.Columns[14].HeaderStyle.Width=System.Convert.ToInt32(rd["wlu3"].ToString());
+				DataGrid1.Columns[15].HeaderStyle.Width=System.Convert.ToInt32(rd["wlu4"].ToString());
 				DataGrid1.Columns[16].HeaderStyle.Width=System.Convert.ToInt32(rd["w5"].ToString());
 				DataGrid1.Columns[17].HeaderStyle.Width=System.Convert.ToInt32(rd["w6"].ToString());
 				DataGrid1.Columns[18].HeaderStyle.Width=System.Convert.ToInt32(rd["w7"].ToString());
@@ -534,13 +537,15 @@ namespace EldaRen.Include
 				DataGrid1.Columns[40].HeaderStyle.Width=System.Convert.ToInt32(rd["w34"].ToString());
 
 				}
-						
-				MyAdoHelper.DisposeD();
-				rd.Close();
 		   }
 			catch (Exception ex)
 			{
 				Msg.Text=ex.Message.ToString();	
+			}
+			finally
+			{
+				MyAdoHelper.DisposeD();
+				if (rd!=null) rd.Close();
 			}
 	 
 		}

@@ -86,6 +86,7 @@ namespace EldaRen.Include
 
 			DataGrid1.CurrentPageIndex=0;
 			BindDbGrid("自动编号" ,thisid.Text);
+			Tbpagelist();
 		}
 
 		//绑定表
@@ -144,10 +145,11 @@ namespace EldaRen.Include
 		private void showlabel(string tabname)
 		{
 			string sql="select * from StarCRM_Tabname where tname='"+tabname.Replace("'","''")+"'";
+			ADOHelper ad = new ADOHelper();
+			OleDbDataReader dr=null;
 			try
 			{
-				ADOHelper ad = new ADOHelper();
-				OleDbDataReader dr=ad.ExecuteRead(sql);
+				dr=ad.ExecuteRead(sql);
 				while(dr.Read())
 				{
 					DataGrid1.Columns[3].HeaderText=dr["c1"].ToString();
@@ -199,9 +201,9 @@ namespace EldaRen.Include
 					DataGrid1.Columns[10].Visible=(System.Convert.ToInt32(dr["i29"].ToString())>0);
 					DataGrid1.Columns[11].Visible=(System.Convert.ToInt32(dr["i30"].ToString())>0);					
 					DataGrid1.Columns[12].Visible=(dr["ilu1"].ToString()=="0");	
-					DataGrid1.Columns[13].Visible=(dr["ilu1"].ToString()=="0");	
-					DataGrid1.Columns[14].Visible=(dr["ilu1"].ToString()=="0");	
-					DataGrid1.Columns[15].Visible=(dr["ilu1"].ToString()=="0");	
+					DataGrid1.Columns[13].Visible=(dr["ilu2"].ToString()=="0");	
+					DataGrid1.Columns[14].Visible=(dr["ilu3"].ToString()=="0");	
+					DataGrid1.Columns[15].Visible=(dr["ilu4"].ToString()=="0");	
 					DataGrid1.Columns[16].Visible=(dr["i5"].ToString()=="0");
 					DataGrid1.Columns[17].Visible=(dr["i6"].ToString()=="0");
 					DataGrid1.Columns[18].Visible=(dr["i7"].ToString()=="0");
@@ -241,9 +243,9 @@ namespace EldaRen.Include
 					DataGrid1.Columns[11].HeaderStyle.Width=Convert.ToInt32(dr["w30"].ToString());;
 
 					DataGrid1.Columns[12].HeaderStyle.Width=Convert.ToInt32(dr["wlu1"].ToString());;
-					DataGrid1.Columns[13].HeaderStyle.Width=Convert.ToInt32(dr["wlu1"].ToString());;
-					DataGrid1.Columns[14].HeaderStyle.Width=Convert.ToInt32(dr["wlu1"].ToString());;
-					DataGrid1.Columns[15].HeaderStyle.Width=Convert.ToInt32(dr["wlu1"].ToString());;
+					DataGrid1.Columns[13].HeaderStyle.Width=Convert.ToInt32(dr["wlu2"].ToString());;
+					DataGrid1.Columns[14].HeaderStyle.Width=Convert.ToInt32(dr["wlu3"].ToString());;
+					DataGrid1.Columns[15].HeaderStyle.Width=Convert.ToInt32(dr["wlu4"].ToString());;
 
 					DataGrid1.Columns[16].HeaderStyle.Width=Convert.ToInt32(dr["w5"].ToString());;
 					DataGrid1.Columns[17].HeaderStyle.Width=Convert.ToInt32(dr["w6"].ToString());;
@@ -272,11 +274,14 @@ namespace EldaRen.Include
 					DataGrid1.Columns[39].HeaderStyle.Width=Convert.ToInt32(dr["w33"].ToString());;
 					DataGrid1.Columns[40].HeaderStyle.Width=Convert.ToInt32(dr["w34"].ToString());;
 				}
-				ad.DisposeD();dr.Close();	
 			}
 			catch(Exception ss)
 			{
 				Msg.Text =ss.Message.ToString();
+			}
+			finally
+			{
+				ad.DisposeD();if(dr!=null) dr.Close();
 			}
   
 		}
@@ -419,25 +424,25 @@ namespace EldaRen.Include
 			Str=Str+"if (window.opener != null )";
 			Str=Str+"window.close();";
 			if(Request.QueryString["Stringname"]=="1")
-				Str=Str+" window.opener.document.Form1.lu1.value = '"+DataGrid1.SelectedItem.Cells[j].Text+"';";
+				Str=Str+" window.opener.document.Form1.lu1.value = '"+HttpUtility.JavaScriptStringEncode(DataGrid1.SelectedItem.Cells[j].Text)+"';";
 			if(Request.QueryString["Stringname"]=="2")
-				Str=Str+" window.opener.document.Form1.lu2.value = '"+DataGrid1.SelectedItem.Cells[j].Text+"';";
+				Str=Str+" window.opener.document.Form1.lu2.value = '"+HttpUtility.JavaScriptStringEncode(DataGrid1.SelectedItem.Cells[j].Text)+"';";
 			if(Request.QueryString["Stringname"]=="3")
-				Str=Str+" window.opener.document.Form1.lu3.value = '"+DataGrid1.SelectedItem.Cells[j].Text+"';";
+				Str=Str+" window.opener.document.Form1.lu3.value = '"+HttpUtility.JavaScriptStringEncode(DataGrid1.SelectedItem.Cells[j].Text)+"';";
 			if(Request.QueryString["Stringname"]=="4")
-				Str=Str+" window.opener.document.Form1.lu4.value = '"+DataGrid1.SelectedItem.Cells[j].Text+"';";
+				Str=Str+" window.opener.document.Form1.lu4.value = '"+HttpUtility.JavaScriptStringEncode(DataGrid1.SelectedItem.Cells[j].Text)+"';";
 			if(Request.QueryString["Stringname"]=="5")
-				Str=Str+" window.opener.document.Form1.lu5.value = '"+DataGrid1.SelectedItem.Cells[j].Text+"';";
+				Str=Str+" window.opener.document.Form1.lu5.value = '"+HttpUtility.JavaScriptStringEncode(DataGrid1.SelectedItem.Cells[j].Text)+"';";
 			if(Request.QueryString["Stringname"]=="6")
-				Str=Str+" window.opener.document.Form1.lu6.value = '"+DataGrid1.SelectedItem.Cells[j].Text+"';";
+				Str=Str+" window.opener.document.Form1.lu6.value = '"+HttpUtility.JavaScriptStringEncode(DataGrid1.SelectedItem.Cells[j].Text)+"';";
 			if(Request.QueryString["Stringname"]=="7")
-				Str=Str+" window.opener.document.Form1.lu7.value = '"+DataGrid1.SelectedItem.Cells[j].Text+"';";
+				Str=Str+" window.opener.document.Form1.lu7.value = '"+HttpUtility.JavaScriptStringEncode(DataGrid1.SelectedItem.Cells[j].Text)+"';";
 			if(Request.QueryString["Stringname"]=="8")
-				Str=Str+" window.opener.document.Form1.lu8.value = '"+DataGrid1.SelectedItem.Cells[j].Text+"';";
+				Str=Str+" window.opener.document.Form1.lu8.value = '"+HttpUtility.JavaScriptStringEncode(DataGrid1.SelectedItem.Cells[j].Text)+"';";
 			if(Request.QueryString["Stringname"]=="9")
-				Str=Str+" window.opener.document.Form1.lu9.value = '"+DataGrid1.SelectedItem.Cells[j].Text+"';";
+				Str=Str+" window.opener.document.Form1.lu9.value = '"+HttpUtility.JavaScriptStringEncode(DataGrid1.SelectedItem.Cells[j].Text)+"';";
 			if(Request.QueryString["Stringname"]=="10")
-				Str=Str+" window.opener.document.Form1.lu10.value = '"+DataGrid1.SelectedItem.Cells[j].Text+"';";
+				Str=Str+" window.opener.document.Form1.lu10.value = '"+HttpUtility.JavaScriptStringEncode(DataGrid1.SelectedItem.Cells[j].Text)+"';";
 			Str= Str+Getplus(Session["dTSel"].ToString(),Session["id"].ToString());
 			Str= Str+"</script>";
 			Response.Write(Str);
@@ -580,7 +585,7 @@ namespace EldaRen.Include
 						i=3;
 						break;
 				}
-  				str=str+" window.opener.document.Form1."+dr0["tc"].ToString()+".value = '"+DataGrid1.SelectedItem.Cells[i].Text+"';";
+  				str=str+" window.opener.document.Form1."+dr0["tc"].ToString()+".value = '"+HttpUtility.JavaScriptStringEncode(DataGrid1.SelectedItem.Cells[i].Text)+"';";
 			}
 			ad0.DisposeD();dr0.Close();
 			return str;
