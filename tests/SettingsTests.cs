@@ -79,6 +79,14 @@ namespace StarCRM.Tests
 			Browser user = server.Login("b", "1");
 			foreach (string p in new[] { "ADVConfig", "MDgroup", "ChartC", "ChartCADD", "GL", "Pluslist" })
 				Assert.Equal("", user.Get("include/" + p + ".aspx"));
+			// nor may they post back the administrator's page to delete a row
+			foreach (string[] t in new[] { new[] { "ADVConfig", "StarCRM_RoleG", "gname" }, new[] { "GL", "StarCRM_Link", "dtitle" }, new[] { "MDgroup", "StarCRM_TreeItem", "name" }, new[] { "Pluslist", "StarCRM_Sel", "fname" } })
+			{
+				server.Sql("insert into " + t[1] + " (" + t[2] + ") values ('无权删除')");
+				Click(user, "include/" + t[0] + ".aspx", b.Get("include/" + t[0] + ".aspx"), "无权删除", "删除");
+				Assert.Equal("1", server.Sql("select count(*) from " + t[1] + " where " + t[2] + "='无权删除'"));
+				server.Sql("delete from " + t[1] + " where " + t[2] + "='无权删除'");
+			}
 		}
 
 		[Fact]
@@ -200,7 +208,10 @@ namespace StarCRM.Tests
 		{
 			Browser b = server.Login("admin", "1234");
 			server.Sql("update Wsdn_StarCRM_Employee set PassWord='9' where Wsdn_StarCRM_Name='b'");
-			b.Submit("include/pk.aspx", b.Get("include/pk.aspx"), F("Button1", "恢复密码"));
+			string pk = b.Get("include/pk.aspx");
+			Assert.Equal("", server.Login("c", "1").Submit("include/pk.aspx", pk, F("Button1", "恢复密码")));
+			Assert.Equal("9", server.Sql("select PassWord from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='b'"));
+			b.Submit("include/pk.aspx", pk, F("Button1", "恢复密码"));
 			server.Login("b", "1");
 			string about = b.Get("include/Showme.aspx");
 			Assert.Contains("href=\"http://www.vendor.example\"", about);

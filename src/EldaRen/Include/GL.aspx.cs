@@ -31,15 +31,14 @@ namespace EldaRen.Include
 	
 		/// <summary>
 		/// Admin page for StarCRM_Link rows; any session whose right1 is not "5" gets an empty
-		/// response on first load.
+		/// response, on first load and on every postback.
 		/// </summary>
 		private void Page_Load(object sender, System.EventArgs e)
 		{
+			if(Session["right1"].ToString() != "5") 
+				Response.End();
 			if(!IsPostBack)
 			{
-				if(Session["right1"].ToString() != "5") 
-					Response.End();
-				
 				BindDbGrid();				
 			}
 		}

@@ -23,11 +23,10 @@ namespace EldaRen.Include
                 private void Page_Load(object sender, System.EventArgs e)
 		{
 			// 在此处放置用户代码以初始化页面
+			if(Session["right1"].ToString()!="5")
+				Response.End();
 			if (!IsPostBack)
 			{
-				if(Session["right1"].ToString()!="5")
-					Response.End();
-				                
 				BindDbGrid();
 
 			}

@@ -20,10 +20,10 @@ namespace EldaRen.Include
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
+			if (Session["right1"].ToString()!="5") 
+				Response.End();
 			if (!IsPostBack)
 			{
-				if (Session["right1"].ToString()!="5") 
-					Response.End();
 				BindDbGrid();
 			}
 		}

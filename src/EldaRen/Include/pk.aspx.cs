@@ -20,6 +20,7 @@ namespace EldaRen.Include
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{			
+			if(Session["right1"].ToString() != "5") Response.End();
 		}
 
 		#region Web Form Designer generated code
