@@ -28,6 +28,21 @@ namespace StarCRM.Tests
 			return b.Submit(path, page, d);
 		}
 
+		// Leaves one row of `table` (id -1, last in the grid's newest-first order) alone on the last page of `size` rows,
+		// opens that page and deletes the row: the grid must step back a page and still show rows. Drops the fillers.
+		static void DeleteAloneOnLastPage(Server server, Browser b, string path, string grid, int size, string table, string cols, string vals)
+		{
+			string max = server.Sql("select ifnull(max(id), 0) from " + table), sql = "insert into " + table + " (id, " + cols + ") values (-1, " + vals + ");";
+			int n = int.Parse(server.Sql("select count(*) from " + table)) + 1;
+			for (; n % size != 1 || n == 1; n++) sql += "insert into " + table + " (" + cols + ") values (" + vals + ");";
+			server.Sql(sql);
+			string page = b.Get(path), last = ((n + size - 1) / size).ToString();
+			page = b.Submit(path, page, F("__EVENTTARGET", Regex.Match(page, "(" + grid + "\\$[^&]*)&#39;,&#39;&#39;\\)\">" + last + "<").Groups[1].Value));
+			page = Click(b, path, page, "<td>-1</td>", "删除");
+			Assert.Matches(grid + "\\$ctl\\d+\\$ctl\\d+&#39;,&#39;&#39;\\)\">删除<", page);
+			server.Sql("delete from " + table + " where id > " + max);
+		}
+
 		[Fact]
 		public void AdvConfigAddsToEachBlockAndSavesCurrencyAndSmtp()
 		{
@@ -68,6 +83,10 @@ namespace StarCRM.Tests
 			page = b.Submit(P, page, F("Textbox14", "报价", "Textbox15", "7", "Button11", "添加"));
 			Click(b, P, page, "<td>报价</td>", "删除");
 			Assert.Equal("0", server.Sql("select count(*) from StarCRM_LimitTime where tname='报价'"));
+			DeleteAloneOnLastPage(server, b, P, "DataGrid1", 6, "StarCRM_RoleG", "gname", "'末页'");
+			DeleteAloneOnLastPage(server, b, P, "Datagrid2", 6, "StarCRM_RepCHK", "tname", "'末页'");
+			DeleteAloneOnLastPage(server, b, P, "DataGridcode", 6, "StarCRM_code", "tname", "'末页'");
+			DeleteAloneOnLastPage(server, b, P, "DataGridDefault", 6, "StarCRM_Default", "tname", "'末页'");
 		}
 
 		[Fact]
@@ -102,6 +121,7 @@ namespace StarCRM.Tests
 			Click(b, P, page, "客户管理", "删除");
 			Assert.DoesNotContain("客户管理", b.Get("include/left.aspx"));
 			Assert.Equal("/include/MDgroupADD.aspx", b.PostBack(P, page, F("Button1", "添加菜单项")).Headers.Location.ToString());
+			DeleteAloneOnLastPage(server, b, P, "DataGrid1", 18, "StarCRM_TreeItem", "name, fid", "'末页', 9999");
 		}
 
 		[Fact]
@@ -120,6 +140,7 @@ namespace StarCRM.Tests
 			Assert.Equal("5", server.Sql("select odr from StarCRM_TreeItemChart where name='按部门'"));
 			Click(b, P, page, "按部门", "删除");
 			Assert.Equal("0", server.Sql("select count(*) from StarCRM_TreeItemChart where name='按部门'"));
+			DeleteAloneOnLastPage(server, b, P, "DataGrid1", 6, "StarCRM_TreeItemChart", "name, fid", "'末页', 9999");
 		}
 
 		[Fact]
@@ -133,12 +154,14 @@ namespace StarCRM.Tests
 			Assert.Equal("产品|c9|2", server.Sql("select dt||'|'||df||'|'||ord from StarCRM_Link where dtitle='选择产品'"));
 			Click(b, G, page, "选择产品", "删除");
 			Assert.Equal("0", server.Sql("select count(*) from StarCRM_Link where dtitle='选择产品'"));
+			DeleteAloneOnLastPage(server, b, G, "DataGrid1", 6, "StarCRM_Link", "dtitle", "'末页'");
 			const string P = "include/Pluslist.aspx";
 			server.Sql("insert into StarCRM_Sel (fname, tname, fc, tc) values ('供应商', '采购', 'c1', 'c4')");
 			page = Click(b, P, Click(b, P, b.Get(P), "供应商", "编辑"), "供应商", "更新", "3", "c5");
 			Assert.Equal("c5", server.Sql("select tc from StarCRM_Sel where fname='供应商'"));
 			Click(b, P, page, "供应商", "删除");
 			Assert.Equal("0", server.Sql("select count(*) from StarCRM_Sel where fname='供应商'"));
+			DeleteAloneOnLastPage(server, b, P, "DataGrid1", 18, "StarCRM_Sel", "fname", "'末页'");
 		}
 
 		[Fact]

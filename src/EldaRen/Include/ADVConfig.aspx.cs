@@ -179,6 +179,7 @@ namespace EldaRen.Include
 			string strSQL="delete  from StarCRM_code where id=" + id ;
 			MyADOHelper.ExecuteUpdate(strSQL);
 			MyADOHelper.DisposeD();
+			if(DataGridcode.Items.Count==1 && DataGridcode.CurrentPageIndex>0) DataGridcode.CurrentPageIndex--;
 			BindDbGridcode();
 		}
 
@@ -248,6 +249,7 @@ namespace EldaRen.Include
 			string strSQL="delete  from StarCRM_RoleG where  id=" + id ;
 			MyADOHelper.ExecuteUpdate(strSQL);
 			MyADOHelper.DisposeD();
+			if(DataGrid1.Items.Count==1 && DataGrid1.CurrentPageIndex>0) DataGrid1.CurrentPageIndex--;
 			BindDbGrid();
 		}
 
@@ -301,6 +303,7 @@ namespace EldaRen.Include
 			string strSQL="delete  from StarCRM_RepCHK where  id=" + id ;
 			MyADOHelper.ExecuteUpdate(strSQL);
 			MyADOHelper.DisposeD();
+			if(Datagrid2.Items.Count==1 && Datagrid2.CurrentPageIndex>0) Datagrid2.CurrentPageIndex--;
 			BindDbGrid2();
 		}
 
@@ -485,6 +488,7 @@ namespace EldaRen.Include
 			string strSQL="delete  from StarCRM_Default where  id=" + id ;
 			MyADOHelper.ExecuteUpdate(strSQL);
 			MyADOHelper.DisposeD();
+			if(DataGridDefault.Items.Count==1 && DataGridDefault.CurrentPageIndex>0) DataGridDefault.CurrentPageIndex--;
 			BindDbGridDefault();
 		}
 

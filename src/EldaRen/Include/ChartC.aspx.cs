@@ -82,6 +82,7 @@ namespace EldaRen.Include
 			myado.ExecuteUpdate(strDelete);
 			
 			myado.DisposeD();
+			if(DataGrid1.Items.Count==1 && DataGrid1.CurrentPageIndex>0) DataGrid1.CurrentPageIndex--;
 			BindDbGrid();
 		}
 

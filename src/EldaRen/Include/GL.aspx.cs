@@ -105,6 +105,7 @@ namespace EldaRen.Include
 			string cmdstr = "delete  from StarCRM_Link where  id=" + e.Item.Cells[1].Text;
 			myConn.ExecuteUpdate(cmdstr);
 			myConn.DisposeD();
+			if(DataGrid1.Items.Count==1 && DataGrid1.CurrentPageIndex>0) DataGrid1.CurrentPageIndex--;
 			BindDbGrid();
 		}
 

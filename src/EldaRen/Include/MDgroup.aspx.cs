@@ -97,6 +97,7 @@ namespace EldaRen.Include
 					strSQL="delete  from StarCRM_TreeItem where  id="+id+"";
 					CONN.ExecuteUpdate(strSQL);
 					CONN.DisposeD();
+					if(DataGrid1.Items.Count==1 && DataGrid1.CurrentPageIndex>0) DataGrid1.CurrentPageIndex--;
 					BindDbGrid();
 
 		}

@@ -70,6 +70,7 @@ namespace EldaRen.Include
 
 			myDB.ExecuteUpdate(thisCmd);
 			myDB.DisposeD();
+			if(DataGrid1.Items.Count==1 && DataGrid1.CurrentPageIndex>0) DataGrid1.CurrentPageIndex--;
 
 			BindDbGrid();
 		}
