@@ -115,9 +115,10 @@ namespace StarCRM.Tests
 			Browser b = server.Login("admin", "1234");
 			server.Sql("insert into StarCRM_TreeItem (name, fid, odr, url) values ('临时菜单', 0, 9, '')");
 			string page = Click(b, P, b.Get(P), "临时菜单", "编辑");
-			page = Click(b, P, page, "临时菜单", "更新", "0", "客户管理", "2", "0");
+			Assert.Equal("顺序、级别和上级编号必须是整数", Msg(Click(b, P, page, "临时菜单", "更新", "2", "")));
+			page = Click(b, P, page, "临时菜单", "更新", "0", "客户管理", "1", "KH", "2", "0", "3", "2");
 			Assert.Contains("客户管理", b.Get("include/left.aspx"));
-			Assert.Equal("0", server.Sql("select odr from StarCRM_TreeItem where name='客户管理'"));
+			Assert.Equal("0|KH|2", server.Sql("select odr||'|'||code||'|'||level from StarCRM_TreeItem where name='客户管理'"));
 			Click(b, P, page, "客户管理", "删除");
 			Assert.DoesNotContain("客户管理", b.Get("include/left.aspx"));
 			Assert.Equal("/include/MDgroupADD.aspx", b.PostBack(P, page, F("Button1", "添加菜单项")).Headers.Location.ToString());
@@ -131,11 +132,13 @@ namespace StarCRM.Tests
 			string add = b.Get("include/ChartCADD.aspx");
 			string refused = b.Submit("include/ChartCADD.aspx", add, F("name", "", "odr", "1", "Button1", "保存"));
 			Assert.Contains("菜单项名", refused.Substring(refused.IndexOf("id=\"DGValidate\"")));
+			Assert.Contains("请输入整数", b.Submit("include/ChartCADD.aspx", add, F("name", "按部门", "odr", "abc", "Button1", "保存")));
 			var r = b.PostBack("include/ChartCADD.aspx", add, F("name", "按部门", "odr", "2", "CheckBox1", "on", "Button1", "保存"));
 			Assert.Equal("/include/Isok.aspx", r.Headers.Location.ToString());
 			Assert.Equal("0|2", server.Sql("select fid||'|'||odr from StarCRM_TreeItemChart where name='按部门'"));
 			const string P = "include/ChartC.aspx";
 			string page = Click(b, P, b.Get(P), "按部门", "编辑");
+			Assert.Equal("顺序必须是整数", Msg(Click(b, P, page, "按部门", "更新", "2", "")));
 			page = Click(b, P, page, "按部门", "更新", "2", "5");
 			Assert.Equal("5", server.Sql("select odr from StarCRM_TreeItemChart where name='按部门'"));
 			Click(b, P, page, "按部门", "删除");
@@ -150,7 +153,9 @@ namespace StarCRM.Tests
 			const string G = "include/GL.aspx";
 			string page = b.Submit(G, b.Get(G), F("dtitle", "选择产品", "mt", "订单", "dt", "产品", "mf", "c2", "df", "c1", "ord", "2", "Button2", "添加"));
 			Assert.Equal("已成功添加记录。", Msg(page));
-			page = Click(b, G, Click(b, G, page, "选择产品", "编辑"), "选择产品", "更新", "4", "c9");
+			page = Click(b, G, page, "选择产品", "编辑");
+			Assert.Equal("顺序必须是整数", Msg(Click(b, G, page, "选择产品", "更新", "5", "")));
+			page = Click(b, G, page, "选择产品", "更新", "4", "c9");
 			Assert.Equal("产品|c9|2", server.Sql("select dt||'|'||df||'|'||ord from StarCRM_Link where dtitle='选择产品'"));
 			Click(b, G, page, "选择产品", "删除");
 			Assert.Equal("0", server.Sql("select count(*) from StarCRM_Link where dtitle='选择产品'"));

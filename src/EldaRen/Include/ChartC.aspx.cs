@@ -112,7 +112,12 @@ namespace EldaRen.Include
 			string flabel=  ((TextBox)(e.Item.Cells[5].Controls[0])).Text;
 			string fvalue= ((TextBox)(e.Item.Cells[6].Controls[0])).Text;
 			string ula= ((TextBox)(e.Item.Cells[7].Controls[0])).Text;
-			int odr= Convert.ToInt32(((TextBox)(e.Item.Cells[4].Controls[0])).Text);
+			int odr;
+			if(!int.TryParse(((TextBox)(e.Item.Cells[4].Controls[0])).Text, out odr))
+			{
+				Msg.Text="顺序必须是整数";
+				return;
+			}
 			string strUpdate;
 			strUpdate="UPDATE StarCRM_TreeItemChart SET name = '"+name.Replace("'","''")+"', ";
 			strUpdate=strUpdate+"odr ="+odr+",";

@@ -50,7 +50,7 @@ namespace EldaRen.Include
 		{
 			int fid= Convert.ToInt32(DropDownList1.SelectedValue);
 			if(CheckBox1.Checked)fid=0;
-			if(!ValidateCustom()) return;
+			if(!ValidateCustom() || !Page.IsValid) return;
 
 				Addp(name.Text,tname.Text, Convert.ToInt32(odr.Text),fvalue.Text,fid,flabel.Text,ula.SelectedValue);//添加函数
 				Session["posttype"]="a";

@@ -132,8 +132,13 @@ namespace EldaRen.Include
 			string ssf = ((TextBox)e.Item.Cells[5].Controls[0]).Text;
 			string sdt = ((TextBox)e.Item.Cells[4].Controls[0]).Text;
 			string ssd = ((TextBox)e.Item.Cells[6].Controls[0]).Text;
-			// A non-numeric order value throws here, before anything is written.
-			int  nord = Convert.ToInt32(((TextBox)e.Item.Cells[7].Controls[0]).Text);
+			// A non-numeric order value is refused here, before anything is written.
+			int  nord;
+			if(!int.TryParse(((TextBox)e.Item.Cells[7].Controls[0]).Text, out nord))
+			{
+				Msg.Text="顺序必须是整数";
+				return;
+			}
 			
 			 //合成字符串，更新记录
 			string cmdstr = "UPDATE StarCRM_Link SET dtitle = '" + sdtitle.Replace("'", "''") + "', ";

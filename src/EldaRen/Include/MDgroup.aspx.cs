@@ -125,13 +125,19 @@ namespace EldaRen.Include
 			
 			string name=((TextBox)e.Item.Cells[2].Controls[0]).Text;
 			string code=((TextBox)e.Item.Cells[3].Controls[0]).Text;
-			int odr=Convert.ToInt32(((TextBox)e.Item.Cells[4].Controls[0]).Text);
-			int fid=Convert.ToInt32(((TextBox)e.Item.Cells[6].Controls[0]).Text);
-				int level=Convert.ToInt32(((TextBox)e.Item.Cells[5].Controls[0]).Text);
+			int odr,fid,level;
+			if(!int.TryParse(((TextBox)e.Item.Cells[4].Controls[0]).Text,out odr) || !int.TryParse(((TextBox)e.Item.Cells[6].Controls[0]).Text,out fid)
+				|| !int.TryParse(((TextBox)e.Item.Cells[5].Controls[0]).Text,out level))
+			{
+				Msg.Text="顺序、级别和上级编号必须是整数";
+				return;
+			}
 			string url=((TextBox)e.Item.Cells[7].Controls[0]).Text;
 			
 			string strSQL= "UPDATE StarCRM_TreeItem SET name = '"+(name==null?"":name.Replace("'","''"))+"', ";
+			strSQL=strSQL+"code ='"+(code==null?"":code.Replace("'","''"))+"',";
 			strSQL=strSQL+"odr ="+odr+",";
+			strSQL=strSQL+"level ="+level+",";
 			strSQL=strSQL+"fid ="+fid+",";
 			strSQL=strSQL+"url ='"+(url==null?"":url.Replace("'","''"))+"'";
 			strSQL=strSQL+"where id = "+id+"";
