@@ -61,11 +61,12 @@ namespace StarCRM.Tests
 		{
 			Browser admin = server.Login("admin", "1234");
 			server.Sql("insert into StarCRM_TreeItemSQL (id, name, fid, odr) values (901, '测试报表组', 0, 1), (902, '测试报表', 901, 1);"
-				+ "insert into StarCRM_TreeItemChart (id, name, fid, odr, tname) values (901, '测试图表组', 0, 1, ''), (902, '测试图表', 901, 1, 'Info_client')");
+				+ "insert into StarCRM_TreeItemChart (id, name, fid, odr, tname) values (901, '测试<b>图表组', 0, 1, ''), (902, '测试图表', 901, 1, 'Info_client')");
 			string left = admin.Get("include/left.aspx");
 			Assert.Contains("信息交流", left);
 			Assert.Contains("expand1(901)", left);
 			Assert.Contains("expand2(901)", left);
+			Assert.Contains("测试&lt;b&gt;图表组", left);
 			Assert.Contains("href=\"../Message/addmsg.aspx\" target='main'", admin.Get("include/GetNodeInfo.aspx?id=1"));
 			Assert.Contains("InfopathSQL.aspx?id=902", admin.Get("include/GetNodeInfo1.aspx?id=901"));
 			Assert.Contains("InfopathChart.aspx?id=Info_client", admin.Get("include/GetNodeInfo2.aspx?id=901"));

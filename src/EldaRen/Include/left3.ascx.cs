@@ -41,7 +41,7 @@ namespace EldaRen.Include
 						style="dirclose";
 					}
 
-					tmp=tmp+"<tr><td id='nodeB"+DRs["id"]+"' class='td_node' valign=top><IMG SRC=../TreeIcons/Icons/n.gif><span class='"+style+"' id='dirB"+DRs["id"]+"' onclick='expand2("+DRs["id"]+")' open='"+open+"'>"+dir+"</span><span class='node' id='sB"+DRs["id"]+"' onclick='expand2("+DRs["id"]+")'>"+DRs["name"]+"</span></td></tr>";
+					tmp=tmp+"<tr><td id='nodeB"+DRs["id"]+"' class='td_node' valign=top><IMG SRC=../TreeIcons/Icons/n.gif><span class='"+style+"' id='dirB"+DRs["id"]+"' onclick='expand2("+DRs["id"]+")' open='"+open+"'>"+dir+"</span><span class='node' id='sB"+DRs["id"]+"' onclick='expand2("+DRs["id"]+")'>"+HttpUtility.HtmlEncode(DRs["name"].ToString())+"</span></td></tr>";
 
 					if((int)DRs["children"]>0)
 						tmp=tmp+"<tr id='loadB_"+DRs["id"]+"' style='display:none'><td class='td_node'><table border='0' cellspacing='0' cellpadding='0' style='position:relative;left:18;top:0'><tr><td class='td_node'><span class='dirNode'>.</span><span class='load'>读取数据中...</span></td></tr></table></td></tr>";
