@@ -393,6 +393,7 @@ namespace EldaRen.Include
 			WebHelp.ADOHelper MyADOHelper=new WebHelp.ADOHelper(); 
 			string strSQL="update StarCRM_money set  mtype='"+ Quote(TextBox5.Text) +"'";
 			MyADOHelper.ExecuteUpdate(strSQL);
+			MyADOHelper.DisposeD();
 			Msg.Text="已成功修改货币符号";
 		}
 
@@ -401,6 +402,7 @@ namespace EldaRen.Include
 			WebHelp.ADOHelper MyADOHelper=new WebHelp.ADOHelper(); 
 			string strSQL="update StarCRM_SMTP set  name='"+ Quote(TextBox9.Text) +"',pass='"+ Quote(TextBox8.Text) +"'";
 			MyADOHelper.ExecuteUpdate(strSQL);
+			MyADOHelper.DisposeD();
 			Msg.Text="已成功修改SMTP密码";
 		}
 

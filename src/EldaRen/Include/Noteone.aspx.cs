@@ -153,6 +153,8 @@ namespace EldaRen.Include
 					}
 											
 				}
+				objR.Close();
+				adoh.DisposeD();
 			}
 			catch(Exception eeee)
 			{
