@@ -43,7 +43,8 @@ namespace EldaRen.Include
 				{
 					this.BtSubmit.Text="添加配置内容";
 					BindList();
-					this.Melvovex_StarCRM_Ctype.Items.FindByValue(Request.QueryString["type"]).Selected=true;
+					ListItem item=this.Melvovex_StarCRM_Ctype.Items.FindByValue(Request.QueryString["type"]);
+					if(item!=null) item.Selected=true;
 				}
 				else
 				{
