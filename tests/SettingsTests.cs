@@ -28,6 +28,21 @@ namespace StarCRM.Tests
 			return b.Submit(path, page, d);
 		}
 
+		// Leaves one row of `table` (id -1, last in the grid's newest-first order) alone on the last page of `size` rows,
+		// opens that page and deletes the row: the grid must step back a page and still show rows. Drops the fillers.
+		static void DeleteAloneOnLastPage(Server server, Browser b, string path, string grid, int size, string table, string cols, string vals)
+		{
+			string max = server.Sql("select ifnull(max(id), 0) from " + table), sql = "insert into " + table + " (id, " + cols + ") values (-1, " + vals + ");";
+			int n = int.Parse(server.Sql("select count(*) from " + table)) + 1;
+			for (; n % size != 1 || n == 1; n++) sql += "insert into " + table + " (" + cols + ") values (" + vals + ");";
+			server.Sql(sql);
+			string page = b.Get(path), last = ((n + size - 1) / size).ToString();
+			page = b.Submit(path, page, F("__EVENTTARGET", Regex.Match(page, "(" + grid + "\\$[^&]*)&#39;,&#39;&#39;\\)\">" + last + "<").Groups[1].Value));
+			page = Click(b, path, page, "<td>-1</td>", "删除");
+			Assert.Matches(grid + "\\$ctl\\d+\\$ctl\\d+&#39;,&#39;&#39;\\)\">删除<", page);
+			server.Sql("delete from " + table + " where id > " + max);
+		}
+
 		[Fact]
 		public void AdvConfigAddsToEachBlockAndSavesCurrencyAndSmtp()
 		{
@@ -68,6 +83,10 @@ namespace StarCRM.Tests
 			page = b.Submit(P, page, F("Textbox14", "报价", "Textbox15", "7", "Button11", "添加"));
 			Click(b, P, page, "<td>报价</td>", "删除");
 			Assert.Equal("0", server.Sql("select count(*) from StarCRM_LimitTime where tname='报价'"));
+			DeleteAloneOnLastPage(server, b, P, "DataGrid1", 6, "StarCRM_RoleG", "gname", "'末页'");
+			DeleteAloneOnLastPage(server, b, P, "Datagrid2", 6, "StarCRM_RepCHK", "tname", "'末页'");
+			DeleteAloneOnLastPage(server, b, P, "DataGridcode", 6, "StarCRM_code", "tname", "'末页'");
+			DeleteAloneOnLastPage(server, b, P, "DataGridDefault", 6, "StarCRM_Default", "tname", "'末页'");
 		}
 
 		[Fact]
@@ -79,6 +98,14 @@ namespace StarCRM.Tests
 			Browser user = server.Login("b", "1");
 			foreach (string p in new[] { "ADVConfig", "MDgroup", "ChartC", "ChartCADD", "GL", "Pluslist" })
 				Assert.Equal("", user.Get("include/" + p + ".aspx"));
+			// nor may they post back the administrator's page to delete a row
+			foreach (string[] t in new[] { new[] { "ADVConfig", "StarCRM_RoleG", "gname" }, new[] { "GL", "StarCRM_Link", "dtitle" }, new[] { "MDgroup", "StarCRM_TreeItem", "name" }, new[] { "Pluslist", "StarCRM_Sel", "fname" } })
+			{
+				server.Sql("insert into " + t[1] + " (" + t[2] + ") values ('无权删除')");
+				Click(user, "include/" + t[0] + ".aspx", b.Get("include/" + t[0] + ".aspx"), "无权删除", "删除");
+				Assert.Equal("1", server.Sql("select count(*) from " + t[1] + " where " + t[2] + "='无权删除'"));
+				server.Sql("delete from " + t[1] + " where " + t[2] + "='无权删除'");
+			}
 		}
 
 		[Fact]
@@ -88,12 +115,14 @@ namespace StarCRM.Tests
 			Browser b = server.Login("admin", "1234");
 			server.Sql("insert into StarCRM_TreeItem (name, fid, odr, url) values ('临时菜单', 0, 9, '')");
 			string page = Click(b, P, b.Get(P), "临时菜单", "编辑");
-			page = Click(b, P, page, "临时菜单", "更新", "0", "客户管理", "2", "0");
+			Assert.Equal("顺序、级别和上级编号必须是整数", Msg(Click(b, P, page, "临时菜单", "更新", "2", "")));
+			page = Click(b, P, page, "临时菜单", "更新", "0", "客户管理", "1", "KH", "2", "0", "3", "2");
 			Assert.Contains("客户管理", b.Get("include/left.aspx"));
-			Assert.Equal("0", server.Sql("select odr from StarCRM_TreeItem where name='客户管理'"));
+			Assert.Equal("0|KH|2", server.Sql("select odr||'|'||code||'|'||level from StarCRM_TreeItem where name='客户管理'"));
 			Click(b, P, page, "客户管理", "删除");
 			Assert.DoesNotContain("客户管理", b.Get("include/left.aspx"));
 			Assert.Equal("/include/MDgroupADD.aspx", b.PostBack(P, page, F("Button1", "添加菜单项")).Headers.Location.ToString());
+			DeleteAloneOnLastPage(server, b, P, "DataGrid1", 18, "StarCRM_TreeItem", "name, fid", "'末页', 9999");
 		}
 
 		[Fact]
@@ -103,15 +132,18 @@ namespace StarCRM.Tests
 			string add = b.Get("include/ChartCADD.aspx");
 			string refused = b.Submit("include/ChartCADD.aspx", add, F("name", "", "odr", "1", "Button1", "保存"));
 			Assert.Contains("菜单项名", refused.Substring(refused.IndexOf("id=\"DGValidate\"")));
+			Assert.Contains("请输入整数", b.Submit("include/ChartCADD.aspx", add, F("name", "按部门", "odr", "abc", "Button1", "保存")));
 			var r = b.PostBack("include/ChartCADD.aspx", add, F("name", "按部门", "odr", "2", "CheckBox1", "on", "Button1", "保存"));
 			Assert.Equal("/include/Isok.aspx", r.Headers.Location.ToString());
 			Assert.Equal("0|2", server.Sql("select fid||'|'||odr from StarCRM_TreeItemChart where name='按部门'"));
 			const string P = "include/ChartC.aspx";
 			string page = Click(b, P, b.Get(P), "按部门", "编辑");
+			Assert.Equal("顺序必须是整数", Msg(Click(b, P, page, "按部门", "更新", "2", "")));
 			page = Click(b, P, page, "按部门", "更新", "2", "5");
 			Assert.Equal("5", server.Sql("select odr from StarCRM_TreeItemChart where name='按部门'"));
 			Click(b, P, page, "按部门", "删除");
 			Assert.Equal("0", server.Sql("select count(*) from StarCRM_TreeItemChart where name='按部门'"));
+			DeleteAloneOnLastPage(server, b, P, "DataGrid1", 6, "StarCRM_TreeItemChart", "name, fid", "'末页', 9999");
 		}
 
 		[Fact]
@@ -121,16 +153,20 @@ namespace StarCRM.Tests
 			const string G = "include/GL.aspx";
 			string page = b.Submit(G, b.Get(G), F("dtitle", "选择产品", "mt", "订单", "dt", "产品", "mf", "c2", "df", "c1", "ord", "2", "Button2", "添加"));
 			Assert.Equal("已成功添加记录。", Msg(page));
-			page = Click(b, G, Click(b, G, page, "选择产品", "编辑"), "选择产品", "更新", "4", "c9");
+			page = Click(b, G, page, "选择产品", "编辑");
+			Assert.Equal("顺序必须是整数", Msg(Click(b, G, page, "选择产品", "更新", "5", "")));
+			page = Click(b, G, page, "选择产品", "更新", "4", "c9");
 			Assert.Equal("产品|c9|2", server.Sql("select dt||'|'||df||'|'||ord from StarCRM_Link where dtitle='选择产品'"));
 			Click(b, G, page, "选择产品", "删除");
 			Assert.Equal("0", server.Sql("select count(*) from StarCRM_Link where dtitle='选择产品'"));
+			DeleteAloneOnLastPage(server, b, G, "DataGrid1", 6, "StarCRM_Link", "dtitle", "'末页'");
 			const string P = "include/Pluslist.aspx";
 			server.Sql("insert into StarCRM_Sel (fname, tname, fc, tc) values ('供应商', '采购', 'c1', 'c4')");
 			page = Click(b, P, Click(b, P, b.Get(P), "供应商", "编辑"), "供应商", "更新", "3", "c5");
 			Assert.Equal("c5", server.Sql("select tc from StarCRM_Sel where fname='供应商'"));
 			Click(b, P, page, "供应商", "删除");
 			Assert.Equal("0", server.Sql("select count(*) from StarCRM_Sel where fname='供应商'"));
+			DeleteAloneOnLastPage(server, b, P, "DataGrid1", 18, "StarCRM_Sel", "fname", "'末页'");
 		}
 
 		[Fact]
@@ -200,7 +236,10 @@ namespace StarCRM.Tests
 		{
 			Browser b = server.Login("admin", "1234");
 			server.Sql("update Wsdn_StarCRM_Employee set PassWord='9' where Wsdn_StarCRM_Name='b'");
-			b.Submit("include/pk.aspx", b.Get("include/pk.aspx"), F("Button1", "恢复密码"));
+			string pk = b.Get("include/pk.aspx");
+			Assert.Equal("", server.Login("c", "1").Submit("include/pk.aspx", pk, F("Button1", "恢复密码")));
+			Assert.Equal("9", server.Sql("select PassWord from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='b'"));
+			b.Submit("include/pk.aspx", pk, F("Button1", "恢复密码"));
 			server.Login("b", "1");
 			string about = b.Get("include/Showme.aspx");
 			Assert.Contains("href=\"http://www.vendor.example\"", about);

@@ -65,9 +65,9 @@ namespace EldaRen.Include
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
+            if (Session["right1"].ToString() != "5") Response.End();
             if (!IsPostBack)
             {
-                if (Session["right1"].ToString() != "5") Response.End();
                 BindDbGrid();
                 BindDbGrid2();
                 BindDbGridcode();
@@ -179,6 +179,7 @@ namespace EldaRen.Include
 			string strSQL="delete  from StarCRM_code where id=" + id ;
 			MyADOHelper.ExecuteUpdate(strSQL);
 			MyADOHelper.DisposeD();
+			if(DataGridcode.Items.Count==1 && DataGridcode.CurrentPageIndex>0) DataGridcode.CurrentPageIndex--;
 			BindDbGridcode();
 		}
 
@@ -248,6 +249,7 @@ namespace EldaRen.Include
 			string strSQL="delete  from StarCRM_RoleG where  id=" + id ;
 			MyADOHelper.ExecuteUpdate(strSQL);
 			MyADOHelper.DisposeD();
+			if(DataGrid1.Items.Count==1 && DataGrid1.CurrentPageIndex>0) DataGrid1.CurrentPageIndex--;
 			BindDbGrid();
 		}
 
@@ -301,6 +303,7 @@ namespace EldaRen.Include
 			string strSQL="delete  from StarCRM_RepCHK where  id=" + id ;
 			MyADOHelper.ExecuteUpdate(strSQL);
 			MyADOHelper.DisposeD();
+			if(Datagrid2.Items.Count==1 && Datagrid2.CurrentPageIndex>0) Datagrid2.CurrentPageIndex--;
 			BindDbGrid2();
 		}
 
@@ -390,6 +393,7 @@ namespace EldaRen.Include
 			WebHelp.ADOHelper MyADOHelper=new WebHelp.ADOHelper(); 
 			string strSQL="update StarCRM_money set  mtype='"+ Quote(TextBox5.Text) +"'";
 			MyADOHelper.ExecuteUpdate(strSQL);
+			MyADOHelper.DisposeD();
 			Msg.Text="已成功修改货币符号";
 		}
 
@@ -398,6 +402,7 @@ namespace EldaRen.Include
 			WebHelp.ADOHelper MyADOHelper=new WebHelp.ADOHelper(); 
 			string strSQL="update StarCRM_SMTP set  name='"+ Quote(TextBox9.Text) +"',pass='"+ Quote(TextBox8.Text) +"'";
 			MyADOHelper.ExecuteUpdate(strSQL);
+			MyADOHelper.DisposeD();
 			Msg.Text="已成功修改SMTP密码";
 		}
 
@@ -485,6 +490,7 @@ namespace EldaRen.Include
 			string strSQL="delete  from StarCRM_Default where  id=" + id ;
 			MyADOHelper.ExecuteUpdate(strSQL);
 			MyADOHelper.DisposeD();
+			if(DataGridDefault.Items.Count==1 && DataGridDefault.CurrentPageIndex>0) DataGridDefault.CurrentPageIndex--;
 			BindDbGridDefault();
 		}
 

@@ -11,7 +11,7 @@ namespace EldaRen.Include
 	{
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			if(Session["right1"].ToString()!="5")HttpContext.Current.Response.End();
+			if(Convert.ToString(Session["right1"])!="5")HttpContext.Current.Response.End();
 			if (!IsPostBack)
 			{
 				DropDownList1.Items.Clear();
@@ -50,7 +50,7 @@ namespace EldaRen.Include
 		{
 			int fid= Convert.ToInt32(DropDownList1.SelectedValue);
 			if(CheckBox1.Checked)fid=0;
-			if(!ValidateCustom()) return;
+			if(!ValidateCustom() || !Page.IsValid) return;
 
 				Addp(name.Text,tname.Text, Convert.ToInt32(odr.Text),fvalue.Text,fid,flabel.Text,ula.SelectedValue);//添加函数
 				Session["posttype"]="a";

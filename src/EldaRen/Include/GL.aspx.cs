@@ -31,15 +31,14 @@ namespace EldaRen.Include
 	
 		/// <summary>
 		/// Admin page for StarCRM_Link rows; any session whose right1 is not "5" gets an empty
-		/// response on first load.
+		/// response, on first load and on every postback.
 		/// </summary>
 		private void Page_Load(object sender, System.EventArgs e)
 		{
+			if(Session["right1"].ToString() != "5") 
+				Response.End();
 			if(!IsPostBack)
 			{
-				if(Session["right1"].ToString() != "5") 
-					Response.End();
-				
 				BindDbGrid();				
 			}
 		}
@@ -106,6 +105,7 @@ namespace EldaRen.Include
 			string cmdstr = "delete  from StarCRM_Link where  id=" + e.Item.Cells[1].Text;
 			myConn.ExecuteUpdate(cmdstr);
 			myConn.DisposeD();
+			if(DataGrid1.Items.Count==1 && DataGrid1.CurrentPageIndex>0) DataGrid1.CurrentPageIndex--;
 			BindDbGrid();
 		}
 
@@ -132,8 +132,13 @@ namespace EldaRen.Include
 			string ssf = ((TextBox)e.Item.Cells[5].Controls[0]).Text;
 			string sdt = ((TextBox)e.Item.Cells[4].Controls[0]).Text;
 			string ssd = ((TextBox)e.Item.Cells[6].Controls[0]).Text;
-			// A non-numeric order value throws here, before anything is written.
-			int  nord = Convert.ToInt32(((TextBox)e.Item.Cells[7].Controls[0]).Text);
+			// A non-numeric order value is refused here, before anything is written.
+			int  nord;
+			if(!int.TryParse(((TextBox)e.Item.Cells[7].Controls[0]).Text, out nord))
+			{
+				Msg.Text="顺序必须是整数";
+				return;
+			}
 			
 			 //合成字符串，更新记录
 			string cmdstr = "UPDATE StarCRM_Link SET dtitle = '" + sdtitle.Replace("'", "''") + "', ";

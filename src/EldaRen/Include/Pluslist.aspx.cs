@@ -20,10 +20,10 @@ namespace EldaRen.Include
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
+			if (Session["right1"].ToString()!="5") 
+				Response.End();
 			if (!IsPostBack)
 			{
-				if (Session["right1"].ToString()!="5") 
-					Response.End();
 				BindDbGrid();
 			}
 		}
@@ -70,6 +70,7 @@ namespace EldaRen.Include
 
 			myDB.ExecuteUpdate(thisCmd);
 			myDB.DisposeD();
+			if(DataGrid1.Items.Count==1 && DataGrid1.CurrentPageIndex>0) DataGrid1.CurrentPageIndex--;
 
 			BindDbGrid();
 		}
