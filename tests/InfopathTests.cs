@@ -136,8 +136,15 @@ namespace StarCRM.Tests
 
 			Assert.Contains("关于测试的请示", b.Get("Infopath/OfficialList.aspx"));
 			string edit = "Infopath/OfficialEdit.aspx?id=" + id;
+			server.Sql("update StarCRM_Offic set Slevel='绝密' where id=" + id); // an option no longer listed
 			page = b.Get(edit);
 			Assert.Contains("起草完成", page);
+			Assert.Equal(id, Browser.Fields(page)["id"]);
+			// Typing another number into 编号 still saves this document, not that one.
+			string first = server.Sql("select Title from StarCRM_Offic where id=1");
+			page = b.Submit(edit, page, F("id", "1", "Reason", "请审核", "BtSubmit1", "保存"));
+			Assert.Equal(first, server.Sql("select Title from StarCRM_Offic where id=1"));
+			Assert.Equal("请审核", server.Sql("select Reason from StarCRM_Offic where id=" + id));
 			page = b.Submit(edit, page, F("Info2", "同意", "BAudi", "审核"));
 			Assert.Contains("已成功审核记录", page);
 			page = b.Submit(edit, page, F("Textbox11", "已审核", "BtNote", "发表备忘"));
@@ -155,6 +162,33 @@ namespace StarCRM.Tests
 		public void OfficialListNeedsListoa()
 		{
 			Assert.Contains("很抱歉，您没有访问这个页面的权限。", server.Login("b", "1").Get("Infopath/OfficialList.aspx"));
+		}
+
+		[Fact]
+		public void OfficialEditGivesNoRightsForAnEmptyDepartmentOrType()
+		{
+			server.Sql("insert into StarCRM_Offic (Title, Otype, Senddep) values ('无部门的公文', '', '')");
+			Browser a = server.Login("a", "1");
+			foreach (string id in new[] { server.Sql("select max(id) from StarCRM_Offic"), "99999" })
+			{
+				string page = a.Get("Infopath/OfficialEdit.aspx?id=" + id);
+				foreach (string button in new[] { "BtSubmit1", "BAudi", "BTran", "BAppr", "Bsave" })
+					Assert.Matches("name=\"" + button + "\"[^>]*disabled", page);
+			}
+		}
+
+		[Fact]
+		public void OfficialListSwitchStartsOnPageOneWithItsPageList()
+		{
+			server.Sql("insert into Wsdn_StarCRM_Employee (Wsdn_StarCRM_Name, PassWord, right1, Wsdn_StarCRM_Department, Otype, listoa, PageSizeB) values ('oa_pages', '1', '1', '市场部', '页测', 1, 1)");
+			server.Sql("insert into StarCRM_Offic (Title, Otype) values ('页测一', '页测'), ('页测二', '页测'), ('页测三', '页测')");
+			server.Sql("insert into StarCRM_Offic (Title, Otype, Saver) values ('页测归档', '页测', 'admin')");
+			Browser b = server.Login("oa_pages", "1");
+			string page = b.Submit("Infopath/OfficialList.aspx", b.Get("Infopath/OfficialList.aspx"), F("Tbpage", "3", "Btpage", "转到"));
+			Assert.Contains("页测一", page);
+			page = b.Submit("Infopath/OfficialList.aspx", page, F("Button3", "已归档公文"));
+			Assert.Contains("页测归档", page);
+			Assert.Single(Regex.Matches(Regex.Match(page, "<select name=\"Tbpage\".*?</select>", RegexOptions.Singleline).Value, "<option"));
 		}
 
 		[Fact]

@@ -54,15 +54,15 @@ namespace EldaRen.infopath{
 			BAudi.Enabled=false;BTran.Enabled=false;BAppr.Enabled=false;Bsave.Enabled=false;
 			Info5.ReadOnly=true;Info4.ReadOnly=true;Info3.ReadOnly=true;Info2.ReadOnly=true;
 			//查阅赋权
-		if(Employee.Employee.getstring("Otype",Convert.ToInt32(Session["EmployeeCode"])).IndexOf(Otype.Text)>=0||Employee.Employee.getstring("Otype",Convert.ToInt32(Session["EmployeeCode"]))=="*")
+		if(Employee.Employee.getstring("Otype",Convert.ToInt32(Session["EmployeeCode"])).IndexOf(Otype.Text)>=0&&Otype.Text!=""||Employee.Employee.getstring("Otype",Convert.ToInt32(Session["EmployeeCode"]))=="*")
 		{BtSubmit1.Enabled=true;Button3.Enabled=true;Info2.ReadOnly=false;}
-		if(Employee.Employee.getstring("Audidep",Convert.ToInt32(Session["EmployeeCode"])).IndexOf(Senddep.Text)>=0||Employee.Employee.getstring("Audidep",Convert.ToInt32(Session["EmployeeCode"]))=="*")
+		if(Employee.Employee.getstring("Audidep",Convert.ToInt32(Session["EmployeeCode"])).IndexOf(Senddep.Text)>=0&&Senddep.Text!=""||Employee.Employee.getstring("Audidep",Convert.ToInt32(Session["EmployeeCode"]))=="*")
 		{BAudi.Enabled=true;Info2.ReadOnly=false;}
-		if(Employee.Employee.getstring("Trandep",Convert.ToInt32(Session["EmployeeCode"])).IndexOf(Senddep.Text)>=0||Employee.Employee.getstring("Trandep",Convert.ToInt32(Session["EmployeeCode"]))=="*")
+		if(Employee.Employee.getstring("Trandep",Convert.ToInt32(Session["EmployeeCode"])).IndexOf(Senddep.Text)>=0&&Senddep.Text!=""||Employee.Employee.getstring("Trandep",Convert.ToInt32(Session["EmployeeCode"]))=="*")
 		{BTran.Enabled=true;Info3.ReadOnly=false;}
-		if(Employee.Employee.getstring("Apprdep",Convert.ToInt32(Session["EmployeeCode"])).IndexOf(Senddep.Text)>=0||Employee.Employee.getstring("Apprdep",Convert.ToInt32(Session["EmployeeCode"]))=="*")
+		if(Employee.Employee.getstring("Apprdep",Convert.ToInt32(Session["EmployeeCode"])).IndexOf(Senddep.Text)>=0&&Senddep.Text!=""||Employee.Employee.getstring("Apprdep",Convert.ToInt32(Session["EmployeeCode"]))=="*")
 		{BAppr.Enabled=true;Info4.ReadOnly=false;}
-		if(Employee.Employee.getstring("Savedep",Convert.ToInt32(Session["EmployeeCode"])).IndexOf(Senddep.Text)>=0||Employee.Employee.getstring("Savedep",Convert.ToInt32(Session["EmployeeCode"]))=="*")
+		if(Employee.Employee.getstring("Savedep",Convert.ToInt32(Session["EmployeeCode"])).IndexOf(Senddep.Text)>=0&&Senddep.Text!=""||Employee.Employee.getstring("Savedep",Convert.ToInt32(Session["EmployeeCode"]))=="*")
 		{Bsave.Enabled=true;Info5.ReadOnly=false;}
 		if(Employee.Employee.getstring("upload",Convert.ToInt32(Session["EmployeeCode"]))=="True")
 		{BtFile.Enabled=true;Button4.Enabled=true;}
@@ -160,17 +160,17 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 		private void BtSubmit1_Click(object sender, System.EventArgs e)
 		{
 			
-			EditData(Convert.ToInt32(id.Text),Title.Text,Reason.Text,Otype.Text,Code.Text,Slevel.SelectedValue,Shares.Text,Pages.Text,Audidep.Text,Audier.Text,Trandep.Text,Traner.Text,Apprdep.Text,Apprer.Text,Savedep.Text,Saver.Text,Limitdate.SelectedValue,Oclass.SelectedValue,Info1.Text,Info2.Text,Info3.Text,Info4.Text,Info5.Text);
+			EditData(Convert.ToInt32(Request.QueryString["id"]),Title.Text,Reason.Text,Otype.Text,Code.Text,Slevel.SelectedValue,Shares.Text,Pages.Text,Audidep.Text,Audier.Text,Trandep.Text,Traner.Text,Apprdep.Text,Apprer.Text,Savedep.Text,Saver.Text,Limitdate.SelectedValue,Oclass.SelectedValue,Info1.Text,Info2.Text,Info3.Text,Info4.Text,Info5.Text);
 		}
 		#endregion 
  
 		#region 读取记录
 		private void ReadData(){
-			string mySql="";
+			string mySql="";WebHelp.ADOHelper ado=null;OleDbDataReader dr1=null;
 			try{
 				mySql="select * from  StarCRM_Offic where id="+Convert.ToInt32(Request.QueryString["id"]);
-				WebHelp.ADOHelper ado=new WebHelp.ADOHelper();
-				OleDbDataReader dr1=ado.ExecuteRead(mySql);
+				ado=new WebHelp.ADOHelper();
+				dr1=ado.ExecuteRead(mySql);
 				while(dr1.Read()){
 					Title.Text=dr1["Title"].ToString();
 					Reason.Text=dr1["Reason"].ToString();
@@ -194,16 +194,17 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 					Apprer.Text=dr1["Apprer"].ToString();
 					Savedep.Text=dr1["Savedep"].ToString();
 					Saver.Text=dr1["Saver"].ToString();
-					Slevel.Items.FindByValue(dr1["Slevel"].ToString()).Selected=true;
-					Limitdate.Items.FindByValue(dr1["Limitdate"].ToString()).Selected=true;
-					Oclass.Items.FindByValue(dr1["Oclass"].ToString()).Selected=true;
+					Slevel.SelectedIndex=Slevel.Items.IndexOf(Slevel.Items.FindByValue(dr1["Slevel"].ToString()));
+					Limitdate.SelectedIndex=Limitdate.Items.IndexOf(Limitdate.Items.FindByValue(dr1["Limitdate"].ToString()));
+					Oclass.SelectedIndex=Oclass.Items.IndexOf(Oclass.Items.FindByValue(dr1["Oclass"].ToString()));
 					id.Text=dr1["id"].ToString();
 				}
-				ado.DisposeD();
-				dr1.Close();
 			}
 			catch(Exception E){
 				Msg.Text = E.Message.ToString();
+			}
+			finally{
+				if(dr1!=null)dr1.Close();if(ado!=null)ado.DisposeD();
 			}
 		}
 		#endregion
@@ -211,7 +212,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 		#region 保存记录
 		private void EditData(int id,string Title,string Reason,string Otype,string Code,string Slevel,string Shares,string Pages,string Audidep,string Audier,string Trandep,string Traner,string Apprdep,string Apprer,string Savedep,string Saver,string Limitdate,string Oclass,string Info1,string Info2,string Info3,string Info4,string Info5){
 			WebHelp.ADOHelper ado=new WebHelp.ADOHelper();
-			string mySql="update StarCRM_Offic set Title='"+SqlText(Title)+"',Reason='"+SqlText(Reason)+"',Otype='"+SqlText(Otype)+"',Code='"+SqlText(Code)+"',Slevel='"+SqlText(Slevel)+"',Shares='"+SqlText(Shares)+"',Pages='"+SqlText(Pages)+"',Audidep='"+SqlText(Audidep)+"',Audier='"+SqlText(Audier)+"',Trandep='"+SqlText(Trandep)+"',Traner='"+SqlText(Traner)+"',Apprdep='"+SqlText(Apprdep)+"',Apprer='"+SqlText(Apprer)+"',Savedep='"+SqlText(Savedep)+"',Saver='"+SqlText(Saver)+"',Limitdate='"+SqlText(Limitdate)+"',Oclass='"+SqlText(Oclass)+"',Info1='"+Info1.Replace("'"," ").Replace("?","&nbsp;")+"',Info2='"+Info2.Replace("'"," ").Replace("?","&nbsp;")+"',Info3='"+Info3.Replace("'"," ").Replace("?","&nbsp;")+"',Info4='"+Info4.Replace("'"," ").Replace("?","&nbsp;")+"',Info5='"+Info5.Replace("'"," ").Replace("?","&nbsp;")+"' where id="+id+"";
+			string mySql="update StarCRM_Offic set Title='"+SqlText(Title)+"',Reason='"+SqlText(Reason)+"',Otype='"+SqlText(Otype)+"',Code='"+SqlText(Code)+"',Slevel='"+SqlText(Slevel)+"',Shares='"+SqlText(Shares)+"',Pages='"+SqlText(Pages)+"',Audidep='"+SqlText(Audidep)+"',Audier='"+SqlText(Audier)+"',Trandep='"+SqlText(Trandep)+"',Traner='"+SqlText(Traner)+"',Apprdep='"+SqlText(Apprdep)+"',Apprer='"+SqlText(Apprer)+"',Savedep='"+SqlText(Savedep)+"',Saver='"+SqlText(Saver)+"',Limitdate='"+SqlText(Limitdate)+"',Oclass='"+SqlText(Oclass)+"',Info1='"+SqlText(Info1)+"',Info2='"+SqlText(Info2)+"',Info3='"+SqlText(Info3)+"',Info4='"+SqlText(Info4)+"',Info5='"+SqlText(Info5)+"' where id="+id+"";
 			ado.ExecuteUpdate(mySql);
 			ado.DisposeD();
 			Msg.Text="已成功保存记录";
@@ -225,7 +226,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
  
 		#region 附件上传
 		private void BtFile_Click(object sender, System.EventArgs e){
-			Response.Redirect("../include/fileup.aspx?thisid="+id.Text+"&url="+Request.Url.AbsoluteUri+"&filetype=公文&Status=公文");
+			Response.Redirect("../include/fileup.aspx?thisid="+Request.QueryString["id"]+"&url="+Request.Url.AbsoluteUri+"&filetype=公文&Status=公文");
 		}
 		#endregion
 		
@@ -233,7 +234,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 			private void BtNote_Click(object sender, System.EventArgs e)
 		{
 			WebHelp.ADOHelper ado=new WebHelp.ADOHelper();
-			string mysql="insert into Wsdn_StarCRM_Note(Wsdn_StarCRM_Name,Wsdn_StarCRM_Type,Wsdn_StarCRM_ObjectId,Wsdn_StarCRM_Employee,Wsdn_StarCRM_Department,Wsdn_StarCRM_Time,Wsdn_StarCRM_Status,DeleteFlag) values ('"+SqlText(Textbox11.Text)+"','公文','"+SqlText(id.Text)+"','"+SqlText(Convert.ToString(Session["Name"]))+"','"+SqlText(Convert.ToString(Session["Department"]))+"','"+System.DateTime.Now.ToString()+"','备忘','N')";
+			string mysql="insert into Wsdn_StarCRM_Note(Wsdn_StarCRM_Name,Wsdn_StarCRM_Type,Wsdn_StarCRM_ObjectId,Wsdn_StarCRM_Employee,Wsdn_StarCRM_Department,Wsdn_StarCRM_Time,Wsdn_StarCRM_Status,DeleteFlag) values ('"+SqlText(Textbox11.Text)+"','公文','"+SqlText(Request.QueryString["id"])+"','"+SqlText(Convert.ToString(Session["Name"]))+"','"+SqlText(Convert.ToString(Session["Department"]))+"','"+System.DateTime.Now.ToString()+"','备忘','N')";
 			ado.ExecuteUpdate(mysql);ado.DisposeD();
 			Msg.Text = "已成功发表备忘！";
 			BindDbGridNote();
@@ -256,7 +257,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 		#region 绑定备忘列表
 			private void BindDbGridNote()
 		{
-			string mySql="select * from Wsdn_StarCRM_Note where DeleteFlag='N' and Wsdn_StarCRM_Type='公文' and Wsdn_StarCRM_ObjectId='"+SqlText(id.Text)+"'";
+			string mySql="select * from Wsdn_StarCRM_Note where DeleteFlag='N' and Wsdn_StarCRM_Type='公文' and Wsdn_StarCRM_ObjectId='"+SqlText(Request.QueryString["id"])+"'";
 			mySql=mySql+ " order by Wsdn_StarCRM_Time desc";
 			System.Data.DataSet myDs=new System.Data.DataSet();
 			WebHelp.ADOHelper ado=new WebHelp.ADOHelper();
@@ -274,7 +275,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 		private void BAudi_Click(object sender, System.EventArgs e)
 		{
 		WebHelp.ADOHelper ado=new WebHelp.ADOHelper();
-			string mySql="update StarCRM_Offic set Audidep='"+SqlText(Session["Department"].ToString())+"',Audier='"+SqlText(Session["Name"].ToString())+"',Info2='"+Info2.Text.Replace("'"," ").Replace("?","&nbsp;")+"' where id="+Convert.ToInt32(id.Text)+"";
+			string mySql="update StarCRM_Offic set Audidep='"+SqlText(Session["Department"].ToString())+"',Audier='"+SqlText(Session["Name"].ToString())+"',Info2='"+SqlText(Info2.Text)+"' where id="+Convert.ToInt32(Request.QueryString["id"])+"";
 			ado.ExecuteUpdate(mySql);
 			ado.DisposeD();
 			Msg.Text="已成功审核记录";
@@ -285,7 +286,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 		private void BTran_Click(object sender, System.EventArgs e)
 		{
 		WebHelp.ADOHelper ado=new WebHelp.ADOHelper();
-			string mySql="update StarCRM_Offic set Trandep='"+SqlText(Session["Department"].ToString())+"',Traner='"+SqlText(Session["Name"].ToString())+"',Info3='"+Info3.Text.Replace("'"," ").Replace("?","&nbsp;")+"' where id="+Convert.ToInt32(id.Text)+"";
+			string mySql="update StarCRM_Offic set Trandep='"+SqlText(Session["Department"].ToString())+"',Traner='"+SqlText(Session["Name"].ToString())+"',Info3='"+SqlText(Info3.Text)+"' where id="+Convert.ToInt32(Request.QueryString["id"])+"";
 			ado.ExecuteUpdate(mySql);
 			ado.DisposeD();
 			Msg.Text="已成功转办记录";
@@ -296,7 +297,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 		private void BAppr_Click(object sender, System.EventArgs e)
 		{
 		WebHelp.ADOHelper ado=new WebHelp.ADOHelper();
-			string mySql="update StarCRM_Offic set Apprdep='"+SqlText(Session["Department"].ToString())+"',Apprer='"+SqlText(Session["Name"].ToString())+"',Info4='"+Info4.Text.Replace("'"," ").Replace("?","&nbsp;")+"' where id="+Convert.ToInt32(id.Text)+"";
+			string mySql="update StarCRM_Offic set Apprdep='"+SqlText(Session["Department"].ToString())+"',Apprer='"+SqlText(Session["Name"].ToString())+"',Info4='"+SqlText(Info4.Text)+"' where id="+Convert.ToInt32(Request.QueryString["id"])+"";
 			ado.ExecuteUpdate(mySql);
 			ado.DisposeD();
 			Msg.Text="已成功审批记录";
@@ -307,7 +308,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 		private void Bsave_Click(object sender, System.EventArgs e)
 		{
 		WebHelp.ADOHelper ado=new WebHelp.ADOHelper();
-			string mySql="update StarCRM_Offic set Savedep='"+SqlText(Session["Department"].ToString())+"',Saver='"+SqlText(Session["Name"].ToString())+"',Limitdate='"+SqlText(Limitdate.SelectedValue)+"',Oclass='"+SqlText(Oclass.SelectedValue)+"',Info5='"+Info5.Text.Replace("'"," ").Replace("?","&nbsp;")+"' where id="+Convert.ToInt32(id.Text)+"";
+			string mySql="update StarCRM_Offic set Savedep='"+SqlText(Session["Department"].ToString())+"',Saver='"+SqlText(Session["Name"].ToString())+"',Limitdate='"+SqlText(Limitdate.SelectedValue)+"',Oclass='"+SqlText(Oclass.SelectedValue)+"',Info5='"+SqlText(Info5.Text)+"' where id="+Convert.ToInt32(Request.QueryString["id"])+"";
 			ado.ExecuteUpdate(mySql);
 			ado.DisposeD();
 			Msg.Text="已成功存档";
