@@ -120,6 +120,7 @@ namespace EldaRen.infopath{
 		private void Button4_Click(object sender, System.EventArgs e) {
 		DataGrid1.CurrentPageIndex=0;
 		BindDbGrid(Li.Text);
+		Tbpagelist();
 		}
 		#endregion
 
@@ -138,21 +139,27 @@ namespace EldaRen.infopath{
 		#region 待处理
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
+		DataGrid1.CurrentPageIndex=0;
 		BindDbGrid("1");
+		Tbpagelist();
 		Label1.Text="待处理公文";Li.Text="1";
 		}
 		#endregion
 		#region 处理中公文
 		private void Button2_Click(object sender, System.EventArgs e)
 		{
+		DataGrid1.CurrentPageIndex=0;
 		BindDbGrid("2");
+		Tbpagelist();
 		Label1.Text="处理中公文";Li.Text="2";
 		}
 		#endregion
 		#region 已归档公文
 		private void Button3_Click(object sender, System.EventArgs e)
 		{
+		DataGrid1.CurrentPageIndex=0;
 		BindDbGrid("3");
+		Tbpagelist();
 		Label1.Text="已归档公文";Li.Text="3";
 		}
 		#endregion
