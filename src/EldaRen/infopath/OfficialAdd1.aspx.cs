@@ -23,7 +23,7 @@ namespace EldaRen.infopath
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			Listc26();
+			if(!IsPostBack)Listc26();
 			this.Button1.Enabled=false;
 			if(Employee.Employee.getstring("addoa",Convert.ToInt32(Session["EmployeeCode"]))=="True")
 				Button1.Enabled=true;
