@@ -132,7 +132,7 @@ namespace EldaRen.infopath
 		private void EditData(int id,string Title,string Reason,string Otype,string Code,string Slevel,string Shares,string Pages,string Info1)
 		{
 			ADOHelper da= new ADOHelper();
-			string Mysql1="update StarCRM_Offic set Title='"+SqlText(Title)+"',Reason='"+SqlText(Reason)+"',Otype='"+SqlText(Otype)+"',Code='"+SqlText(Code)+"',Slevel='"+SqlText(Slevel)+"',Shares='"+SqlText(Shares)+"',Pages='"+SqlText(Pages)+"',Info1='"+Info1.Replace("'"," ").Replace("?","&nbsp;")+"' where id="+id+"";
+			string Mysql1="update StarCRM_Offic set Title='"+SqlText(Title)+"',Reason='"+SqlText(Reason)+"',Otype='"+SqlText(Otype)+"',Code='"+SqlText(Code)+"',Slevel='"+SqlText(Slevel)+"',Shares='"+SqlText(Shares)+"',Pages='"+SqlText(Pages)+"',Info1='"+SqlText(Info1)+"' where id="+id+"";
 			da.ExecuteUpdate(Mysql1);
 			da.DisposeD();
 			Msg.Text="已成功修改记录";
