@@ -147,6 +147,7 @@ namespace StarCRM.Tests
 			Assert.Equal("请审核", server.Sql("select Reason from StarCRM_Offic where id=" + id));
 			page = b.Submit(edit, page, F("Info2", "同意", "BAudi", "审核"));
 			Assert.Contains("已成功审核记录", page);
+			page = b.Submit(edit, page, F("BtSubmit1", "保存")); // keeps the audit just made
 			page = b.Submit(edit, page, F("Textbox11", "已审核", "BtNote", "发表备忘"));
 			Assert.Contains("<td>已审核</td>", page);
 			Assert.Contains("<td>起草完成</td>", page);

@@ -278,6 +278,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 			string mySql="update StarCRM_Offic set Audidep='"+SqlText(Session["Department"].ToString())+"',Audier='"+SqlText(Session["Name"].ToString())+"',Info2='"+SqlText(Info2.Text)+"' where id="+Convert.ToInt32(Request.QueryString["id"])+"";
 			ado.ExecuteUpdate(mySql);
 			ado.DisposeD();
+			Audidep.Text=Session["Department"].ToString();Audier.Text=Session["Name"].ToString();
 			Msg.Text="已成功审核记录";
 		}
 		#endregion
@@ -289,6 +290,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 			string mySql="update StarCRM_Offic set Trandep='"+SqlText(Session["Department"].ToString())+"',Traner='"+SqlText(Session["Name"].ToString())+"',Info3='"+SqlText(Info3.Text)+"' where id="+Convert.ToInt32(Request.QueryString["id"])+"";
 			ado.ExecuteUpdate(mySql);
 			ado.DisposeD();
+			Trandep.Text=Session["Department"].ToString();Traner.Text=Session["Name"].ToString();
 			Msg.Text="已成功转办记录";
 		}
 		#endregion
@@ -300,6 +302,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 			string mySql="update StarCRM_Offic set Apprdep='"+SqlText(Session["Department"].ToString())+"',Apprer='"+SqlText(Session["Name"].ToString())+"',Info4='"+SqlText(Info4.Text)+"' where id="+Convert.ToInt32(Request.QueryString["id"])+"";
 			ado.ExecuteUpdate(mySql);
 			ado.DisposeD();
+			Apprdep.Text=Session["Department"].ToString();Apprer.Text=Session["Name"].ToString();
 			Msg.Text="已成功审批记录";
 		}
 		#endregion
@@ -311,6 +314,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 			string mySql="update StarCRM_Offic set Savedep='"+SqlText(Session["Department"].ToString())+"',Saver='"+SqlText(Session["Name"].ToString())+"',Limitdate='"+SqlText(Limitdate.SelectedValue)+"',Oclass='"+SqlText(Oclass.SelectedValue)+"',Info5='"+SqlText(Info5.Text)+"' where id="+Convert.ToInt32(Request.QueryString["id"])+"";
 			ado.ExecuteUpdate(mySql);
 			ado.DisposeD();
+			Savedep.Text=Session["Department"].ToString();Saver.Text=Session["Name"].ToString();
 			Msg.Text="已成功存档";
 		}
 		#endregion
