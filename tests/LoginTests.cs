@@ -25,6 +25,7 @@ namespace StarCRM.Tests
 			Assert.Equal(HttpStatusCode.Redirect, r.StatusCode);
 			Assert.EndsWith("include/home.htm", r.Headers.Location.ToString());
 			Assert.Equal(before + 1, int.Parse(server.Sql("select count(*) from Melvovex_StarCRM_LogLogin")));
+			Assert.NotEqual("1234", server.Sql("select PassWord from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='admin'"));
 			string frames = b.Get("include/home.htm");
 			foreach (string frame in new[] { "top.aspx", "left.aspx", "name=\"main\" src=\"home.aspx\"" }) Assert.Contains(frame, frames);
 			string top = b.Get("include/top.aspx");

@@ -23,7 +23,7 @@ namespace StarCRM.Tests
 		// An employee of its own for a test, made as the staff editor would leave it after a password reset.
 		string NewEmployee(string name, int pageSize = 18)
 		{
-			server.Sql("insert into Wsdn_StarCRM_Employee (Wsdn_StarCRM_Name, PassWord, right1, Wsdn_StarCRM_Sex, Wsdn_StarCRM_EngageType, Wsdn_StarCRM_SalaryType, Wsdn_StarCRM_Department, report, chart, PageSizeB) values ('" + name + "', '1', '1', '女', '兼职', '年薪', '市场部', 1, 1, " + pageSize + ")");
+			server.Sql("insert into Wsdn_StarCRM_Employee (Wsdn_StarCRM_Name, right1, Wsdn_StarCRM_Sex, Wsdn_StarCRM_EngageType, Wsdn_StarCRM_SalaryType, Wsdn_StarCRM_Department, report, chart, PageSizeB) values ('" + name + "', '1', '女', '兼职', '年薪', '市场部', 1, 1, " + pageSize + ")");
 			return server.Sql("select Wsdn_StarCRM_Id from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='" + name + "'");
 		}
 
@@ -39,6 +39,8 @@ namespace StarCRM.Tests
 			server.Login("staff_new", "1");
 			string edit = "human/EmpEdit.aspx?id=" + server.Sql("select Wsdn_StarCRM_Id from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_new'");
 			Assert.Contains("该用户的密码为1", Span(admin.Submit(edit, admin.Get(edit), F("PwReset", "密码复位")), "Msg"));
+			Assert.NotEqual("1", server.Sql("select PassWord from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_new'"));
+			server.Login("staff_new", "1");
 		}
 
 		[Fact]
@@ -136,7 +138,8 @@ namespace StarCRM.Tests
 			Assert.Equal(3, Regex.Matches(user.Get("human/Department.aspx"), "<td>[A-Z]\\d\\d</td>").Count);
 			Assert.Contains("不一致", Span(user.Submit(cfg, page, F("PasswordChange1$TextBox1", "abcd", "PasswordChange1$TextBox2", "abce", "PasswordChange1$Button1", "修改密码")), "PasswordChange1_Msg"));
 			Assert.Contains("已成功修改记录", Span(user.Submit(cfg, page, F("PasswordChange1$TextBox1", "abcd", "PasswordChange1$TextBox2", "abcd", "PasswordChange1$Button1", "修改密码")), "PasswordChange1_Msg"));
-			Assert.Equal("Css/Style2.css|3|2|abcd", server.Sql("select Css, PageSizeB, PageSizeS, PassWord from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_set'"));
+			Assert.Equal("Css/Style2.css|3|2", server.Sql("select Css, PageSizeB, PageSizeS from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_set'"));
+			Assert.DoesNotContain("abcd", server.Sql("select PassWord from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_set'"));
 			server.Login("staff_set", "abcd");
 		}
 

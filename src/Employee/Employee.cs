@@ -10,6 +10,7 @@ using WebHelp;
 using System.Data.OleDb;
 using System.Data.OleDb;
 using System.Data;
+using System.Security.Cryptography;
 
 namespace Employee
 {
@@ -60,11 +61,12 @@ namespace Employee
 			}
 			else
 			{
-				this.Sql="SELECT * FROM Wsdn_StarCRM_Employee WHERE DeleteFlag='N' AND Wsdn_StarCRM_Name='" + strUserName + "' AND PassWord='" + strPassWord + "'";
+				this.Sql="SELECT * FROM Wsdn_StarCRM_Employee WHERE DeleteFlag='N' AND Wsdn_StarCRM_Name='" + strUserName + "'";
 				ADOHelper ad=new ADOHelper();
 				OleDbDataReader dr=ad.ExecuteRead(Sql);
 				while(dr.Read())
 				{
+					if(!CheckPassword(strPassWord,dr["PassWord"].ToString())) continue;
 					EmployeeCode=dr["Wsdn_StarCRM_Id"].ToString();
 					Name=dr["Wsdn_StarCRM_Name"].ToString();
 					Department=dr["Wsdn_StarCRM_Department"].ToString();
@@ -160,9 +162,14 @@ namespace Employee
 		{
 			string strSql;
 			//修改其他
-			strSql = "UPDATE Wsdn_StarCRM_Employee SET Password='" + (strNewPassWord+"").Replace("'","''") + "' WHERE Wsdn_StarCRM_Id='" + (strEmployeeCode+"").Replace("'","''") + "' AND Password='" + (strOldPassWord+"").Replace("'","''") + "'";
+			if(!CheckPassword(strOldPassWord,getstring("PassWord",Convert.ToInt32(strEmployeeCode))))
+			{
+				return "原密码错误，密码没有更改！";
+			}
+			strSql = "UPDATE Wsdn_StarCRM_Employee SET Password='" + HashPassword(strNewPassWord) + "' WHERE Wsdn_StarCRM_Id='" + (strEmployeeCode+"").Replace("'","''") + "'";
 			ADOHelper ad=new ADOHelper();
 			ad.ExecuteUpdate(strSql);
+			ad.DisposeD();
 			return "您已成功更改了信息！";
 		}
 
@@ -183,10 +190,36 @@ namespace Employee
 		public string ChangePassword(string EmployeeCode,string OldPassword,string Newpassword)
 		{
 			string strSql;
-			strSql="UPDATE Wsdn_StarCRM_Employee SET Password='" + (Newpassword+"").Replace("'","''") + "' WHERE Password='" + (OldPassword+"").Replace("'","''") + "' and Wsdn_StarCRM_Id='" + (EmployeeCode+"").Replace("'","''") + "'";
+			if(!CheckPassword(OldPassword,getstring("PassWord",Convert.ToInt32(EmployeeCode))))
+			{
+				return "原密码错误，密码没有更改！";
+			}
+			strSql="UPDATE Wsdn_StarCRM_Employee SET Password='" + HashPassword(Newpassword) + "' WHERE Wsdn_StarCRM_Id='" + (EmployeeCode+"").Replace("'","''") + "'";
 			ADOHelper ad=new ADOHelper();
 			ad.ExecuteUpdate(strSql);
+			ad.DisposeD();
 			return strSql;
+		}
+
+		//密码加盐散列(PBKDF2)后保存，格式为 base64(盐):base64(散列值)
+		public static string HashPassword(string password)
+		{
+			Rfc2898DeriveBytes kdf=new Rfc2898DeriveBytes(password+"",16,10000);
+			return Convert.ToBase64String(kdf.Salt)+":"+Convert.ToBase64String(kdf.GetBytes(20));
+		}
+
+		//核对密码与保存的散列值是否相符
+		public static bool CheckPassword(string password,string stored)
+		{
+			string[] parts=(stored+"").Split(':');
+			if(parts.Length!=2)
+				return false;
+			byte[] hash=Convert.FromBase64String(parts[1]);
+			byte[] test=new Rfc2898DeriveBytes(password+"",Convert.FromBase64String(parts[0]),10000).GetBytes(20);
+			int diff=hash.Length^test.Length;
+			for(int i=0;i<hash.Length && i<test.Length;i++)
+				diff|=hash[i]^test[i];
+			return diff==0;
 		}
 	}
 }

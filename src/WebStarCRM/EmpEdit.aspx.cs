@@ -1303,7 +1303,7 @@ namespace WebStarCRM
 				private void ResetPw(int id)
 		{
 			ADOHelper myADOhelper = new ADOHelper();
-			string strCmd = "update Wsdn_StarCRM_Employee set password=1 where Wsdn_StarCRM_Id=" + id + "";
+			string strCmd = "update Wsdn_StarCRM_Employee set password='" + Employee.Employee.HashPassword("1") + "' where Wsdn_StarCRM_Id=" + id + "";
 			myADOhelper.ExecuteUpdate(strCmd);
 			myADOhelper.DisposeD();
 

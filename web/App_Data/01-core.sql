@@ -4,7 +4,7 @@
 CREATE TABLE Wsdn_StarCRM_Employee (
 	Wsdn_StarCRM_Id integer PRIMARY KEY AUTOINCREMENT,
 	Wsdn_StarCRM_Name text COLLATE NOCASE NOT NULL,
-	PassWord text COLLATE NOCASE DEFAULT '1',
+	PassWord text COLLATE NOCASE DEFAULT 'gHtwixNg9JYiUUW2jxoLkg==:W//CY2OqScOjFPUB6sEZti2Errw=',
 	right1 text DEFAULT '1',
 	Wsdn_StarCRM_Salary integer DEFAULT 0,
 	Wsdn_StarCRM_Sex text COLLATE NOCASE DEFAULT '',
@@ -238,15 +238,16 @@ CREATE TABLE StarCRM_TreeItemChart (
 	ula text DEFAULT ''
 );
 
--- The trial accounts that the login page lists.
+-- The trial accounts that the login page lists. Passwords are kept as PBKDF2 salted hashes (Employee.HashPassword):
+-- admin/1234, a/1, b/1, c/1; a new employee starts with the hash of '1', the staff editor's reset value.
 INSERT INTO Wsdn_StarCRM_Employee (Wsdn_StarCRM_Name, PassWord, right1, Wsdn_StarCRM_Department, Tabname, Otype, Audidep, Trandep, Apprdep, Savedep, upload, report, chart, search, export, pic, download, Notes, Checkman, addoa, listoa)
-VALUES ('admin', '1234', '5', '总经办', '*', '*', '*', '*', '*', '*', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+VALUES ('admin', 'BjDjC3rUR6kY82be77AQyg==:XghQjPPX0Y2Y/iLtMfpwYtejDzI=', '5', '总经办', '*', '*', '*', '*', '*', '*', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 INSERT INTO Wsdn_StarCRM_Employee (Wsdn_StarCRM_Name, PassWord, right1, Wsdn_StarCRM_Department, upload, pic, download, Notes, listoa)
-VALUES ('a', '1', '3', '市场部', 1, 1, 1, 1, 1);
+VALUES ('a', 'KdD952osA1Yy9BAyrC1c+A==:uPq0zZMCO8i0e7JYv3A0Ap4TzAs=', '3', '市场部', 1, 1, 1, 1, 1);
 INSERT INTO Wsdn_StarCRM_Employee (Wsdn_StarCRM_Name, PassWord, right1, Wsdn_StarCRM_Department)
-VALUES ('b', '1', '1', '市场部');
+VALUES ('b', 'JdiOpOIB0WWZplpw9W1qOg==:DgSGjMDpM1g+I+0m1Of42Iz/Ras=', '1', '市场部');
 INSERT INTO Wsdn_StarCRM_Employee (Wsdn_StarCRM_Name, PassWord, right1, Wsdn_StarCRM_Department, upload, report, chart, pic, download, listoa)
-VALUES ('c', '1', '4', '总经办', 1, 1, 1, 1, 1, 1);
+VALUES ('c', 'XCbCmH1m1XMzsUCKorvG+Q==:vsxIjxSFcFFDeCN0qGDlPalsecE=', '4', '总经办', 1, 1, 1, 1, 1, 1);
 
 -- Main menu: root branches (fid 0) and the pages they open in the main frame (links relative to include/).
 INSERT INTO StarCRM_TreeItem (id, name, fid, odr, url) VALUES

@@ -46,22 +46,26 @@ namespace EldaRen.Include
 
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
-			ADOHelper adoh = new ADOHelper();
+			OleDbConnection conn = new OleDbConnection(System.Configuration.ConfigurationManager.AppSettings["ConnectionString"]);
 
 
 			string strCmd="update Wsdn_StarCRM_Employee"
-				+" set PassWord='1'" 
+				+" set PassWord=?" 
 				+",DeleteFlag='N'"
 			    +";";
 			
 			strCmd +="update Wsdn_StarCRM_Employee"
-				+" set PassWord='1234'" 
+				+" set PassWord=?" 
 				+",DeleteFlag='N'"
 				+" where Wsdn_StarCRM_Name='admin'"
 				+";";
 
-			adoh.ExecuteUpdate(strCmd);
-			adoh.DisposeD();
+			OleDbCommand cmd = new OleDbCommand(strCmd, conn);
+			cmd.Parameters.Add("@PassWord", OleDbType.VarChar, 100).Value = Employee.Employee.HashPassword("1");
+			cmd.Parameters.Add("@AdminPassWord", OleDbType.VarChar, 100).Value = Employee.Employee.HashPassword("1234");
+			conn.Open();
+			cmd.ExecuteNonQuery();
+			conn.Close();
 		}
 	}
 }

@@ -66,9 +66,10 @@ namespace WebStarCRM.Include
 		private void ResetPw(int id, string pw)
 		{
 			WebHelp.ADOHelper myDB  = new WebHelp.ADOHelper();
-			string strCmd="update Wsdn_StarCRM_Employee set password='" + pw.Replace("'", "''") 
+			string strCmd="update Wsdn_StarCRM_Employee set password='" + Employee.Employee.HashPassword(pw) 
 				          + "' where Wsdn_StarCRM_Id=" + id + "";
 			myDB.ExecuteUpdate(strCmd);
+			myDB.DisposeD();
 			Msg.Text="已成功修改记录";
 		}
 
