@@ -112,6 +112,8 @@ namespace Employee
 				ds2=adohelper.ExecuteGet(strsql);
 				adohelper.DisposeD();
 				string tmp=Convert.ToString(ds2.Tables[0].Rows[0][str]);
+				if(tmp.IndexOf(role)<0)
+					return 0;
 				string str2=tmp.Substring((tmp.IndexOf(role)+role.Length+1),1);
 				if(str2=="1" || str2=="2" || str2=="3" || str2=="4" || str2=="5")
 				return Convert.ToSByte(str2);
