@@ -163,6 +163,18 @@ namespace StarCRM.Tests
 			string page = admin.Get("Admin/ViewLogin.aspx");
 			Assert.Equal("admin", Regex.Match(page, "id=\"DataGrid1\".*?</tr><tr>\\s*<td>([^<]*)<", RegexOptions.Singleline).Groups[1].Value);
 			Assert.Contains("共有0条记录", admin.Submit("Admin/ViewLogin.aspx", page, F("TextBox1", "zzz", "Btsearch", "查询")));
+			// a user without the right sees no log on a search, nor once the session is gone
+			Browser b = server.Login("b", "1");
+			Assert.DoesNotContain("<td>admin</td>", b.Submit("Admin/ViewLogin.aspx", page, F("Btsearch", "查询")));
+			b.Get("include/nothing_logout.aspx");
+			Assert.Equal(HttpStatusCode.OK, b.Send("Admin/ViewLogin.aspx").StatusCode);
+			// a search that leaves fewer pages lists only those in the page list
+			NewEmployee("staff_log", 2);
+			server.Sql("update Wsdn_StarCRM_Employee set right1='5' where Wsdn_StarCRM_Name='staff_log'");
+			Browser log = server.Login("staff_log", "1");
+			page = log.Get("Admin/ViewLogin.aspx");
+			Assert.Contains("<option value=\"2\">", page);
+			Assert.DoesNotContain("<option value=\"2\">", log.Submit("Admin/ViewLogin.aspx", page, F("TextBox1", "staff_log", "Btsearch", "查询")));
 		}
 
 		[Fact]

@@ -22,7 +22,7 @@ namespace WebStarCRM.Admin
 
         private void Page_Load(object sender, System.EventArgs e)
         {
-            if (Session["right1"].ToString() == "5")
+            if (Convert.ToString(Session["right1"]) == "5")
             {
                 if (!IsPostBack)
                 {
@@ -31,6 +31,8 @@ namespace WebStarCRM.Admin
 
                 }
             }
+            else
+                Response.End();
         }
 
         /// <summary>
@@ -89,6 +91,7 @@ namespace WebStarCRM.Admin
         {
             DataGrid1.CurrentPageIndex = 0;
             BindDbGrid();
+            Tbpagelist();
         }
 
         private void Btpage_Click(object sender, System.EventArgs e)
