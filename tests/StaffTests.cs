@@ -69,8 +69,12 @@ namespace StarCRM.Tests
 			Assert.Equal("/include/Isok.aspx", Location(admin.PostBack(edit, page, F("Wsdn_StarCRM_Postion", "经理", "upload", "on", "BtEdit", "保存修改"))));
 			Assert.Contains("您已编辑成功", admin.Get("include/Isok.aspx"));
 			Assert.Equal("经理|1|1", server.Sql("select Wsdn_StarCRM_Postion, upload, report from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_edit'"));
-			Assert.Contains("您输入了相同的员工ID", Span(admin.Submit(edit, page, F("Btcopy", "复制")), "Msg"));
+			string copy = admin.Submit(edit, page, F("Btcopy", "复制"));
+			Assert.Contains("您输入了相同的员工ID", Span(copy, "Msg"));
+			Assert.DoesNotContain("readonly", Regex.Match(copy, "<input[^>]*Wsdn_StarCRM_Name[^>]*>").Value);
 			Assert.Equal("1", server.Sql("select count(*) from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_edit'"));
+			Assert.Equal("/include/Isok.aspx", Location(admin.PostBack(edit, copy, F("Wsdn_StarCRM_Name", "staff_copy", "Btcopy", "复制"))));
+			Assert.Equal("女|1", server.Sql("select Wsdn_StarCRM_Sex, report from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_copy'"));
 		}
 
 		[Fact]

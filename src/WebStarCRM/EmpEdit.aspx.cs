@@ -296,10 +296,11 @@ namespace WebStarCRM
 			//用查询的方法来验证不能输入相同的值
 			string myCmd="";
 			myCmd="select Wsdn_StarCRM_Name from  [Wsdn_StarCRM_Employee] where  Wsdn_StarCRM_Name='" + SqlText(str) + "'";
+			ADOHelper myHelper=new ADOHelper();
+			OleDbDataReader str1=null;
 			try
 			{
-				ADOHelper myHelper=new ADOHelper();
-				OleDbDataReader str1=myHelper.ExecuteRead(myCmd);			//返回游标类型
+				str1=myHelper.ExecuteRead(myCmd);			//返回游标类型
 				//如过找到了数据,则转入输入不相同的值
 				if(str1.Read())
 				{
@@ -313,6 +314,11 @@ namespace WebStarCRM
 			catch (Exception e)
 			{
 				Msg.Text = e.Message.ToString();
+			}
+			finally
+			{
+				myHelper.DisposeD();
+				if(str1!=null) str1.Close();
 			}
 			return false;
 		}
@@ -1283,6 +1289,8 @@ namespace WebStarCRM
 			if(NotOnly(Wsdn_StarCRM_Name.Text))						//验证不能有相同的输入
 			{
 				Msg.Text = "您输入了相同的员工ID,请查认后输入不同的员工ID！";			//显示错误信息
+				Wsdn_StarCRM_Name.ReadOnly=false;						//复制要输入新的员工ID,此时不能再保存修改
+				BtEdit.Enabled=false;
 				return;
 			}
 			AddData(Wsdn_StarCRM_Name.Text,Wsdn_StarCRM_Sex.SelectedItem.Text,right1.SelectedValue,Wsdn_StarCRM_Department.Text,Wsdn_StarCRM_EngageType.SelectedItem.Text,Wsdn_StarCRM_SalaryType.SelectedItem.Text,Wsdn_StarCRM_Salary.Text==""?0:Convert.ToInt32(Wsdn_StarCRM_Salary.Text),Wsdn_StarCRM_Postion.Text,Wsdn_StarCRM_Tech.Text,Wsdn_StarCRM_JoinCompanyTime.Text,Wsdn_StarCRM_FirstWorkTime.Text,Wsdn_StarCRM_Politi.Text,Wsdn_StarCRM_OfficePlace.Text,Wsdn_StarCRM_BargainBeginTime.Text,Wsdn_StarCRM_BargainEndTime.Text,Wsdn_StarCRM_GoodAt.Text,Wsdn_StarCRM_LeaveTime.Text,Wsdn_StarCRM_OldName.Text,Wsdn_StarCRM_Ename.Text,Wsdn_StarCRM_Cphone.Text,Wsdn_StarCRM_Email.Text,Wsdn_StarCRM_Address.Text,Wsdn_StarCRM_Postnum.Text,Wsdn_StarCRM_RegPlace.Text,Wsdn_StarCRM_NationPlace.Text,Wsdn_StarCRM_Nation.Text,Wsdn_StarCRM_Mobile.Text,Wsdn_StarCRM_Fphone.Text,Wsdn_StarCRM_Birthday.Text,Wsdn_StarCRM_ICQ.Text,Wsdn_StarCRM_OICQ.Text,Wsdn_StarCRM_MSN.Text,Wsdn_StarCRM_LT.Text,Wsdn_StarCRM_School.Text,Wsdn_StarCRM_Speciality.Text,Wsdn_StarCRM_Degree.Text,Wsdn_StarCRM_Graduate.Text,Wsdn_StarCRM_EduLanguage.Text,Wsdn_StarCRM_EduLangLevel.Text,Wsdn_StarCRM_EduComputer.Text,Wsdn_StarCRM_EduInfo.Text,Wsdn_StarCRM_Bank.Text,Wsdn_StarCRM_BankAccount.Text,Wsdn_StarCRM_Ismerry.Checked?"Y":"N",Wsdn_StarCRM_MateName.Text,Wsdn_StarCRM_ContactName.Text,Wsdn_StarCRM_ContactPhone.Text,Wsdn_StarCRM_Identity.Text,Wsdn_StarCRM_SocietyNO.Text,Wsdn_StarCRM_MedicaNO.Text,Wsdn_StarCRM_IsStay.Checked?"Y":"N",Wsdn_StarCRM_Info.Text,Tabname.Text,CheckTb.Text,PassTb.Text,Wsdn_StarCRM_IsPublic.Checked?"Y":"N",upload.Checked?1:0,report.Checked?1:0,chart.Checked?1:0,search.Checked?1:0,export.Checked?1:0,pic.Checked?1:0,download.Checked?1:0,Notes.Checked?1:0,Checkman.Checked?1:0,DeleteFlag.Checked?"Y":"N","N");
