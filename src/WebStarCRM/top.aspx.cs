@@ -75,10 +75,12 @@ namespace WebStarCRM
             strsql += " and  DATEDIFF(mi,GETDATE(),Wsdn_StarCRM_FromTime)=BeforeDay*1440+BeforeHour*60+BeforeMinute";
             WebHelp.ADOHelper AD = new WebHelp.ADOHelper();
             System.Data.OleDb.OleDbDataReader ADR = AD.ExecuteRead(strsql);
+            int id = 0;
             if (ADR.Read())
-                return (Convert.ToInt32(ADR["Wsdn_StarCRM_Id"].ToString()));
-            else
-                return (0);
+                id = Convert.ToInt32(ADR["Wsdn_StarCRM_Id"].ToString());
+            ADR.Close();
+            AD.DisposeD();
+            return (id);
                 
         }
 
