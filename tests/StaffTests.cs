@@ -23,7 +23,7 @@ namespace StarCRM.Tests
 		// An employee of its own for a test, made as the staff editor would leave it after a password reset.
 		string NewEmployee(string name, int pageSize = 18)
 		{
-			server.Sql("insert into Wsdn_StarCRM_Employee (Wsdn_StarCRM_Name, PassWord, right1, Wsdn_StarCRM_Sex, Wsdn_StarCRM_EngageType, Wsdn_StarCRM_SalaryType, Wsdn_StarCRM_Department, report, chart, PageSizeB) values ('" + name + "', '1', '1', '女', '兼职', '年薪', '市场部', 1, 1, " + pageSize + ")");
+			server.Sql("insert into Wsdn_StarCRM_Employee (Wsdn_StarCRM_Name, right1, Wsdn_StarCRM_Sex, Wsdn_StarCRM_EngageType, Wsdn_StarCRM_SalaryType, Wsdn_StarCRM_Department, report, chart, PageSizeB) values ('" + name + "', '1', '女', '兼职', '年薪', '市场部', 1, 1, " + pageSize + ")");
 			return server.Sql("select Wsdn_StarCRM_Id from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='" + name + "'");
 		}
 
@@ -39,6 +39,8 @@ namespace StarCRM.Tests
 			server.Login("staff_new", "1");
 			string edit = "human/EmpEdit.aspx?id=" + server.Sql("select Wsdn_StarCRM_Id from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_new'");
 			Assert.Contains("该用户的密码为1", Span(admin.Submit(edit, admin.Get(edit), F("PwReset", "密码复位")), "Msg"));
+			Assert.NotEqual("1", server.Sql("select PassWord from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_new'"));
+			server.Login("staff_new", "1");
 		}
 
 		[Fact]
@@ -67,8 +69,12 @@ namespace StarCRM.Tests
 			Assert.Equal("/include/Isok.aspx", Location(admin.PostBack(edit, page, F("Wsdn_StarCRM_Postion", "经理", "upload", "on", "BtEdit", "保存修改"))));
 			Assert.Contains("您已编辑成功", admin.Get("include/Isok.aspx"));
 			Assert.Equal("经理|1|1", server.Sql("select Wsdn_StarCRM_Postion, upload, report from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_edit'"));
-			Assert.Contains("您输入了相同的员工ID", Span(admin.Submit(edit, page, F("Btcopy", "复制")), "Msg"));
+			string copy = admin.Submit(edit, page, F("Btcopy", "复制"));
+			Assert.Contains("您输入了相同的员工ID", Span(copy, "Msg"));
+			Assert.DoesNotContain("readonly", Regex.Match(copy, "<input[^>]*Wsdn_StarCRM_Name[^>]*>").Value);
 			Assert.Equal("1", server.Sql("select count(*) from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_edit'"));
+			Assert.Equal("/include/Isok.aspx", Location(admin.PostBack(edit, copy, F("Wsdn_StarCRM_Name", "staff_copy", "Btcopy", "复制"))));
+			Assert.Equal("女|1", server.Sql("select Wsdn_StarCRM_Sex, report from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_copy'"));
 		}
 
 		[Fact]
@@ -136,7 +142,8 @@ namespace StarCRM.Tests
 			Assert.Equal(3, Regex.Matches(user.Get("human/Department.aspx"), "<td>[A-Z]\\d\\d</td>").Count);
 			Assert.Contains("不一致", Span(user.Submit(cfg, page, F("PasswordChange1$TextBox1", "abcd", "PasswordChange1$TextBox2", "abce", "PasswordChange1$Button1", "修改密码")), "PasswordChange1_Msg"));
 			Assert.Contains("已成功修改记录", Span(user.Submit(cfg, page, F("PasswordChange1$TextBox1", "abcd", "PasswordChange1$TextBox2", "abcd", "PasswordChange1$Button1", "修改密码")), "PasswordChange1_Msg"));
-			Assert.Equal("Css/Style2.css|3|2|abcd", server.Sql("select Css, PageSizeB, PageSizeS, PassWord from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_set'"));
+			Assert.Equal("Css/Style2.css|3|2", server.Sql("select Css, PageSizeB, PageSizeS from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_set'"));
+			Assert.DoesNotContain("abcd", server.Sql("select PassWord from Wsdn_StarCRM_Employee where Wsdn_StarCRM_Name='staff_set'"));
 			server.Login("staff_set", "abcd");
 		}
 
@@ -160,6 +167,18 @@ namespace StarCRM.Tests
 			string page = admin.Get("Admin/ViewLogin.aspx");
 			Assert.Equal("admin", Regex.Match(page, "id=\"DataGrid1\".*?</tr><tr>\\s*<td>([^<]*)<", RegexOptions.Singleline).Groups[1].Value);
 			Assert.Contains("共有0条记录", admin.Submit("Admin/ViewLogin.aspx", page, F("TextBox1", "zzz", "Btsearch", "查询")));
+			// a user without the right sees no log on a search, nor once the session is gone
+			Browser b = server.Login("b", "1");
+			Assert.DoesNotContain("<td>admin</td>", b.Submit("Admin/ViewLogin.aspx", page, F("Btsearch", "查询")));
+			b.Get("include/nothing_logout.aspx");
+			Assert.Equal(HttpStatusCode.OK, b.Send("Admin/ViewLogin.aspx").StatusCode);
+			// a search that leaves fewer pages lists only those in the page list
+			NewEmployee("staff_log", 2);
+			server.Sql("update Wsdn_StarCRM_Employee set right1='5' where Wsdn_StarCRM_Name='staff_log'");
+			Browser log = server.Login("staff_log", "1");
+			page = log.Get("Admin/ViewLogin.aspx");
+			Assert.Contains("<option value=\"2\">", page);
+			Assert.DoesNotContain("<option value=\"2\">", log.Submit("Admin/ViewLogin.aspx", page, F("TextBox1", "staff_log", "Btsearch", "查询")));
 		}
 
 		[Fact]
