@@ -181,7 +181,7 @@ namespace StarCRM.Tests
 		[Fact]
 		public void OfficialListSwitchStartsOnPageOneWithItsPageList()
 		{
-			server.Sql("insert into Wsdn_StarCRM_Employee (Wsdn_StarCRM_Name, PassWord, right1, Wsdn_StarCRM_Department, Otype, listoa, PageSizeB) values ('oa_pages', '1', '1', '市场部', '页测', 1, 1)");
+			server.Sql("insert into Wsdn_StarCRM_Employee (Wsdn_StarCRM_Name, right1, Wsdn_StarCRM_Department, Otype, listoa, PageSizeB) values ('oa_pages', '1', '市场部', '页测', 1, 1)");
 			server.Sql("insert into StarCRM_Offic (Title, Otype) values ('页测一', '页测'), ('页测二', '页测'), ('页测三', '页测')");
 			server.Sql("insert into StarCRM_Offic (Title, Otype, Saver) values ('页测归档', '页测', 'admin')");
 			Browser b = server.Login("oa_pages", "1");
