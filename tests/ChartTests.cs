@@ -89,6 +89,10 @@ namespace StarCRM.Tests
 			page = b.Get("Infopath/InfopathChart.aspx?id=Info_client&dsc=x&flabel=c3;drop&fvalue=c5&ula=合计");
 			Assert.Contains("<span id=\"Label1\">x</span>", page);
 			Assert.DoesNotContain("<img id=\"chartImg\"", page);
+
+			// Only what the chart tree offers is drawn, and only for an employee whose chart setting is on.
+			Assert.DoesNotContain("<img id=\"chartImg\"", b.Get("Infopath/InfopathChart.aspx?id=Info_client&dsc=x&flabel=c4&fvalue=c5&ula=合计"));
+			Assert.DoesNotContain("<img id=\"chartImg\"", server.Login("b", "1").Get(url));
 		}
 
 		[Fact]

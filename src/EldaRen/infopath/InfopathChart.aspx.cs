@@ -49,7 +49,22 @@ namespace EldaRen.infopath
 				if (!string.IsNullOrEmpty(value) && !NamePattern.IsMatch(value))
 					return false;
 			}
-			return true;
+			// Only a chart that the chart tree offers (a StarCRM_TreeItemChart row with this table,
+			// label and value) is drawn, and only for an employee whose chart setting is on, as the
+			// left frame requires before it shows that tree.
+			if (Employee.Employee.getstring("chart", Convert.ToInt32(Session["EmployeeCode"])) != "True")
+				return false;
+			OleDbConnection conn = new OleDbConnection(System.Configuration.ConfigurationManager.AppSettings["ConnectionString"]);
+			OleDbCommand cmd = new OleDbCommand("select id from StarCRM_TreeItemChart where tname=? and flabel=? and fvalue=?", conn);
+			cmd.Parameters.Add("@tname", OleDbType.VarChar, 50).Value = Request.QueryString["id"];
+			cmd.Parameters.Add("@flabel", OleDbType.VarChar, 50).Value = Request.QueryString["flabel"];
+			cmd.Parameters.Add("@fvalue", OleDbType.VarChar, 50).Value = Request.QueryString["fvalue"];
+			conn.Open();
+			OleDbDataReader found = cmd.ExecuteReader();
+			bool offered = found.Read();
+			found.Close();
+			conn.Close();
+			return offered;
 		}
 
 
@@ -250,6 +265,8 @@ namespace EldaRen.infopath
 			// Output the chart
 			chartImg.Image = c.makeWebImage(Chart.PNG);
 			chartImg.ImageMap = c.getHTMLImageMap("", "", "title='{label}: {value}'"); 
+			DBHELPER.DisposeD(); 
+			dr.Close();
 
 		}
 
@@ -312,6 +329,8 @@ namespace EldaRen.infopath
 
 			// include tool tip for the chart
 			chartImg.ImageMap = c.getHTMLImageMap("", "", "title=' {x}: {value} '");  
+			DBHELPER.DisposeD(); 
+			dr.Close();
 		     
 		}
 
@@ -374,6 +393,8 @@ namespace EldaRen.infopath
 
 			// include tool tip for the chart
 			chartImg.ImageMap = c.getHTMLImageMap("", "", "title=' {x}: {value} '");   	
+			DBHELPER.DisposeD(); 
+			dr.Close();
 
 		}
 
@@ -437,6 +458,8 @@ namespace EldaRen.infopath
 			// Output the chart
 			chartImg.Image = c.makeWebImage(Chart.PNG);
 			chartImg.ImageMap = c.getHTMLImageMap("", "", "title=' {x}: {value} '");
+			DBHELPER.DisposeD(); 
+			dr.Close();
 
 
 		}
