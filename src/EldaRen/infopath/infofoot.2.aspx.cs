@@ -103,7 +103,7 @@ namespace EldaRen.infopath
 			{		
 				// Runs whether or not a row throws partway through, so the reader is closed before
 				// the helper is released. Columns already hidden before a failure stay hidden.
-				objR.Close();
+				if (objR!=null) objR.Close();
 				myado.DisposeD();
 			}
 			//limit end
@@ -171,7 +171,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{		
-				objR.Close();
+				if (objR!=null) objR.Close();
 				myado.DisposeD();
 			}
 			//limit end
@@ -238,7 +238,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{		
-				objR.Close();
+				if (objR!=null) objR.Close();
 				myado.DisposeD();
 			}
 			//limit end
@@ -304,7 +304,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{		
-				objR.Close();
+				if (objR!=null) objR.Close();
 				myado.DisposeD();
 			}
 			//limit end
@@ -372,7 +372,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{		
-				objR.Close();
+				if (objR!=null) objR.Close();
 				myado.DisposeD();
 			}
 			//limit end
@@ -438,7 +438,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{		
-				objR.Close();
+				if (objR!=null) objR.Close();
 				myado.DisposeD();
 			}
 			//limit end
@@ -507,7 +507,7 @@ namespace EldaRen.infopath
 			{		
 				// The reader closes before DisposeD, matching the order used in the other six
 				// methods.
-				objR.Close();
+				if (objR!=null) objR.Close();
 				myado.DisposeD();
 			}
 			//limit end

@@ -84,7 +84,7 @@ namespace EldaRen.infopath
 			{
 				// The reader is closed before the helper is disposed, in that order, after every
 				// code row has been applied.
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//承接订单限制字段显示
@@ -143,7 +143,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		#endregion
@@ -159,7 +159,7 @@ namespace EldaRen.infopath
 				// Tabname is matched as a substring through LIKE '%...%'. Any stored Tabname that
 				// contains tbname counts as a grant, so a short table name can match a longer
 				// entry. Session["Name"] must be set, or ToString throws.
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"') ";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"' ";
 				drResult = ah.ExecuteRead(strSql);
 				// Only the first Read decides the result. One matching row is enough to keep the
 				// list, and its contents are not examined. With no matching row, the grid and its
@@ -178,7 +178,7 @@ namespace EldaRen.infopath
 			{
 				// The reader is closed before the helper is disposed, since the reader was
 				// obtained through the helper's ExecuteRead.
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -190,7 +190,7 @@ namespace EldaRen.infopath
 			{
 				// Each voidseeN follows the same rule as voidsee1 and differs only in the grid and
 				// button it hides. N pairs DataGridN or DatagridN with ButtonN.
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -200,7 +200,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -210,7 +210,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -220,7 +220,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -230,7 +230,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -240,7 +240,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -250,7 +250,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -260,7 +260,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -270,7 +270,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -280,7 +280,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -290,7 +290,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -300,7 +300,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -310,7 +310,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				// Hiding DataGrid8 here makes the column limits from voidLimit8 invisible anyway.
 				// Both can run without conflict, because each only sets Visible to false.
@@ -322,7 +322,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -332,7 +332,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				// The same holds for DataGrid9 and voidLimit9.
 				if(drResult.Read()==false)
@@ -343,7 +343,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -353,7 +353,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -363,7 +363,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -373,7 +373,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -385,7 +385,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -395,7 +395,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -405,7 +405,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -417,7 +417,7 @@ namespace EldaRen.infopath
 			{
 				// The extra spaces in this query text do not change the match. It behaves the same
 				// as the other voidsee queries.
-				string strSql="select * from Wsdn_StarCRM_Employee where  (Tabname='*') or (Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where  ((Tabname='*') or (Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -427,7 +427,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -437,7 +437,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where  (Tabname='*') or (Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where  ((Tabname='*') or (Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -447,7 +447,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -457,7 +457,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -467,7 +467,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -477,7 +477,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or (  Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or (  Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -487,7 +487,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -497,7 +497,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or (  Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or (  Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -507,7 +507,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -517,7 +517,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or (  Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or (  Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -527,7 +527,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -537,7 +537,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -547,7 +547,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		//判断是否可以查看
@@ -557,7 +557,7 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader drResult=null;
 			try
 			{
-				string strSql="select * from Wsdn_StarCRM_Employee where (Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%' and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"')";
+				string strSql="select * from Wsdn_StarCRM_Employee where ((Tabname='*') or ( Tabname like '%"+SqlEscape(tbname)+"%')) and Wsdn_StarCRM_Name='"+SqlEscape(System.Web.HttpContext.Current.Session["Name"].ToString())+"'";
 				drResult = ah.ExecuteRead(strSql);
 				if(drResult.Read()==false)
 				{
@@ -567,7 +567,7 @@ namespace EldaRen.infopath
 			}
 			finally
 			{
-				drResult.Close();ah.DisposeD();
+				if(drResult!=null)drResult.Close();ah.DisposeD();
 			}
 		}
 		#endregion
