@@ -57,6 +57,20 @@ namespace EldaRen.infopath
 			return text==null ? "" : text.Replace("'","''");
 		}
 
+		// Puts the condition into the stored query before the first of the given clauses that it
+		// holds, or at its end when it holds none of them.
+		private static string AddBefore(string sql,string condition,params string[] clauses)
+		{
+			int at=sql.Length;
+			foreach(string clause in clauses)
+			{
+				int i=sql.ToLower().IndexOf(clause);
+				if(i>=0&&i<at)
+					at=i;
+			}
+			return sql.Substring(0,at)+condition+" "+sql.Substring(at);
+		}
+
 		private void BindDbGrid(string typename)
 		{
 			string sql=getsql();
@@ -71,15 +85,15 @@ namespace EldaRen.infopath
 				
 				if(hasWhere()>0)
 				{
-					sql=sql+" and "+GetCol()+"='"+serachcol+"'";
+					sql=AddBefore(sql," and "+GetCol()+"='"+serachcol+"'","group by","order by");
 				}
 				else if(hashaving()>0)
 				{
-					sql=sql+" having "+GetHaving()+"='"+serachcol+"'";
+					sql=AddBefore(sql," having "+GetHaving()+"='"+serachcol+"'","order by");
 				}
 				else
 				{
-					sql=sql+" "+GetCol()+"='"+serachcol+"'";
+					sql=AddBefore(sql," where "+GetCol()+"='"+serachcol+"'","order by");
 				}
 			}
 			string order=hasorder()<0?Getorder():"";
