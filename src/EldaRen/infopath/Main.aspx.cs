@@ -68,10 +68,10 @@ namespace EldaRen.infopath
         private void BindDbGrid1()
         {
             string strsql;
-            strsql = "select * from StarCRM_Check where ctype='上班'";
+            strsql = "select * from StarCRM_Check where ctype='上班' and  name = '" + Melvovex_StarCRM_Employee.Text.Replace("'", "''") + "'";
             if (TextBox2.Text != "")
             {
-                strsql += " and  name = '" + Melvovex_StarCRM_Employee.Text.Replace("'", "''") + "' and  datepart(year,checktime)= '" + TextBox2.Text.Replace("'", "''") + "' and datepart(month,checktime)= '" + TextBox3.Text.Replace("'", "''") + "' ";
+                strsql += " and  datepart(year,checktime)= '" + TextBox2.Text.Replace("'", "''") + "' and datepart(month,checktime)= '" + TextBox3.Text.Replace("'", "''") + "' ";
             }
             strsql += " order by Id ";
 
@@ -91,10 +91,10 @@ namespace EldaRen.infopath
         private void BindDbGrid2()
         {
             string strsql;
-            strsql = "select * from StarCRM_Check where ctype='下班'";
+            strsql = "select * from StarCRM_Check where ctype='下班' and  name = '" + Melvovex_StarCRM_Employee.Text.Replace("'", "''") + "'";
             if (TextBox2.Text != "")
             {
-                strsql += " and  name = '" + Melvovex_StarCRM_Employee.Text.Replace("'", "''") + "' and  datepart(year,checktime)= '" + TextBox2.Text.Replace("'", "''") + "' and datepart(month,checktime)= '" + TextBox3.Text.Replace("'", "''") + "' ";
+                strsql += " and  datepart(year,checktime)= '" + TextBox2.Text.Replace("'", "''") + "' and datepart(month,checktime)= '" + TextBox3.Text.Replace("'", "''") + "' ";
             }
             strsql += " order by Id ";
 
