@@ -110,6 +110,7 @@ namespace EldaRen.infopath
 		{
 			DataGrid1.CurrentPageIndex =0;
 			BindDbGrid();
+			Tbpagelist();
 		}
 
 		private void DataGrid1_PageIndexChanged(object source, System.Web.UI.WebControls.DataGridPageChangedEventArgs e)
@@ -125,7 +126,7 @@ namespace EldaRen.infopath
 			mScript=mScript + "if (window.opener != null )";
 			mScript=mScript + "window.close();";
 
-			mScript=mScript + " window.opener.document.Form1.Txtsearch.value ='"+DataGrid1.SelectedItem.Cells[1].Text+"';";
+			mScript=mScript + " window.opener.document.Form1.Txtsearch.value ='"+HttpUtility.JavaScriptStringEncode(DataGrid1.SelectedItem.Cells[1].Text)+"';";
 
 			mScript=mScript + "</script>";
 			Response.Write(mScript);		
