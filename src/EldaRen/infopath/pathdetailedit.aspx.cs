@@ -249,6 +249,8 @@ namespace EldaRen.infopath
 				voidLimit();
 				voidLimitEdit();
 			  ReadData();  //查询记录 
+				// A detail field hidden from this employee keeps no value in the page.
+				for (int i=1;i<=32;i++) if (!FindControl("d"+i).Visible) ((TextBox)FindControl("d"+i)).Text="";
 				showlabel(Session["id"].ToString());
 				this.ReadMasterData();
 		}
@@ -316,6 +318,13 @@ namespace EldaRen.infopath
 		private void Dataupdate()
 		{
 			string id=Convert.ToInt64(Request.QueryString["id"].ToString()).ToString();
+			// A detail field hidden from this employee keeps its stored value, whatever is posted for it.
+			ADOHelper keepObj = new ADOHelper();
+			System.Data.OleDb.OleDbDataReader kept=keepObj.ExecuteRead("select * from "+Session["id"].ToString()+"detail where id="+id);
+			if (kept.Read())
+				for (int i=1;i<=32;i++) if (!FindControl("d"+i).Visible) ((TextBox)FindControl("d"+i)).Text=kept["d"+i].ToString();
+			keepObj.DisposeD();
+			kept.Close();
 			decimal dec1 = d25.Text == "" ? 0 : Convert.ToDecimal(d25.Text);
 			decimal dec2 = d26.Text == "" ? 0 : Convert.ToDecimal(d26.Text);
 			decimal dec3 = d27.Text == "" ? 0 : Convert.ToDecimal(d27.Text);
@@ -540,38 +549,38 @@ namespace EldaRen.infopath
 				while(dr.Read())
 				{
 	    //Detail
-			if (dr["Tc"].ToString()=="d1") {d1.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d2") {d2.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d3") {d3.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d4") {d4.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d5") {d5.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d6") {d6.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d7") {d7.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d8") {d8.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d9") {d9.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d10") {d10.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d11") {d11.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d12") {d12.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d13") {d13.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d14") {d14.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d15") {d15.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d16") {d16.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d17") {d17.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d18") {d18.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d19") {d19.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d20") {d20.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d21") {d21.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d22") {d22.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d23") {d23.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d24") {d24.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d25") {d25.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d26") {d26.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d27") {d27.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d28") {d28.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d29") {d29.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d30") {d30.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d31") {d31.Width = Unit.Pixel(0);}
-			if (dr["Tc"].ToString()=="d32") {d32.Width = Unit.Pixel(0);}
+			if (dr["Tc"].ToString()=="d1") {d1.Visible = false;}
+			if (dr["Tc"].ToString()=="d2") {d2.Visible = false;}
+			if (dr["Tc"].ToString()=="d3") {d3.Visible = false;}
+			if (dr["Tc"].ToString()=="d4") {d4.Visible = false;}
+			if (dr["Tc"].ToString()=="d5") {d5.Visible = false;}
+			if (dr["Tc"].ToString()=="d6") {d6.Visible = false;}
+			if (dr["Tc"].ToString()=="d7") {d7.Visible = false;}
+			if (dr["Tc"].ToString()=="d8") {d8.Visible = false;}
+			if (dr["Tc"].ToString()=="d9") {d9.Visible = false;}
+			if (dr["Tc"].ToString()=="d10") {d10.Visible = false;}
+			if (dr["Tc"].ToString()=="d11") {d11.Visible = false;}
+			if (dr["Tc"].ToString()=="d12") {d12.Visible = false;}
+			if (dr["Tc"].ToString()=="d13") {d13.Visible = false;}
+			if (dr["Tc"].ToString()=="d14") {d14.Visible = false;}
+			if (dr["Tc"].ToString()=="d15") {d15.Visible = false;}
+			if (dr["Tc"].ToString()=="d16") {d16.Visible = false;}
+			if (dr["Tc"].ToString()=="d17") {d17.Visible = false;}
+			if (dr["Tc"].ToString()=="d18") {d18.Visible = false;}
+			if (dr["Tc"].ToString()=="d19") {d19.Visible = false;}
+			if (dr["Tc"].ToString()=="d20") {d20.Visible = false;}
+			if (dr["Tc"].ToString()=="d21") {d21.Visible = false;}
+			if (dr["Tc"].ToString()=="d22") {d22.Visible = false;}
+			if (dr["Tc"].ToString()=="d23") {d23.Visible = false;}
+			if (dr["Tc"].ToString()=="d24") {d24.Visible = false;}
+			if (dr["Tc"].ToString()=="d25") {d25.Visible = false;}
+			if (dr["Tc"].ToString()=="d26") {d26.Visible = false;}
+			if (dr["Tc"].ToString()=="d27") {d27.Visible = false;}
+			if (dr["Tc"].ToString()=="d28") {d28.Visible = false;}
+			if (dr["Tc"].ToString()=="d29") {d29.Visible = false;}
+			if (dr["Tc"].ToString()=="d30") {d30.Visible = false;}
+			if (dr["Tc"].ToString()=="d31") {d31.Visible = false;}
+			if (dr["Tc"].ToString()=="d32") {d32.Visible = false;}
 		
 
 				}
@@ -674,7 +683,14 @@ namespace EldaRen.infopath
 /// </summary>
 		private void BtMD_Click(object sender, System.EventArgs e)
 		{
-			Dataupdate();
+			try
+			{
+				Dataupdate();
+			}
+			catch(Exception er)
+			{
+				Msg.Text=er.Message.ToString();
+			}
 		}
 
 		private void Button3_Click(object sender, System.EventArgs e)
@@ -723,17 +739,17 @@ namespace EldaRen.infopath
 					str3.Text = dr["str3"].ToString();
 					str4.Text = dr["str4"].ToString();
 					
-					if ((dr["c26"].ToString()!="")) {c26.Items.FindByText(dr["c26"].ToString()).Selected=true;}
-					if ((dr["c27"].ToString()!="")) {c27.Items.FindByText(dr["c27"].ToString()).Selected=true;}
-					if ((dr["c28"].ToString()!="")) {c28.Items.FindByText(dr["c28"].ToString()).Selected=true;}
-					if ((dr["c29"].ToString()!="")) {c29.Items.FindByText(dr["c29"].ToString()).Selected=true;}
-					if ((dr["c30"].ToString()!="")) {c30.Items.FindByText(dr["c30"].ToString()).Selected=true;}
-					if ((dr["c35"].ToString()!="")) {c35.Items.FindByText(dr["c35"].ToString()).Selected=true;}
-					if ((dr["c36"].ToString()!="")) {c36.Items.FindByText(dr["c36"].ToString()).Selected=true;}
-					if ((dr["c37"].ToString()!="")) {c37.Items.FindByText(dr["c37"].ToString()).Selected=true;}
-					if ((dr["c38"].ToString()!="")) {c38.Items.FindByText(dr["c38"].ToString()).Selected=true;}
-					if ((dr["c39"].ToString()!="")) {c39.Items.FindByText(dr["c39"].ToString()).Selected=true;}
-					if ((dr["c40"].ToString()!="")) {c40.Items.FindByText(dr["c40"].ToString()).Selected=true;}
+					if ((dr["c26"].ToString()!="") && c26.Items.FindByText(dr["c26"].ToString())!=null) {c26.Items.FindByText(dr["c26"].ToString()).Selected=true;}
+					if ((dr["c27"].ToString()!="") && c27.Items.FindByText(dr["c27"].ToString())!=null) {c27.Items.FindByText(dr["c27"].ToString()).Selected=true;}
+					if ((dr["c28"].ToString()!="") && c28.Items.FindByText(dr["c28"].ToString())!=null) {c28.Items.FindByText(dr["c28"].ToString()).Selected=true;}
+					if ((dr["c29"].ToString()!="") && c29.Items.FindByText(dr["c29"].ToString())!=null) {c29.Items.FindByText(dr["c29"].ToString()).Selected=true;}
+					if ((dr["c30"].ToString()!="") && c30.Items.FindByText(dr["c30"].ToString())!=null) {c30.Items.FindByText(dr["c30"].ToString()).Selected=true;}
+					if ((dr["c35"].ToString()!="") && c35.Items.FindByText(dr["c35"].ToString())!=null) {c35.Items.FindByText(dr["c35"].ToString()).Selected=true;}
+					if ((dr["c36"].ToString()!="") && c36.Items.FindByText(dr["c36"].ToString())!=null) {c36.Items.FindByText(dr["c36"].ToString()).Selected=true;}
+					if ((dr["c37"].ToString()!="") && c37.Items.FindByText(dr["c37"].ToString())!=null) {c37.Items.FindByText(dr["c37"].ToString()).Selected=true;}
+					if ((dr["c38"].ToString()!="") && c38.Items.FindByText(dr["c38"].ToString())!=null) {c38.Items.FindByText(dr["c38"].ToString()).Selected=true;}
+					if ((dr["c39"].ToString()!="") && c39.Items.FindByText(dr["c39"].ToString())!=null) {c39.Items.FindByText(dr["c39"].ToString()).Selected=true;}
+					if ((dr["c40"].ToString()!="") && c40.Items.FindByText(dr["c40"].ToString())!=null) {c40.Items.FindByText(dr["c40"].ToString()).Selected=true;}
 					c31.Text = dr["c31"].ToString();
 					c32.Text = dr["c32"].ToString();
 					c33.Text = dr["c33"].ToString();
