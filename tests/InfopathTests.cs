@@ -39,8 +39,13 @@ namespace StarCRM.Tests
 		[Fact]
 		public void InfofootShowsLinkedRowsWithLabelsLimitsAndPanels()
 		{
+			// 联系人 (Info_linkman) is shown only to an employee whose Tabname names it (or is *), not to all once admin's is *.
 			Browser a = Open("a", "1");
 			string page = a.Get("Infopath/infofoot.aspx?id=1");
+			Assert.DoesNotContain("陈六", page);
+			Assert.Contains("value=\"同地区客户\"", page);
+			server.Sql("update Wsdn_StarCRM_Employee set Tabname='Info_client,Info_linkman' where Wsdn_StarCRM_Name='a'");
+			page = a.Get("Infopath/infofoot.aspx?id=1");
 			Assert.Contains("value=\"联系人\"", page);
 			Assert.Contains(">姓名</td>", page);
 			Assert.Contains("陈六", page);
@@ -51,6 +56,7 @@ namespace StarCRM.Tests
 			page = a.Submit("Infopath/infofoot.aspx?id=1", page, F("Button2", "同地区客户"));
 			Assert.Contains("北京华联", page);
 			Assert.Contains("13800000001", Open("admin", "1234").Get("Infopath/infofoot.aspx?id=1"));
+			server.Sql("update Wsdn_StarCRM_Employee set Tabname='Info_client' where Wsdn_StarCRM_Name='a'");
 
 			page = Open("admin", "1234", "Info_linkman").Get("Infopath/infofoot.aspx?id=1");
 			Assert.Contains("无关联信息显示", page);
@@ -70,6 +76,25 @@ namespace StarCRM.Tests
 			page = b.Submit("Infopath/pathdetailedit.aspx?id=2", page, F("Button2", "计算"));
 			string script = "window.document.Form1.d27.value = eval(eval(document.Form1.d25.value)*eval(document.Form1.d26.value));";
 			Assert.True(page.IndexOf(script) > page.IndexOf("name=\"d27\""));
+
+			// Text in a number field: a message, nothing saved.
+			page = b.Submit("Infopath/pathdetailedit.aspx?id=2", page, F("d25", "十二", "BtMD", "保存"));
+			Assert.DoesNotContain("修改成功！", page);
+			Assert.Equal("打印纸|12", server.Sql("select d1, d25 from Info_clientDetail where id=2"));
+
+			// A master record whose stored choice is no longer listed still shows its later fields.
+			server.Sql("insert into Info_client (自动编号, c26, c31) values (0, 'D级', '零号')");
+			Assert.Contains("value=\"零号\"", b.Get("Infopath/pathdetailedit.aspx?id=2"));
+			server.Sql("delete from Info_client where 自动编号=0");
+
+			// A field barred from the employee (StarCRM_limit) is not in the page, and a save keeps it.
+			server.Sql("insert into StarCRM_limit (Tname, Tc, employee) values ('Info_client', 'd2', 'a')");
+			Browser a = Open("a", "1");
+			page = a.Get("Infopath/pathdetailedit.aspx?id=2");
+			Assert.DoesNotContain("name=\"d2\"", page);
+			Assert.Contains("修改成功！", a.Submit("Infopath/pathdetailedit.aspx?id=2", page, F("d1", "复印纸", "BtMD", "保存")));
+			Assert.Equal("复印纸|A4", server.Sql("select d1, d2 from Info_clientDetail where id=2"));
+			server.Sql("delete from StarCRM_limit where Tc='d2'");
 		}
 
 		[Fact]
@@ -82,6 +107,16 @@ namespace StarCRM.Tests
 			Assert.Contains("总共有1条记录", found);
 			string picked = b.Submit("Infopath/pathSearch.aspx?pid=公文", found, F("__EVENTTARGET", Target(found, 0)));
 			Assert.Contains("window.opener.document.Form1.Txtsearch.value ='放假';", picked);
+
+			// A search that narrows the list rebuilds the page list; a quote or tag is passed to the opener as text.
+			server.Sql("with recursive n(i) as (select 1 union all select i+1 from n where i<20) insert into StarCRM_Search (sr, Script, title) select '分页', '第' || i || '条', '' from n");
+			server.Sql("insert into StarCRM_Search (sr, Script, title) values ('分页', 'O''Neil <b>', '引号')");
+			page = b.Get("Infopath/pathSearch.aspx?pid=分页");
+			Assert.Contains("<option value=\"2\">2</option>", page);
+			found = b.Submit("Infopath/pathSearch.aspx?pid=分页", page, F("Txtsearch", "Neil", "Btsearch", "查询"));
+			Assert.DoesNotContain("<option value=\"2\">2</option>", found);
+			picked = b.Submit("Infopath/pathSearch.aspx?pid=分页", found, F("__EVENTTARGET", Target(found, 0)));
+			Assert.Contains("window.opener.document.Form1.Txtsearch.value ='O\\u0027Neil \\u003cb\\u003e';", picked);
 		}
 
 		[Fact]
@@ -102,6 +137,17 @@ namespace StarCRM.Tests
 			page = b.Submit(sum, b.Get(sum), F("serachCol", "上海", "Btsearch", "查询"));
 			Assert.Contains("<td>上海</td><td>3</td><td>570</td>", page);
 
+			// The search condition goes where the stored query can take it: as a where, or before its group by / order by.
+			server.Sql("insert into StarCRM_TreeItemSQL (name, fid, odr, info, serachCol, serachLabel) values ('无条件', " + root + ", 7, 'select c1 from Info_client order by c1', 'c3', '地区'),"
+				+ " ('条件汇总', " + root + ", 8, 'select c3, count(*) from Info_client where c5>0 group by c3', 'c3', '地区')");
+			foreach (string name in new[] { "无条件", "条件汇总" })
+			{
+				string q = "Infopath/InfopathSQL.aspx?id=" + server.Sql("select id from StarCRM_TreeItemSQL where name='" + name + "'");
+				page = b.Submit(q, b.Get(q), F("serachCol", "上海", "Btsearch", "查询"));
+				Assert.Contains(name == "无条件" ? "<td>上海华联</td>" : "<td>上海</td><td>3</td>", page);
+				Assert.DoesNotContain("北京", page);
+			}
+
 			server.Sql("insert into StarCRM_TreeItemSQL (name, fid, odr, info) values ('无排序', " + root + ", 9, 'select c1 from Info_client')");
 			Assert.Contains("北京燕莎", b.Get("Infopath/InfopathSQL.aspx?id=" + server.Sql("select id from StarCRM_TreeItemSQL where name='无排序'")));
 		}
@@ -120,6 +166,9 @@ namespace StarCRM.Tests
 			Assert.Contains("<td>外出</td>", page);
 			int month = int.Parse(now["TextBox3"]) % 12 + 1;
 			page = b.Submit("Infopath/Main.aspx", page, F("Melvovex_StarCRM_Employee", "a", "TextBox3", month.ToString(), "Button1", "查询"));
+			Assert.Equal(2, Regex.Matches(page, "共有0条记录").Count);
+			// Without a year the name still filters.
+			page = b.Submit("Infopath/Main.aspx", page, F("Melvovex_StarCRM_Employee", "无此人", "TextBox2", "", "Button1", "查询"));
 			Assert.Equal(2, Regex.Matches(page, "共有0条记录").Count);
 		}
 
