@@ -41,6 +41,7 @@ namespace StarCRM.Tests
 		{
 			// 联系人 (Info_linkman) is shown only to an employee whose Tabname names it (or is *), not to all once admin's is *.
 			Browser a = Open("a", "1");
+			server.Sql("update Wsdn_StarCRM_Employee set Tabname='Info_client' where Wsdn_StarCRM_Name='a'");
 			string page = a.Get("Infopath/infofoot.aspx?id=1");
 			Assert.DoesNotContain("陈六", page);
 			Assert.Contains("value=\"同地区客户\"", page);
@@ -56,7 +57,6 @@ namespace StarCRM.Tests
 			page = a.Submit("Infopath/infofoot.aspx?id=1", page, F("Button2", "同地区客户"));
 			Assert.Contains("北京华联", page);
 			Assert.Contains("13800000001", Open("admin", "1234").Get("Infopath/infofoot.aspx?id=1"));
-			server.Sql("update Wsdn_StarCRM_Employee set Tabname='Info_client' where Wsdn_StarCRM_Name='a'");
 
 			page = Open("admin", "1234", "Info_linkman").Get("Infopath/infofoot.aspx?id=1");
 			Assert.Contains("无关联信息显示", page);

@@ -149,8 +149,8 @@ INSERT INTO Info_linkman (c1, c2, c3, c4) VALUES
 INSERT INTO StarCRM_Link (dtitle, mt, dt, mf, df, ord) VALUES ('联系人', 'Info_client', 'Info_linkman', 'c1', 'c1', 1),
 	('同地区客户', 'Info_client', 'Info_client', 'c3', 'c3', 2);
 INSERT INTO StarCRM_Sel (fname, tname, fc, tc) VALUES ('Info_linkman', 'Info_client', 'c2', 'c2');
--- Employee a may open 客户 and does not see 联系人's 电话 (c3).
-UPDATE Wsdn_StarCRM_Employee SET Tabname = 'Info_client' WHERE Wsdn_StarCRM_Name = 'a';
+-- Employee a may open 客户 and 联系人, and does not see 联系人's 电话 (c3).
+UPDATE Wsdn_StarCRM_Employee SET Tabname = 'Info_client,Info_linkman' WHERE Wsdn_StarCRM_Name = 'a';
 INSERT INTO StarCRM_limit (Tname, Tc, employee) VALUES ('Info_linkman', 'c3', 'a');
 
 -- The report tree (left frame): a folder, and reports whose rows (url empty) open ../Infopath/InfopathSQL.aspx?id=<id>.
