@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using Xunit;
 
 using static StarCRM.Tests.Browser;
@@ -30,6 +31,27 @@ namespace StarCRM.Tests
 			string found = b.Submit("help/Allhelp.aspx", list, F("Txtsearch", "修改密码", "Btsearch", "查询"));
 			Assert.Contains("<td>如何修改密码</td><td>密码</td>", found);
 			Assert.Contains("当前页有1条记录", found);
+			Assert.DoesNotContain("<option value=\"2\">2</option>", found);
+		}
+
+		[Fact]
+		public void DeletingTheLastPageOfASearchShowsThePageBefore()
+		{
+			server.Login("b", "1"); // the database is made on first use
+			server.Sql("insert into Melvovex_StarCRM_help (Melvovex_StarCRM_Title, Melvovex_StarCRM_sname) values ('删除一', '删除测试'), ('删除二', '删除测试'), ('删除三', '删除测试')");
+			server.Sql("update Wsdn_StarCRM_Employee set PageSizeB=2 where Wsdn_StarCRM_Name='c'");
+			try
+			{
+				Browser c = server.Login("c", "1");
+				string page = c.Submit("help/Allhelp.aspx", c.Get("help/Allhelp.aspx"), F("Txtsearch", "删除测试", "Btsearch", "查询"));
+				page = c.Submit("help/Allhelp.aspx", page, F("Tbpage", "2", "Btpage", "转到"));
+				Assert.Contains("<td>删除三</td>", page);
+				string box = Regex.Match(page, "name=\"(DataGrid1\\$ctl\\d+\\$ChkDelete)\"").Groups[1].Value;
+				page = c.Submit("help/Allhelp.aspx", page, F(box, "on", "BtnDelete.x", "1", "BtnDelete.y", "1"));
+				Assert.Equal("Y", server.Sql("select DeleteFlag from Melvovex_StarCRM_help where Melvovex_StarCRM_Title='删除三'"));
+				Assert.Contains("<td>删除二</td>", page);
+			}
+			finally { server.Sql("update Wsdn_StarCRM_Employee set PageSizeB=18 where Wsdn_StarCRM_Name='c'"); }
 		}
 
 		[Fact]
@@ -93,14 +115,16 @@ namespace StarCRM.Tests
 		}
 
 		[Fact]
-		public void EmptyTitleIsSavedAsIsAndAddNeedsRightAboveThree()
+		public void EmptyTitleIsSavedAsIsAndAddAndEditNeedRightAboveThree()
 		{
 			Browser b = server.Login("admin", "1234");
 			Assert.Contains("已成功添加记录", b.Submit("help/helpedit.aspx?mode=add", b.Get("help/helpedit.aspx?mode=add"), F("Melvovex_StarCRM_title", "", "Melvovex_StarCRM_sname", "无标题", "Melvovex_StarCRM_Info", "内容", "BtNew", "添加")));
 			Assert.Equal("|N", server.Sql("select Melvovex_StarCRM_Title, DeleteFlag from Melvovex_StarCRM_help where Melvovex_StarCRM_sname='无标题'"));
 
-			string add = server.Login("a", "1").Get("help/helpedit.aspx?mode=add");
+			Browser a = server.Login("a", "1");
+			string add = a.Get("help/helpedit.aspx?mode=add");
 			Assert.Contains("name=\"BtNew\" value=\"添加\" disabled=\"disabled\"", add);
+			Assert.Contains("name=\"BtEdit\" value=\"保存修改\" disabled=\"disabled\"", a.Get("help/helpedit.aspx?mode=edit&id=3"));
 		}
 	}
 }

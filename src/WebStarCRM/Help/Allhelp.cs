@@ -147,6 +147,7 @@ namespace WebStarCRM.Help
 		{
 			DataGrid1.CurrentPageIndex=0;
 			this.BindDbGrid();
+			Tbpagelist();
 		}
 
 		private void Imagebutton1_Click(object sender, System.Web.UI.ImageClickEventArgs e)
@@ -173,14 +174,20 @@ namespace WebStarCRM.Help
 
 		private void BtnDelete_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
+			int deleted=0;
 			for(int i=0;i<DataGrid1.Items.Count;i++)
 			{
 				CheckBox cb=(CheckBox)DataGrid1.Items[i].FindControl("ChkDelete");
 				TextBox essage =(TextBox)DataGrid1.Items[i].FindControl("TextBox1");
 				if(cb.Checked)
+				{
 					DoDelete(Convert.ToInt32((essage.CssClass).ToString()),"Y");
+					deleted++;
+				}
 			}
+			if(deleted==DataGrid1.Items.Count && DataGrid1.CurrentPageIndex>0) DataGrid1.CurrentPageIndex--;
 			this.BindDbGrid();
+			Tbpagelist();
 		}
 
 		private void DoDelete(int id, string YorN)

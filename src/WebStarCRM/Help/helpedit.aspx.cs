@@ -43,7 +43,6 @@ namespace WebStarCRM.Help
 					BtEdit.Enabled=true;
 				}
 			}
-			BtEdit.Enabled=true;
 
 		}
 		private void Insertstate()
