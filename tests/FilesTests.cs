@@ -95,6 +95,7 @@ namespace StarCRM.Tests
 				string found = Post(b, "Office/Files.aspx", second, new Dictionary<string, string> { { "Txtsearch", "list1" }, { "Button1", "搜索" } });
 				Assert.Contains("list1.txt", found);
 				Assert.DoesNotContain("list3.txt", found);
+				Assert.DoesNotMatch("<option[^>]*value=\"2\"", found);
 				found = Post(b, "Office/Files.aspx", page, new Dictionary<string, string> { { "__EVENTTARGET", "c26" }, { "c26", "报价" } });
 				Assert.Contains("list2.txt", found);
 				Assert.DoesNotContain("list3.txt", found);
@@ -168,6 +169,13 @@ namespace StarCRM.Tests
 				string found = Post(b, "Office/PicUpload.aspx", second, new Dictionary<string, string> { { "Melvovex_StarCRM_Name", "q1" }, { "BtSearch", "搜索" } });
 				Assert.Contains("q1.jpg", found);
 				Assert.DoesNotContain("q3.gif", found);
+				Assert.DoesNotMatch("<option[^>]*value=\"2\"", found);
+
+				found = Post(b, "Office/PicUpload.aspx", found, new Dictionary<string, string> { { "Melvovex_StarCRM_Name", "q" }, { "BtSearch", "搜索" } });
+				string last = Post(b, "Office/PicUpload.aspx", found, new Dictionary<string, string> { { "Tbpage", "2" }, { "Btpage", "跳转" } });
+				string box = Regex.Match(last, "q1\\.jpg.*?name=\"(DataGrid1\\$ctl\\d+\\$ChkDelete)\"", RegexOptions.Singleline).Groups[1].Value;
+				Assert.Contains("q3.gif", Post(b, "Office/PicUpload.aspx", last, new Dictionary<string, string> { { box, "on" }, { "BtDel", "删除" } }));
+				Assert.Equal("Y", server.Sql("select DeleteFlag from Wsdn_StarCRM_Image where Wsdn_StarCRM_Name like '%q1.jpg'"));
 			}
 			finally { server.Sql("update Wsdn_StarCRM_Employee set PageSizeS=6 where Wsdn_StarCRM_Name='a'"); }
 

@@ -31,7 +31,7 @@ namespace StarCRM.Tests
 			string found = b.Submit("help/Allhelp.aspx", list, F("Txtsearch", "修改密码", "Btsearch", "查询"));
 			Assert.Contains("<td>如何修改密码</td><td>密码</td>", found);
 			Assert.Contains("当前页有1条记录", found);
-			Assert.DoesNotContain("<option value=\"2\">2</option>", found);
+			Assert.DoesNotMatch("<option[^>]*value=\"2\"", found);
 		}
 
 		[Fact]

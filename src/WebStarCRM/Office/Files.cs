@@ -160,6 +160,7 @@ namespace WebStarCRM.Office
 			DataGrid1.PageSize = Convert.ToInt32(Session["PageSizeB"]);
 			DataGrid1.CurrentPageIndex=0;
 			BindDbGrid(Wsdn_StarCRM_Name.Text,Wsdn_StarCRM_Uploader.Text,Wsdn_StarCRM_Prior.Text,Wsdn_StarCRM_Class.Text);
+			Tbpagelist();
 		}
 
 		private void Button2_Click(object sender, System.EventArgs e)
@@ -180,13 +181,16 @@ namespace WebStarCRM.Office
 
 		private void BtnDelete_Click(object sender, System.EventArgs e)
 		{
+			int deleted=0;
 			for(int i=0;i<DataGrid1.Items.Count;i++)
 			{
 				CheckBox chkDelete = (CheckBox) DataGrid1.Items[i].FindControl("ChkDelete");
 				TextBox txtid= (TextBox) DataGrid1.Items[i].FindControl("TextBox1");
-				if(chkDelete.Checked)	DoDelete(Convert.ToInt32(txtid.CssClass.ToString()),"Y");
+				if(chkDelete.Checked)	{ DoDelete(Convert.ToInt32(txtid.CssClass.ToString()),"Y"); deleted++; }
 			}
+			if(deleted==DataGrid1.Items.Count && DataGrid1.CurrentPageIndex>0) DataGrid1.CurrentPageIndex--;
 			BindDbGrid(Wsdn_StarCRM_Name.Text,Wsdn_StarCRM_Uploader.Text,Wsdn_StarCRM_Prior.Text,Wsdn_StarCRM_Class.Text);
+			Tbpagelist();
 		}
 
 		private void Button3_Click(object sender, System.EventArgs e)
@@ -222,6 +226,7 @@ namespace WebStarCRM.Office
 			Wsdn_StarCRM_Class.Text = c26.SelectedValue;
 			DataGrid1.CurrentPageIndex=0;
 			BindDbGrid(Wsdn_StarCRM_Name.Text,Wsdn_StarCRM_Uploader.Text,Wsdn_StarCRM_Prior.Text, c26.SelectedValue);
+			Tbpagelist();
 		}
 
 	}

@@ -196,6 +196,7 @@ namespace WebStarCRM.Office
             this.DataGrid1.CurrentPageIndex = 0;
 
             BindDbSetGrid(this.Melvovex_StarCRM_Name.Text, this.Melvovex_StarCRM_Uploader.Text, this.Melvovex_StarCRM_Class.Text, this.Melvovex_StarCRM_Time.Text, this.Melvovex_StarCRM_Prior1.Text, this.Melvovex_StarCRM_Department.Text);
+            Tbpagelist();
         }
 
         //扩展查询
@@ -224,7 +225,7 @@ namespace WebStarCRM.Office
         //删除
         private void BtDel_Click(object sender, System.EventArgs e)
         {
-
+            int deleted = 0;
             for (int i = 0; i < DataGrid1.Items.Count; i++)
             {
 
@@ -236,14 +237,16 @@ namespace WebStarCRM.Office
                 if (cktest.Checked == true)
                 {
                     DoDelete(Convert.ToInt32(Ntest.CssClass.ToString()), "Y");
+                    deleted++;
                 }
                 else
                 {
                     DoDelete(Convert.ToInt32(Ntest.CssClass.ToString()), "N");
                 }
             }
+            if (deleted == DataGrid1.Items.Count && DataGrid1.CurrentPageIndex > 0) DataGrid1.CurrentPageIndex--;
             BindDbSetGrid(this.Melvovex_StarCRM_Name.Text, this.Melvovex_StarCRM_Uploader.Text, this.Melvovex_StarCRM_Class.Text, this.Melvovex_StarCRM_Time.Text, this.Melvovex_StarCRM_Prior1.Text, this.Melvovex_StarCRM_Department.Text);
-
+            Tbpagelist();
         }
 
 
@@ -271,6 +274,7 @@ namespace WebStarCRM.Office
             this.Melvovex_StarCRM_Class.Text = this.c26.SelectedValue;
             this.DataGrid1.CurrentPageIndex = 0;
             BindDbSetGrid(this.Melvovex_StarCRM_Name.Text, this.Melvovex_StarCRM_Uploader.Text, this.Melvovex_StarCRM_Class.Text, this.Melvovex_StarCRM_Time.Text, this.Melvovex_StarCRM_Prior1.Text, this.Melvovex_StarCRM_Department.Text);
+            Tbpagelist();
         }
         private void Listc26()
         {
