@@ -137,9 +137,12 @@ namespace StarCRM.Tests
 		{
 			Browser b = server.Login("admin", "1234");
 			string text = Browser.Text(Upload(b, "Office/Pic.aspx", b.Get("Office/Pic.aspx"), new Dictionary<string, string> { { "Submit1", "上传" }, { "c26", "产品图片" } },
-				"File1", "p1.jpg", "image/jpeg", "\u00ff\u00d8jpg", "File2", "p2.gif", "image/gif", "GIF89a", "File3", "p3.txt", "text/plain", "text"));
+				"File1", "p1.jpg", "image/jpeg", "\u00ff\u00d8jpg", "File2", "p2.gif", "image/gif", "GIF89a", "File3", "p3.txt", "text/plain", "text",
+				"File4", "p4<i>.jpg", "image/jpeg", "jpg", "File5", "p5<i>.txt", "text/plain", "text"));
 			Assert.Matches("p1\\.jpg<BR>", text);
 			Assert.Matches("p3\\.txt <font color=\"red\">请您上传gif或jpg的格式的图片</font>", text);
+			Assert.Matches("p4&lt;i&gt;\\.jpg<BR>", text);
+			Assert.Matches("p5&lt;i&gt;\\.txt <font color=\"red\">", text);
 			string[] saved = Directory.GetFiles(Path.Combine(server.WebRoot, "UploadIMG")).Select(Path.GetFileName).ToArray();
 			Assert.Contains(saved, f => f.EndsWith("p1.jpg"));
 			Assert.Contains(saved, f => f.EndsWith("p2.gif"));

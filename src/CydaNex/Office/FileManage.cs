@@ -60,13 +60,13 @@ namespace CydaNex.Office
 					{
 						fileId              = dr.GetInt32(0);
 						filename            = dr.GetString(1);
-						byteSize            = dr.GetInt32(3);
 						contentType         = dr.GetString(2);
+						byteSize            = dr.GetInt32(3);
 
 						sb.Append("<tr><td><a href=\"File.aspx?file_id=");
 						sb.Append(fileId);
 						sb.Append("&mode=view\">");
-						sb.Append(filename + "</a> [ <a href=\"File.aspx?file_id=");
+						sb.Append(HttpUtility.HtmlEncode(filename) + "</a> [ <a href=\"File.aspx?file_id=");
 						sb.Append(fileId);
 						sb.Append("&mode=delete\">Del</a> ]");
 						sb.Append(" [ <a href=\"File.aspx?file_id=");
@@ -77,7 +77,7 @@ namespace CydaNex.Office
 						sb.Append(byteSize);
 
 						sb.Append("</td><td align=\"center\">");
-						sb.Append(contentType);
+						sb.Append(HttpUtility.HtmlEncode(contentType));
 						sb.Append("</td></tr>");
 					}
 

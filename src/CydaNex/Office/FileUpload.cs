@@ -35,7 +35,7 @@ namespace CydaNex.Office
 	
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			Listc26();
+			if(!IsPostBack) Listc26();
 		}
 		
 		private void Listc26()
@@ -92,6 +92,7 @@ namespace CydaNex.Office
 			
 			// Get the size of the file in bytes
 			int fileLength = file.ContentLength;
+			OleDbConnection connection = null;
 
 			try
 			{
@@ -111,7 +112,7 @@ namespace CydaNex.Office
                     inputStream.Read(fileData, 0, fileLength);
 
 					// Write the file to the database
-					OleDbConnection  connection = new OleDbConnection (ConfigurationSettings.AppSettings["ConnectionString"]);
+					connection = new OleDbConnection (ConfigurationSettings.AppSettings["ConnectionString"]);
 
 
 					string sqlCmd = "INSERT INTO Wsdn_StarCRM_File ("
@@ -162,6 +163,10 @@ namespace CydaNex.Office
 			catch (Exception ex)
 			{
 				message.InnerHtml = ex.Message.ToString();
+			}
+			finally
+			{
+				if (connection != null) connection.Close();
 			}
 		}
 

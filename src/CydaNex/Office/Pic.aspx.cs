@@ -40,7 +40,7 @@ namespace CydaNex.Office
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			Listc26();		
+			if(!IsPostBack) Listc26();		
 		}
 
 
@@ -122,7 +122,7 @@ namespace CydaNex.Office
 						uploadfile.SaveAs(HttpContext.Current.Request.MapPath("../UploadIMG/")+ fildname);
 
 						//写数据库
-						sb.Append(fildname + "<BR>");
+						sb.Append(HttpUtility.HtmlEncode(fildname) + "<BR>");
 						string Melvovex_StarCRM_IsPublic="";//是否公开
 						if (this.Melvovex_StarCRM_IsPublic.Checked==true)
 							Melvovex_StarCRM_IsPublic="Y";
@@ -150,7 +150,7 @@ namespace CydaNex.Office
 					}
 					else
 					{
-						sb.Append(fildname + " <font color=\"red\">请您上传gif或jpg的格式的图片</font> <BR>");
+						sb.Append(HttpUtility.HtmlEncode(fildname) + " <font color=\"red\">请您上传gif或jpg的格式的图片</font> <BR>");
 					}
 					
 				}
