@@ -174,6 +174,7 @@ namespace StarCRM.Tests
 			page = user.Submit(cal, page, F("MonthSelect", "6", "__EVENTTARGET", "MonthSelect"));
 			Assert.Equal("2008/6/1", Span(page, "lblDate"));
 			Assert.Equal("2010/6/1", Span(user.Submit(cal, page, F("YearSelect", "2010", "__EVENTTARGET", "YearSelect")), "lblDate"));
+			Assert.Equal(System.DateTime.Today.ToString("yyyy/M/d", System.Globalization.CultureInfo.InvariantCulture), Span(user.Get("Calendar/Calendar.aspx?formname=Form1&id=Wsdn_StarCRM_Birthday&postBack=false"), "lblDate"));
 			Assert.Contains("function SetDate(", user.Get("human/EmpEdit.aspx?mode=add"));
 		}
 

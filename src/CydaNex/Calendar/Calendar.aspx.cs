@@ -31,7 +31,7 @@ namespace CydaNex.Calendar
 				string PostBackPageYesOrNoJSTrueFalse = Request.QueryString["postBack"];
 				Cal.FirstDayOfWeek			= System.Web.UI.WebControls.FirstDayOfWeek.Monday;
 				try 	{ // -- It can be this will throw an exception (date not entered yet). Default to todays date. --
-					Cal.SelectedDate	= Cal.VisibleDate = Convert.ToDateTime(SelectedDateTime) ;
+					Cal.SelectedDate	= Cal.VisibleDate = DateTime.Parse(SelectedDateTime) ;
 				}
 				catch {
 					Cal.SelectedDate	= Cal.VisibleDate = System.DateTime.Today ;
