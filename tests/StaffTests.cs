@@ -189,6 +189,15 @@ namespace StarCRM.Tests
 			string page = admin.Get(to.TrimStart('/'));
 			Assert.Contains("<span style=\"color:blue\">至今已有</span>", page);
 			Assert.Contains("<span style=\"color:red\">天</span>", page);
+
+			// A keyword that also occurs in the span markup of an earlier one leaves that markup whole.
+			string colors = System.IO.Path.Combine(server.WebRoot, "include", "ColorFile.xml"), file = System.IO.File.ReadAllText(colors);
+			try
+			{
+				System.IO.File.WriteAllText(colors, file.Replace("</GuideFile>", "<key word=\"color\" color=\"color:gray\" /></GuideFile>"));
+				Assert.Contains("<span style=\"color:red\">天</span>", user.Get("include/TimePast.aspx?StrTime=2099-01-01"));
+			}
+			finally { System.IO.File.WriteAllText(colors, file); }
 		}
 
 		[Fact]

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 using System.Collections;
+using System.Text.RegularExpressions;
 
 namespace SharpColor 
 {
@@ -20,11 +21,11 @@ namespace SharpColor
 	public class ColorEngine 
 	{
 		/// <summary>
-		/// These are static, so every instance shares them and each constructor call replaces them
-		/// for all instances.
+		/// Each instance has its own guide file, so instances in concurrent requests do not replace
+		/// one another's.
 		/// </summary>
-		private static XmlDataDocument fGuideFile;
-		private static string strGuideFilePath; 
+		private XmlDataDocument fGuideFile;
+		private string strGuideFilePath; 
 
 		public ColorEngine()
 		{
@@ -112,8 +113,9 @@ namespace SharpColor
 				KeyWord key;
 				key = (KeyWord)arrKeywords[i];
 				// Keywords are applied in file order to the text as it stands after earlier
-				// replacements, and each one replaces every occurrence.
-				strText = strText.Replace(key.word, GetQualifiedSpan(key.word, key.color));
+				// replacements, and each one replaces every occurrence outside the span tags that
+				// earlier keywords inserted.
+				strText = Regex.Replace(strText, Regex.Escape(key.word) + "(?![^<>]*>)", GetQualifiedSpan(key.word, key.color).Replace("$", "$$"));
 			}
 			// Runs after highlighting, so the inserted span markup is not affected by these
 			// replacements. A tab becomes three non-breaking spaces.
