@@ -50,7 +50,7 @@ namespace WebStarCRM.Include
 		{
 			Session["Css"]=			System.Convert.ToString(DropDownList1.SelectedItem.Value);
 		}
-		private void EditCss(string css)
+		private bool EditCss(string css)
 		{
 			string   StrSelect="";
 			StrSelect="UPDATE [Wsdn_StarCRM_Employee]  set Css='"+(css==null?css:css.Replace("'","''"))+"' where Wsdn_StarCRM_Id="+Session["EmployeeCode"];
@@ -59,10 +59,12 @@ namespace WebStarCRM.Include
 			{
 				CnnDB.ExecuteUpdate(StrSelect);
 				this.Label2.Text ="已成功修改记录";
+				return true;
 			}
 			catch(Exception e)
 			{
 				this.Label2.Text = e.Message.ToString()+StrSelect;
+				return false;
 			}
 		}
 
@@ -72,8 +74,8 @@ namespace WebStarCRM.Include
 			{
 				Session["Css"]=
 					System.Convert.ToString(DropDownList1.SelectedItem.Value);
-				EditCss(Session["Css"].ToString());
-				this.Label2.Text="配置成功，请刷新(F5) IE浏览器";
+				if(EditCss(Session["Css"].ToString()))
+					this.Label2.Text="配置成功，请刷新(F5) IE浏览器";
 			}
 
 		}

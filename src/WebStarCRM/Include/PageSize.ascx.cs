@@ -70,10 +70,10 @@ namespace WebStarCRM.Include
 		{
 			if (!ValidateCustom()) return;
 
+			if (!this.EditPageSize( Convert.ToInt32(TextBox1.Text), Convert.ToInt32(TextBox2.Text))) return;
 			this.Session["PageSizeB"]=TextBox1.Text;
 			this.Session["PageSizeS"]=TextBox2.Text;
 
-			this.EditPageSize( Convert.ToInt32(Session["PageSizeB"]), Convert.ToInt32(Session["PageSizeS"]));
 			Msg.Text="设置成功！";
 		}
 
@@ -109,7 +109,7 @@ namespace WebStarCRM.Include
 			TextBox2.Text="6";
 		}
 
-		private void EditPageSize(int PageSizeB,int PageSizeS)
+		private bool EditPageSize(int PageSizeB,int PageSizeS)
 		{
 			string strSql;
 			strSql="UPDATE [Wsdn_StarCRM_Employee]  set PageSizeB=" + PageSizeB + ",PageSizeS=" + 
@@ -120,10 +120,12 @@ namespace WebStarCRM.Include
 			{
 				myDB.ExecuteUpdate(strSql);
 				Msg.Text="已成功修改记录";
+				return true;
 			}
 			catch(Exception ee)
 			{
 				Msg.Text=ee.Message.ToString()+strSql;
+				return false;
 			}
 		}
 
