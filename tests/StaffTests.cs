@@ -193,6 +193,7 @@ namespace StarCRM.Tests
 			page = user.Submit(cal, page, F("MonthSelect", "6", "__EVENTTARGET", "MonthSelect"));
 			Assert.Equal("2008/6/1", Span(page, "lblDate"));
 			Assert.Equal("2010/6/1", Span(user.Submit(cal, page, F("YearSelect", "2010", "__EVENTTARGET", "YearSelect")), "lblDate"));
+			Assert.Equal(System.DateTime.Today.ToString("yyyy/M/d", System.Globalization.CultureInfo.InvariantCulture), Span(user.Get("Calendar/Calendar.aspx?formname=Form1&id=Wsdn_StarCRM_Birthday&postBack=false"), "lblDate"));
 			Assert.Contains("function SetDate(", user.Get("human/EmpEdit.aspx?mode=add"));
 		}
 
@@ -207,6 +208,15 @@ namespace StarCRM.Tests
 			string page = admin.Get(to.TrimStart('/'));
 			Assert.Contains("<span style=\"color:blue\">至今已有</span>", page);
 			Assert.Contains("<span style=\"color:red\">天</span>", page);
+
+			// A keyword that also occurs in the span markup of an earlier one leaves that markup whole.
+			string colors = System.IO.Path.Combine(server.WebRoot, "include", "ColorFile.xml"), file = System.IO.File.ReadAllText(colors);
+			try
+			{
+				System.IO.File.WriteAllText(colors, file.Replace("</GuideFile>", "<key word=\"color\" color=\"color:gray\" /></GuideFile>"));
+				Assert.Contains("<span style=\"color:red\">天</span>", user.Get("include/TimePast.aspx?StrTime=2099-01-01"));
+			}
+			finally { System.IO.File.WriteAllText(colors, file); }
 		}
 
 		[Fact]
