@@ -215,11 +215,15 @@ namespace StarCRM.Tests
 		public void HomeListsNewestFilesAndPictures()
 		{
 			Browser b = server.Login("admin", "1234");
-			UploadDoc(b, "home.txt", "text/plain", "h");
-			Upload(b, "Office/Pic.aspx", b.Get("Office/Pic.aspx"), new Dictionary<string, string> { { "Submit1", "上传" } }, "File1", "home.gif", "image/gif", "GIF89a");
+			UploadDoc(b, "home<b>.txt", "text/plain", "h");
+			Upload(b, "Office/Pic.aspx", b.Get("Office/Pic.aspx"), new Dictionary<string, string> { { "Submit1", "上传" } }, "File1", "home<b>.gif", "image/gif", "GIF89a");
 			string home = b.Get("include/home.aspx");
-			Assert.Matches("File.aspx\\?file_id=\\d+&amp;mode=download\">home.txt<", home);
-			Assert.Matches("UploadIMG/-?\\d+home.gif", home);
+			Assert.Matches("File.aspx\\?file_id=\\d+&amp;mode=download'>home&lt;b&gt;.txt<", home);
+			Assert.Matches("UploadIMG/-?\\d+home&lt;b&gt;.gif' target=\"_blank\">-?\\d+home&lt;b&gt;.gif<", home);
+			Assert.DoesNotContain("home<b>", home);
+			// the document and picture lists show the names as text too
+			Assert.Contains(">home&lt;b&gt;.txt<", b.Get("Office/Files.aspx"));
+			Assert.Contains("home&lt;b&gt;.gif' height", b.Get("Office/PicUpload.aspx"));
 		}
 	}
 }

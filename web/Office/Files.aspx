@@ -35,7 +35,7 @@
         <a href='File.aspx?file_id=<%# DataBinder.Eval(Container.DataItem, "Wsdn_StarCRM_Id") %>&amp;mode=download'>下载</a>
       </ItemTemplate>
     </asp:TemplateColumn>
-    <asp:BoundColumn DataField="Wsdn_StarCRM_Name" HeaderText="文件名" />
+    <asp:TemplateColumn HeaderText="文件名"><ItemTemplate><%# Server.HtmlEncode(Convert.ToString(DataBinder.Eval(Container.DataItem, "Wsdn_StarCRM_Name"))) %></ItemTemplate></asp:TemplateColumn>
     <asp:BoundColumn DataField="Wsdn_StarCRM_Class" HeaderText="分类" />
     <asp:BoundColumn DataField="Wsdn_StarCRM_Prior" HeaderText="重要程度" />
     <asp:BoundColumn DataField="Wsdn_StarCRM_Size" HeaderText="大小(字节)" />

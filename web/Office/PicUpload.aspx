@@ -32,10 +32,10 @@
   <Columns>
     <asp:TemplateColumn HeaderText="图片">
       <ItemTemplate>
-        <a href='../UploadIMG/<%# DataBinder.Eval(Container.DataItem, "Wsdn_StarCRM_Name") %>' target="_blank"><img src='../UploadIMG/<%# DataBinder.Eval(Container.DataItem, "Wsdn_StarCRM_Name") %>' height="60" border="0"></a>
+        <a href='../UploadIMG/<%# Server.HtmlEncode(Convert.ToString(DataBinder.Eval(Container.DataItem, "Wsdn_StarCRM_Name"))) %>' target="_blank"><img src='../UploadIMG/<%# Server.HtmlEncode(Convert.ToString(DataBinder.Eval(Container.DataItem, "Wsdn_StarCRM_Name"))) %>' height="60" border="0"></a>
       </ItemTemplate>
     </asp:TemplateColumn>
-    <asp:BoundColumn DataField="Wsdn_StarCRM_Name" HeaderText="图片名" />
+    <asp:TemplateColumn HeaderText="图片名"><ItemTemplate><%# Server.HtmlEncode(Convert.ToString(DataBinder.Eval(Container.DataItem, "Wsdn_StarCRM_Name"))) %></ItemTemplate></asp:TemplateColumn>
     <asp:BoundColumn DataField="Wsdn_StarCRM_Class" HeaderText="分类" />
     <asp:BoundColumn DataField="Wsdn_StarCRM_Size" HeaderText="大小(字节)" />
     <asp:BoundColumn DataField="Wsdn_StarCRM_Uploader" HeaderText="上传人" />

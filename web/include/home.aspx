@@ -35,14 +35,14 @@
       </asp:DataGrid>
       <asp:DataGrid id="Datagrid5" runat="server" AutoGenerateColumns="False" Width="100%" BorderWidth="1" Caption="最新文档">
         <Columns>
-          <asp:HyperLinkColumn DataTextField="Wsdn_StarCRM_Name" DataNavigateUrlField="Wsdn_StarCRM_Id" DataNavigateUrlFormatString="../Office/File.aspx?file_id={0}&amp;mode=download" HeaderText="文档" />
+          <asp:TemplateColumn HeaderText="文档"><ItemTemplate><a href='../Office/File.aspx?file_id=<%# DataBinder.Eval(Container.DataItem, "Wsdn_StarCRM_Id") %>&amp;mode=download'><%# Server.HtmlEncode(Convert.ToString(DataBinder.Eval(Container.DataItem, "Wsdn_StarCRM_Name"))) %></a></ItemTemplate></asp:TemplateColumn>
           <asp:BoundColumn DataField="Wsdn_StarCRM_Info" HeaderText="说明" />
           <asp:BoundColumn DataField="Wsdn_StarCRM_Time" HeaderText="时间" />
         </Columns>
       </asp:DataGrid>
       <asp:DataGrid id="Datagrid6" runat="server" AutoGenerateColumns="False" Width="100%" BorderWidth="1" Caption="最新图片">
         <Columns>
-          <asp:HyperLinkColumn DataTextField="Wsdn_StarCRM_Name" DataNavigateUrlField="Wsdn_StarCRM_Name" DataNavigateUrlFormatString="../UploadIMG/{0}" Target="_blank" HeaderText="图片" />
+          <asp:TemplateColumn HeaderText="图片"><ItemTemplate><a href='../UploadIMG/<%# Server.HtmlEncode(Convert.ToString(DataBinder.Eval(Container.DataItem, "Wsdn_StarCRM_Name"))) %>' target="_blank"><%# Server.HtmlEncode(Convert.ToString(DataBinder.Eval(Container.DataItem, "Wsdn_StarCRM_Name"))) %></a></ItemTemplate></asp:TemplateColumn>
           <asp:BoundColumn DataField="Wsdn_StarCRM_Info" HeaderText="说明" />
           <asp:BoundColumn DataField="Wsdn_StarCRM_Time" HeaderText="时间" />
         </Columns>
