@@ -11,7 +11,7 @@ namespace EldaRen.Include
 	{
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			if(Convert.ToString(Session["right1"])!="5")HttpContext.Current.Response.End();
+			if(Session["right1"].ToString()!="5")HttpContext.Current.Response.End();
 			if (!IsPostBack)
 			{
 				DropDownList1.Items.Clear();
