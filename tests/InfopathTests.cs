@@ -211,7 +211,13 @@ namespace StarCRM.Tests
 		[Fact]
 		public void OfficialListNeedsListoa()
 		{
-			Assert.Contains("很抱歉，您没有访问这个页面的权限。", server.Login("b", "1").Get("Infopath/OfficialList.aspx"));
+			Browser b = server.Login("b", "1");
+			Assert.Contains("很抱歉，您没有访问这个页面的权限。", b.Get("Infopath/OfficialList.aspx"));
+			// posting back the list as admin sees it shows b no documents either
+			string list = server.Login("admin", "1234").Get("Infopath/OfficialList.aspx");
+			string posted = b.Submit("Infopath/OfficialList.aspx", list, F("Button3", "已归档公文"));
+			Assert.Contains("很抱歉，您没有访问这个页面的权限。", posted);
+			Assert.DoesNotContain("<td>", posted);
 		}
 
 		[Fact]

@@ -21,13 +21,13 @@ namespace EldaRen.infopath{
 		protected System.Web.UI.WebControls.Button Button4;
 #region 页面加载
 		private void Page_Load(object sender, System.EventArgs e){
-			if (!IsPostBack){
 			if(Employee.Employee.getstring("listoa",Convert.ToInt32(Session["EmployeeCode"]))=="False"){
 				string script ="<Script language=javascript>";
 	script+=" alert('很抱歉，您没有访问这个页面的权限。');";
 	script+="</script>";
 	Response.Write(script);
 	Response.End();};
+			if (!IsPostBack){
 			if(Session["right1"].ToString()!="5") BtnDelete.Enabled =false;
 			BtnDelete.Attributes["OnClick"]="{return confirm('确定要将选择项放进回收站？');}";
 			btPrint.Attributes["OnClick"] ="{return print();}";
