@@ -41,12 +41,13 @@ namespace StarCRM.Tests
 				try
 				{
 					using (HttpClient c = new HttpClient())
-						if (c.GetAsync(Url("default.aspx")).Result.StatusCode == HttpStatusCode.OK) return;
+						if (c.GetAsync(Url("default.aspx")).Result.StatusCode == HttpStatusCode.OK) break;
 				}
 				catch (Exception) { }
 				Thread.Sleep(1000);
+				if (i == 119) throw new Exception("the program did not start");
 			}
-			throw new Exception("the program did not start");
+			Login("b", "1"); // the database is made on first use, before any test's Sql reads it
 		}
 
 		public string Url(string path) { return "http://127.0.0.1:" + Port + "/" + path; }
