@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using WebHelp;
 using System.Data.OleDb;
-using System.Data.OleDb;
 using System.Data;
 using System.Security.Cryptography;
 
