@@ -42,8 +42,8 @@ namespace WebStarCRM.Help
 			for(int i=0;i<DataGrid1.Items.Count;i++)
 			{
 				CheckBox cb=(CheckBox)DataGrid1.Items[i].FindControl("ChkDelete");
-				TextBox essage =(TextBox)DataGrid1.Items[i].FindControl("TextBox1");
-				if(essage.AccessKey=="Y")
+				TextBox txtid =(TextBox)DataGrid1.Items[i].FindControl("TextBox1");
+				if(txtid.AccessKey=="Y")
 					cb.Checked=true;
 			}
 			BtnDelete.Visible=false;
@@ -102,7 +102,7 @@ namespace WebStarCRM.Help
 			 }
 			 strs=strs + " order by Melvovex_StarCRM_Id ";
 		
-			DataSet ds=new DataSet();;
+			DataSet ds=new DataSet();
 			ADOHelper ad=new ADOHelper();
 			ds=ad.ExecuteGet(strs);
 			ad.DisposeD();
@@ -133,7 +133,7 @@ namespace WebStarCRM.Help
 			this.ImBtAdd.Click += new System.Web.UI.ImageClickEventHandler(this.ImBtAdd_Click);
 			this.BtnDelete.Click += new System.Web.UI.ImageClickEventHandler(this.BtnDelete_Click);
 			this.btPrint.Click += new System.Web.UI.ImageClickEventHandler(this.btPrint_Click);
-			this.btHelp.Click += new System.Web.UI.ImageClickEventHandler(this.btHelpo_Click);
+			this.btHelp.Click += new System.Web.UI.ImageClickEventHandler(this.btHelp_Click);
 			this.Btoutput.Click += new System.Web.UI.ImageClickEventHandler(this.Imagebutton1_Click);
 			this.Btfresh.Click += new System.Web.UI.ImageClickEventHandler(this.Imagebutton2_Click);
 			this.DataGrid1.PageIndexChanged += new DataGridPageChangedEventHandler(this.DataGrid1_PageIndexChanged);
@@ -178,10 +178,10 @@ namespace WebStarCRM.Help
 			for(int i=0;i<DataGrid1.Items.Count;i++)
 			{
 				CheckBox cb=(CheckBox)DataGrid1.Items[i].FindControl("ChkDelete");
-				TextBox essage =(TextBox)DataGrid1.Items[i].FindControl("TextBox1");
+				TextBox txtid =(TextBox)DataGrid1.Items[i].FindControl("TextBox1");
 				if(cb.Checked)
 				{
-					DoDelete(Convert.ToInt32((essage.CssClass).ToString()),"Y");
+					DoDelete(Convert.ToInt32(txtid.CssClass.ToString()),"Y");
 					deleted++;
 				}
 			}
@@ -212,7 +212,7 @@ namespace WebStarCRM.Help
 			Response.Write(str);
 		}
 
-		private void btHelpo_Click(object sender, System.Web.UI.ImageClickEventArgs e)
+		private void btHelp_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
 			string str="<Script language=javascript>";//开始写脚本
 			str+=" window.open('../help/help.aspx?id=动态帮助','_blank','left=200,top=100,width=700,height=550,toolbar=1,resizable=1');";
