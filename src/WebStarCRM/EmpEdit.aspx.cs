@@ -234,11 +234,11 @@ namespace WebStarCRM
 		private void showlist()
 		{
 			string SQLcmd = "SELECT * FROM StarCRM_RoleG ";
-			ADOHelper munud = new ADOHelper();
+			ADOHelper myHelper = new ADOHelper();
 			OleDbDataReader handle=null;
 			try
 			{
-				handle = munud.ExecuteRead(SQLcmd);
+				handle = myHelper.ExecuteRead(SQLcmd);
 				DropDownList1.Items.Clear();
 				DropDownList1.Items.Add(new   ListItem("快速选择权限组",""));
 				DropDownList1.Items.Add(new   ListItem("全部权限","*"));
@@ -249,7 +249,7 @@ namespace WebStarCRM
 			}
 			finally
 			{
-				munud.DisposeD();
+				myHelper.DisposeD();
 				handle.Close();
 			}
 		}
@@ -297,12 +297,12 @@ namespace WebStarCRM
 			string myCmd="";
 			myCmd="select Wsdn_StarCRM_Name from  [Wsdn_StarCRM_Employee] where  Wsdn_StarCRM_Name='" + SqlText(str) + "'";
 			ADOHelper myHelper=new ADOHelper();
-			OleDbDataReader str1=null;
+			OleDbDataReader dr=null;
 			try
 			{
-				str1=myHelper.ExecuteRead(myCmd);			//返回游标类型
+				dr=myHelper.ExecuteRead(myCmd);			//返回游标类型
 				//如过找到了数据,则转入输入不相同的值
-				if(str1.Read())
+				if(dr.Read())
 				{
 					return true;
 				}
@@ -318,7 +318,7 @@ namespace WebStarCRM
 			finally
 			{
 				myHelper.DisposeD();
-				if(str1!=null) str1.Close();
+				if(dr!=null) dr.Close();
 			}
 			return false;
 		}
