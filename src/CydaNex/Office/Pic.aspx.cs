@@ -105,13 +105,13 @@ namespace CydaNex.Office
 				for(int i=0;i<uploadFiles.Count;i++)
 				{
 					HttpPostedFile uploadfile=uploadFiles[i];
-					string fildname,fileext,type;					
+					string filename,fileext,type;					
 
 					int filesize=uploadfile.ContentLength;
 					type=uploadfile.ContentType.ToString();
 			
-					fildname=DateTime.Now.GetHashCode() + System.IO.Path.GetFileName(uploadfile.FileName);
-					fileext=System.IO.Path.GetExtension(fildname);
+					filename=DateTime.Now.GetHashCode() + System.IO.Path.GetFileName(uploadfile.FileName);
+					fileext=System.IO.Path.GetExtension(filename);
 
 					//只允许gif和jpg格式的图片上传
 					bool isImageExt = string.Compare(fileext, ".gif", true) == 0
@@ -119,10 +119,10 @@ namespace CydaNex.Office
 						|| string.Compare(fileext, ".jpeg", true) == 0;
 					if(isImageExt && (type=="image/gif" || type=="image/pjpeg" || type=="image/jpeg"))
 					{
-						uploadfile.SaveAs(HttpContext.Current.Request.MapPath("../UploadIMG/")+ fildname);
+						uploadfile.SaveAs(HttpContext.Current.Request.MapPath("../UploadIMG/")+ filename);
 
 						//写数据库
-						sb.Append(HttpUtility.HtmlEncode(fildname) + "<BR>");
+						sb.Append(HttpUtility.HtmlEncode(filename) + "<BR>");
 						string Melvovex_StarCRM_IsPublic="";//是否公开
 						if (this.Melvovex_StarCRM_IsPublic.Checked==true)
 							Melvovex_StarCRM_IsPublic="Y";
@@ -130,7 +130,7 @@ namespace CydaNex.Office
 							Melvovex_StarCRM_IsPublic="N";
 						string sqlstr;
 						sqlstr="insert into Wsdn_StarCRM_Image (Wsdn_StarCRM_Name,Wsdn_StarCRM_ContentType,Wsdn_StarCRM_Size,Wsdn_StarCRM_Info,Wsdn_StarCRM_Class,Wsdn_StarCRM_Time,Wsdn_StarCRM_Employee,Wsdn_StarCRM_Client,Wsdn_StarCRM_Linkman,Wsdn_StarCRM_Project,Wsdn_StarCRM_Prior,Wsdn_StarCRM_Uploader,Wsdn_StarCRM_Department,Wsdn_StarCRM_IsPublic,DeleteFlag) values('" 
-							+ SqlText(fildname) + "','" 
+							+ SqlText(filename) + "','" 
 							+ SqlText(type) + "'," 
 							+ filesize + ",'" 
 							+ SqlText(this.Melvovex_StarCRM_Info.Text) + "','" 
@@ -150,7 +150,7 @@ namespace CydaNex.Office
 					}
 					else
 					{
-						sb.Append(HttpUtility.HtmlEncode(fildname) + " <font color=\"red\">请您上传gif或jpg的格式的图片</font> <BR>");
+						sb.Append(HttpUtility.HtmlEncode(filename) + " <font color=\"red\">请您上传gif或jpg的格式的图片</font> <BR>");
 					}
 					
 				}
