@@ -80,7 +80,7 @@ namespace CydaNex.Message
 			//查询一个记录
 
 			string strsql="select * from Wsdn_StarCRM_Message where Wsdn_StarCRM_Id="+id+"";
-			string Uptadstr="";
+			string updatestr="";
 			OleDbDataReader objresult=null;
 
 			//执行命令
@@ -103,8 +103,8 @@ namespace CydaNex.Message
 					//更改消息为已读
 					ado.DisposeD();
 					WebHelp.ADOHelper updateAdo=new WebHelp.ADOHelper();
-					Uptadstr="update Wsdn_StarCRM_Message set Wsdn_StarCRM_IsChecked='Y',Wsdn_StarCRM_Readtime='"+System.DateTime.Now.ToString()+"' where Wsdn_StarCRM_Id="+id+"";
-					updateAdo.ExecuteUpdate(Uptadstr);
+					updatestr="update Wsdn_StarCRM_Message set Wsdn_StarCRM_IsChecked='Y',Wsdn_StarCRM_Readtime='"+System.DateTime.Now.ToString()+"' where Wsdn_StarCRM_Id="+id+"";
+					updateAdo.ExecuteUpdate(updatestr);
 					updateAdo.DisposeD();
 				}
 				objresult.Close();
