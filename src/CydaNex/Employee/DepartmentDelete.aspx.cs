@@ -53,9 +53,7 @@ namespace CydaNex.Employee
 		private void DoDelete(string id)
 		{
 			string strsql="";
-			string no;
-			no=id;
-			 strsql="update [Melvovex_StarCRM_DepartMent]  set DeleteFlag='Y'  where DepartMentCode='"+ (no+"").Replace("'","''") +"'";
+			 strsql="update [Melvovex_StarCRM_DepartMent]  set DeleteFlag='Y'  where DepartMentCode='"+ (id+"").Replace("'","''") +"'";
 			ADOHelper ad=new ADOHelper();
 			ad.ExecuteUpdate(strsql);
 			Label2.Text="您已成功删除了记录";
