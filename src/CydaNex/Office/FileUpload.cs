@@ -138,8 +138,8 @@ namespace CydaNex.Office
 					cmd.Parameters.Add("@Image", OleDbType.Binary, fileLength).Value = fileData;
 					cmd.Parameters.Add("@ContentType", OleDbType.VarChar, 50).Value = file.ContentType;
 					int iFileNameLastLocation = file.FileName.LastIndexOf('\\');
-                    string ImageDescription = file.FileName.Substring(++iFileNameLastLocation);
-					cmd.Parameters.Add("@ImageDescription", OleDbType.VarChar, 100).Value = ImageDescription;
+                    string fileName = file.FileName.Substring(++iFileNameLastLocation);
+					cmd.Parameters.Add("@ImageDescription", OleDbType.VarChar, 100).Value = fileName;
 					cmd.Parameters.Add("@ByteSize", OleDbType.VarChar, 100).Value = file.ContentLength;
 					cmd.Parameters.Add("@Wsdn_StarCRM_Info", OleDbType.VarChar, 50).Value = Wsdn_StarCRM_Info.Text;
 					cmd.Parameters.Add("@Wsdn_StarCRM_Client", OleDbType.VarChar, 50).Value = Wsdn_StarCRM_Client.Text;
