@@ -96,10 +96,10 @@ namespace CydaNex.Message
 					Msg.Text="请输入8位的密码,必须是数字或字母";
 					return;
 				}
-				this.PostMsg(Wsdn_StarCRM_From.Text,Wsdn_StarCRM_Employee.Text,Wsdn_StarCRM_Title.Text,System.DateTime.Now.ToString(),"N",Wsdn_StarCRM_Type.SelectedItem.Text.ToString(),"act",Wsdn_StarCRM_Email.Text,EncryptString(Wsdn_StarCRM_Info.Text,TM1.Text,TM2.Text));
+				this.PostMsg(Wsdn_StarCRM_From.Text,Wsdn_StarCRM_Employee.Text,Wsdn_StarCRM_Title.Text,System.DateTime.Now.ToString(),"N",Wsdn_StarCRM_Type.SelectedItem.Text,"act",Wsdn_StarCRM_Email.Text,EncryptString(Wsdn_StarCRM_Info.Text,TM1.Text,TM2.Text));
 			}
 			else
-				this.PostMsg(Wsdn_StarCRM_From.Text,Wsdn_StarCRM_Employee.Text,Wsdn_StarCRM_Title.Text,System.DateTime.Now.ToString(),"N",Wsdn_StarCRM_Type.SelectedItem.Text.ToString(),"act",Wsdn_StarCRM_Email.Text,Wsdn_StarCRM_Info.Text);
+				this.PostMsg(Wsdn_StarCRM_From.Text,Wsdn_StarCRM_Employee.Text,Wsdn_StarCRM_Title.Text,System.DateTime.Now.ToString(),"N",Wsdn_StarCRM_Type.SelectedItem.Text,"act",Wsdn_StarCRM_Email.Text,Wsdn_StarCRM_Info.Text);
 
 			if(Wsdn_StarCRM_Email.Text!="")
 			{

@@ -66,7 +66,7 @@ namespace CydaNex.Message
 				else
 					Wsdn_StarCRM_From.Text=Request.QueryString["id"];
 
-				int id=Convert.ToInt32(Wsdn_StarCRM_From.Text.ToString());
+				int id=Convert.ToInt32(Wsdn_StarCRM_From.Text);
 				ViewState["id"]=id.ToString();
 				ReadData(id);
 				BindDbGridFile();
@@ -259,7 +259,7 @@ namespace CydaNex.Message
 				}
 				catch(Exception ex)
 				{
-					Msg.Text=ex.Message.ToString();
+					Msg.Text=ex.Message;
 				}
 				
 			}

@@ -162,7 +162,7 @@ namespace CydaNex.Office
 			}
 			catch (Exception ex)
 			{
-				message.InnerHtml = ex.Message.ToString();
+				message.InnerHtml = ex.Message;
 			}
 			finally
 			{

@@ -125,7 +125,7 @@ namespace CydaNex.include {
 				CnnDB.DisposeD();
 				myReader.Close();
 			} catch (Exception e1) {
-				Msg.Text = e1.Message.ToString();
+				Msg.Text = e1.Message;
 			}
 		}
 
@@ -140,7 +140,7 @@ namespace CydaNex.include {
 				CnnDB.DisposeD();
 				myReader.Close();
 			} catch (Exception e5) {
-				Msg.Text = e5.Message.ToString();
+				Msg.Text = e5.Message;
 			}
 		}
 
