@@ -98,7 +98,7 @@ namespace CydaNex.Office
 						else
 							Response.AppendHeader ("Content-Disposition", "filename=" + filename);
 
-						// Send the contentTypeension
+						// Send the contentType
 						Response.ContentType = contentType;
 
 						// Write the file data (stored in the database as binary) to the OutputStream
