@@ -66,7 +66,7 @@ namespace CydaNex.Message
 				else
 					Wsdn_StarCRM_From.Text=Request.QueryString["id"];
 
-				int id=Convert.ToInt32(Wsdn_StarCRM_From.Text.ToString());
+				int id=Convert.ToInt32(Wsdn_StarCRM_From.Text);
 				ViewState["id"]=id.ToString();
 				ReadData(id);
 				BindDbGridFile();
@@ -80,7 +80,7 @@ namespace CydaNex.Message
 			//查询一个记录
 
 			string strsql="select * from Wsdn_StarCRM_Message where Wsdn_StarCRM_Id="+id+"";
-			string Uptadstr="";
+			string updatestr="";
 			OleDbDataReader objresult=null;
 
 			//执行命令
@@ -103,8 +103,8 @@ namespace CydaNex.Message
 					//更改消息为已读
 					ado.DisposeD();
 					WebHelp.ADOHelper updateAdo=new WebHelp.ADOHelper();
-					Uptadstr="update Wsdn_StarCRM_Message set Wsdn_StarCRM_IsChecked='Y',Wsdn_StarCRM_Readtime='"+System.DateTime.Now.ToString()+"' where Wsdn_StarCRM_Id="+id+"";
-					updateAdo.ExecuteUpdate(Uptadstr);
+					updatestr="update Wsdn_StarCRM_Message set Wsdn_StarCRM_IsChecked='Y',Wsdn_StarCRM_Readtime='"+System.DateTime.Now.ToString()+"' where Wsdn_StarCRM_Id="+id+"";
+					updateAdo.ExecuteUpdate(updatestr);
 					updateAdo.DisposeD();
 				}
 				objresult.Close();
@@ -259,7 +259,7 @@ namespace CydaNex.Message
 				}
 				catch(Exception ex)
 				{
-					Msg.Text=ex.Message.ToString();
+					Msg.Text=ex.Message;
 				}
 				
 			}
