@@ -33,12 +33,12 @@ namespace EldaRen.infopath
 			// Tname and employee are matched as exact strings, so the employee must be stored
 			// under the same text as Session["Name"]. A missing Session["Name"] makes ToString
 			// throw before any query runs.
-			string slect="select * from StarCRM_limit where Tname='"+SqlQuote(tbname)+"' and employee='"+SqlQuote(Session["Name"].ToString())+"'";
+			string strSql="select * from StarCRM_limit where Tname='"+SqlQuote(tbname)+"' and employee='"+SqlQuote(Session["Name"].ToString())+"'";
 			try
 			{
 				// The reader is read forward only, once. Each row is handled on its own, so
 				// duplicate rows for the same code just set the same column to hidden again.
-				objR=myado.ExecuteRead(slect);
+				objR=myado.ExecuteRead(strSql);
 				// Every row is checked against every code. A Tc value that matches none of the
 				// codes, such as an unknown code or one that differs in case, is ignored and hides
 				// nothing.
@@ -121,10 +121,10 @@ namespace EldaRen.infopath
 			System.Data.OleDb.OleDbDataReader objR= null;
 			// The same table name and employee filter is used as in voidLimit1, so the permissions
 			// come from whatever tbname the caller passes for this grid.
-			string slect="select * from StarCRM_limit where Tname='"+SqlQuote(tbname)+"' and employee='"+SqlQuote(Session["Name"].ToString())+"'";
+			string strSql="select * from StarCRM_limit where Tname='"+SqlQuote(tbname)+"' and employee='"+SqlQuote(Session["Name"].ToString())+"'";
 			try
 			{
-				objR=myado.ExecuteRead(slect);
+				objR=myado.ExecuteRead(strSql);
 				while(objR.Read())
 				{
 		
@@ -187,10 +187,10 @@ namespace EldaRen.infopath
 			ADOHelper myado = new ADOHelper();
 		
 			System.Data.OleDb.OleDbDataReader objR= null;
-			string slect="select * from StarCRM_limit where Tname='"+SqlQuote(tbname)+"' and employee='"+SqlQuote(Session["Name"].ToString())+"'";
+			string strSql="select * from StarCRM_limit where Tname='"+SqlQuote(tbname)+"' and employee='"+SqlQuote(Session["Name"].ToString())+"'";
 			try
 			{
-				objR=myado.ExecuteRead(slect);
+				objR=myado.ExecuteRead(strSql);
 				while(objR.Read())
 				{
 		
@@ -254,10 +254,10 @@ namespace EldaRen.infopath
 			ADOHelper myado = new ADOHelper();
 		
 			System.Data.OleDb.OleDbDataReader objR= null;
-			string slect="select * from StarCRM_limit where Tname='"+SqlQuote(tbname)+"' and employee='"+SqlQuote(Session["Name"].ToString())+"'";
+			string strSql="select * from StarCRM_limit where Tname='"+SqlQuote(tbname)+"' and employee='"+SqlQuote(Session["Name"].ToString())+"'";
 			try
 			{
-				objR=myado.ExecuteRead(slect);
+				objR=myado.ExecuteRead(strSql);
 				while(objR.Read())
 				{
 		
@@ -321,10 +321,10 @@ namespace EldaRen.infopath
 			ADOHelper myado = new ADOHelper();
 		
 			System.Data.OleDb.OleDbDataReader objR= null;
-			string slect="select * from StarCRM_limit where Tname='"+SqlQuote(tbname)+"' and employee='"+SqlQuote(Session["Name"].ToString())+"'";
+			string strSql="select * from StarCRM_limit where Tname='"+SqlQuote(tbname)+"' and employee='"+SqlQuote(Session["Name"].ToString())+"'";
 			try
 			{
-				objR=myado.ExecuteRead(slect);
+				objR=myado.ExecuteRead(strSql);
 				while(objR.Read())
 				{
 		
@@ -387,10 +387,10 @@ namespace EldaRen.infopath
 			ADOHelper myado = new ADOHelper();
 		
 			System.Data.OleDb.OleDbDataReader objR= null;
-			string slect="select * from StarCRM_limit where Tname='"+SqlQuote(tbname)+"' and employee='"+SqlQuote(Session["Name"].ToString())+"'";
+			string strSql="select * from StarCRM_limit where Tname='"+SqlQuote(tbname)+"' and employee='"+SqlQuote(Session["Name"].ToString())+"'";
 			try
 			{
-				objR=myado.ExecuteRead(slect);
+				objR=myado.ExecuteRead(strSql);
 				// The loop ends when Read returns false, so an empty result leaves DataGrid6
 				// unchanged.
 				while(objR.Read())
@@ -454,10 +454,10 @@ namespace EldaRen.infopath
 			ADOHelper myado = new ADOHelper();
 		
 			System.Data.OleDb.OleDbDataReader objR= null;
-			string slect="select * from StarCRM_limit where Tname='"+SqlQuote(tbname)+"' and employee='"+SqlQuote(Session["Name"].ToString())+"'";
+			string strSql="select * from StarCRM_limit where Tname='"+SqlQuote(tbname)+"' and employee='"+SqlQuote(Session["Name"].ToString())+"'";
 			try
 			{
-				objR=myado.ExecuteRead(slect);
+				objR=myado.ExecuteRead(strSql);
 				// Any number of matching rows can hide any number of columns. With all 38 codes
 				// stored, every column from index 3 to 40 is hidden.
 				while(objR.Read())

@@ -487,7 +487,7 @@ namespace EldaRen.infopath
 				{
 					for (int k = 0; k < 38; k++)
 					{
-						string n = k < 13 ? f[k] : (k < 34 ? (k - 8).ToString() : (k - 3).ToString());
+						string n = k < f.Length ? f[k] : (k < 34 ? (k - 8).ToString() : (k - 3).ToString());
 						bool lu = n.StartsWith("lu");
 						DataGridColumn col = g.Columns[k + 3];
 						col.HeaderText = dr["c" + n].ToString();
