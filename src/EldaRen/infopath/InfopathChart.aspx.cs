@@ -187,20 +187,20 @@ namespace EldaRen.infopath
 			if (DropDownList1.SelectedIndex==0)
 			   drawimg(); //柱状图			 
 			if (DropDownList1.SelectedIndex==1)
-				dw1();//饼状图
+				drawpie();//饼状图
 			if (DropDownList1.SelectedIndex==2)
-				dw2();//折线图
+				drawline();//折线图
 			if (DropDownList1.SelectedIndex==3)
-				dw3();//面积图 
+				drawarea();//面积图 
 			if (DropDownList1.SelectedIndex==4)
-				dw4();//雷达图
+				drawradar();//雷达图
 			
 		}
 
 		/// <summary>
 		/// Draws the same grouped query as a 3D pie with a legend and a percentage for each slice.
 		/// </summary>
-		private void dw1()
+		private void drawpie()
 		{
 			if (!QueryNamesValid())
 				return;
@@ -273,7 +273,7 @@ namespace EldaRen.infopath
 		/// <summary>
 		/// Draws the grouped query as a 3D line, with one x position per label.
 		/// </summary>
-		private void dw2()		{
+		private void drawline()		{
 									
 			if (!QueryNamesValid())
 				return;
@@ -337,7 +337,7 @@ namespace EldaRen.infopath
 		/// <summary>
 		/// Draws the grouped query as a 3D area, with one x position per label.
 		/// </summary>
-		private void dw3()
+		private void drawarea()
 		{  
 			if (!QueryNamesValid())
 				return;
@@ -402,7 +402,7 @@ namespace EldaRen.infopath
 		/// Draws the grouped query as a radar area. Each label becomes one spoke, in query row
 		/// order.
 		/// </summary>
-		private void dw4()
+		private void drawradar()
 		{    		
 			if (!QueryNamesValid())
 				return;
