@@ -333,7 +333,7 @@ namespace EldaRen.infopath
 		private void InitializeComponent()
 		{    
 			this.Button1.Click += new System.EventHandler(this.Button1_Click);
-			this.Btsearch.Click+= new System.EventHandler(this.Button2_Click);
+			this.Btsearch.Click+= new System.EventHandler(this.Btsearch_Click);
 			this.DataGrid1.PageIndexChanged+=new System.Web.UI.WebControls.DataGridPageChangedEventHandler(this.DataGrid1_PageIndexChanged);
 			this.Load += new System.EventHandler(this.Page_Load);
 
@@ -370,7 +370,7 @@ namespace EldaRen.infopath
 			Response.Redirect("../include/PrintInfoWord.aspx");
 		}
 
-		private void Button2_Click(object sender, System.EventArgs e)
+		private void Btsearch_Click(object sender, System.EventArgs e)
 		{
 			BindDbGrid(Request.QueryString["id"]);
 		}

@@ -70,16 +70,16 @@ namespace EldaRen.infopath{
 		#endregion
 
 		#region 绑定
-		private void BindDbGrid(string i)
+		private void BindDbGrid(string kind)
 		{
 		string mySql="select * from StarCRM_Offic where DeleteFlag='N' ";
 		if(Employee.Employee.getstring("Otype",Convert.ToInt32(Session["EmployeeCode"]))=="*")
 		{}else
 		mySql=mySql+" and Otype like '%"+Employee.Employee.getstring("Otype",Convert.ToInt32(Session["EmployeeCode"]))+"%'";
 
-		if(i=="1")mySql=mySql+"and (Audier IS null) and (Traner IS null) and (Apprer IS null) and (Saver IS null) ";
-		if(i=="2")mySql=mySql+"and  ((Audier IS not null) or (Traner IS not null) or (Apprer IS not null)) and (Saver IS null or saver='') ";
-		if(i=="3")mySql=mySql+"and (Saver IS not null and saver!='') ";
+		if(kind=="1")mySql=mySql+"and (Audier IS null) and (Traner IS null) and (Apprer IS null) and (Saver IS null) ";
+		if(kind=="2")mySql=mySql+"and  ((Audier IS not null) or (Traner IS not null) or (Apprer IS not null)) and (Saver IS null or saver='') ";
+		if(kind=="3")mySql=mySql+"and (Saver IS not null and saver!='') ";
 		System.Data.DataSet myDs;WebHelp.ADOHelper ado;
 		if (Txtsearch.Text!="")
 		{string kw=Txtsearch.Text.Replace("'","''");

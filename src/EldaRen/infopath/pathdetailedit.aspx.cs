@@ -668,13 +668,13 @@ namespace EldaRen.infopath
 			strSQL = "select * from  StarCRM_calc where  tname='"+Session["id"].ToString()+"Detail'";
 			ADOHelper adoObj = new ADOHelper();
 			System.Data.OleDb.OleDbDataReader dr=adoObj.ExecuteRead(strSQL);
-			string xx="<script>";
+			string script="<script>";
 			while (dr.Read())
 			{
-				xx=xx+" window.document.Form1."+dr["cname"].ToString()+".value = eval("+dr["seval"].ToString().Replace("[","eval(document.Form1.").Replace("]",".value)")+");";
+				script=script+" window.document.Form1."+dr["cname"].ToString()+".value = eval("+dr["seval"].ToString().Replace("[","eval(document.Form1.").Replace("]",".value)")+");";
 			}
-			xx=xx+"</script>";
-			this.RegisterStartupScript("clientScript", xx);  
+			script=script+"</script>";
+			this.RegisterStartupScript("clientScript", script);  
 			adoObj.DisposeD();
 			dr.Close();
 		}
