@@ -109,7 +109,7 @@ namespace EldaRen.infopath
 		}
 		
 		/// <summary>
-		/// 设计器支持所required的方法 - 不要使用代码编辑器修改
+		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
 		/// 此方法的内容。
 		/// </summary>
 		private void InitializeComponent()
