@@ -198,7 +198,7 @@ namespace EldaRen.Include
 
 		private void Datagridcode_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			int id = (int) DataGridcode.DataKeys[(int) e.Item.ItemIndex];
+			int id = (int) DataGridcode.DataKeys[e.Item.ItemIndex];
 			string tname=((TextBox) e.Item.Cells[2].Controls[0]).Text;
 			string tc=((TextBox) e.Item.Cells[3].Controls[0]).Text;
 			string startwith=((TextBox) e.Item.Cells[4].Controls[0]).Text;
@@ -268,7 +268,7 @@ namespace EldaRen.Include
 
 		private void DataGrid1_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			int id = (int) DataGrid1.DataKeys[(int) e.Item.ItemIndex];
+			int id = (int) DataGrid1.DataKeys[e.Item.ItemIndex];
 			string name=((TextBox) e.Item.Cells[2].Controls[0]).Text;
 			string info=((TextBox) e.Item.Cells[3].Controls[0]).Text;
 			
@@ -322,7 +322,7 @@ namespace EldaRen.Include
 
 		private void Datagrid2_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			int id = (int) Datagrid2.DataKeys[(int) e.Item.ItemIndex];
+			int id = (int) Datagrid2.DataKeys[e.Item.ItemIndex];
 			string tname=((TextBox) e.Item.Cells[2].Controls[0]).Text;
 			string tc=((TextBox) e.Item.Cells[3].Controls[0]).Text;
 			
@@ -509,7 +509,7 @@ namespace EldaRen.Include
 
 		private void DataGridDefault_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			int id = (int) DataGridDefault.DataKeys[(int) e.Item.ItemIndex];
+			int id = (int) DataGridDefault.DataKeys[e.Item.ItemIndex];
 			string tname=((TextBox) e.Item.Cells[2].Controls[0]).Text;
 			string tc=((TextBox) e.Item.Cells[3].Controls[0]).Text;
 			string DefaultValue=((TextBox) e.Item.Cells[4].Controls[0]).Text;

@@ -126,7 +126,7 @@ namespace EldaRen.Include
 		/// </summary>
 		private void DataGrid1_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			int nid = (int)DataGrid1.DataKeys[(int)e.Item.ItemIndex];
+			int nid = (int)DataGrid1.DataKeys[e.Item.ItemIndex];
 			string sdtitle = ((TextBox)e.Item.Cells[2].Controls[0]).Text;
 			string smt = ((TextBox)e.Item.Cells[3].Controls[0]).Text;
 			string ssf = ((TextBox)e.Item.Cells[5].Controls[0]).Text;
