@@ -125,7 +125,7 @@ namespace EldaRen.Include
 			this.Button6.Click += new System.EventHandler(this.Button6_Click);
 			this.Button9.Click += new System.EventHandler(this.Button9_Click);
 			this.Button8.Click += new System.EventHandler(this.Button8_Click);
-			this.DataGridLimitTime.DeleteCommand += new DataGridCommandEventHandler(this.Datagrid3_DeleteCommand);
+			this.DataGridLimitTime.DeleteCommand += new DataGridCommandEventHandler(this.DataGridLimitTime_DeleteCommand);
 			this.Load += new System.EventHandler(this.Page_Load);
 
 		}
@@ -552,7 +552,7 @@ namespace EldaRen.Include
 			DataGridLimitTime.DataBind(); 
 		}
 
-		private void Datagrid3_DeleteCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
+		private void DataGridLimitTime_DeleteCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
 			WebHelp.ADOHelper MyADOHelper= new WebHelp.ADOHelper();  
 			int id = System.Convert.ToInt32(e.Item.Cells[0].Text);
