@@ -129,9 +129,9 @@ namespace EldaRen.Include
 			int nid = (int)DataGrid1.DataKeys[e.Item.ItemIndex];
 			string sdtitle = ((TextBox)e.Item.Cells[2].Controls[0]).Text;
 			string smt = ((TextBox)e.Item.Cells[3].Controls[0]).Text;
-			string ssf = ((TextBox)e.Item.Cells[5].Controls[0]).Text;
+			string smf = ((TextBox)e.Item.Cells[5].Controls[0]).Text;
 			string sdt = ((TextBox)e.Item.Cells[4].Controls[0]).Text;
-			string ssd = ((TextBox)e.Item.Cells[6].Controls[0]).Text;
+			string sdf = ((TextBox)e.Item.Cells[6].Controls[0]).Text;
 			// A non-numeric order value is refused here, before anything is written.
 			int  nord;
 			if(!int.TryParse(((TextBox)e.Item.Cells[7].Controls[0]).Text, out nord))
@@ -144,9 +144,9 @@ namespace EldaRen.Include
 			string cmdstr = "UPDATE StarCRM_Link SET dtitle = '" + sdtitle.Replace("'", "''") + "', ";
 			cmdstr = cmdstr + "mt ='" + smt.Replace("'", "''") + "',";
 			cmdstr = cmdstr + "dt ='" + sdt.Replace("'", "''") + "',";
-			cmdstr = cmdstr + "mf ='" + ssf.Replace("'", "''") + "',";
+			cmdstr = cmdstr + "mf ='" + smf.Replace("'", "''") + "',";
 			cmdstr = cmdstr + "ord =" + nord + ",";
-			cmdstr = cmdstr + "df ='"  + ssd.Replace("'", "''") + "'" ;
+			cmdstr = cmdstr + "df ='"  + sdf.Replace("'", "''") + "'" ;
 			cmdstr = cmdstr + "where id = " + nid + "" ;
 			ADOHelper myConn = new ADOHelper();
 			myConn.ExecuteUpdate(cmdstr);
