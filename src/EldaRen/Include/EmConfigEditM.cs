@@ -176,9 +176,9 @@ namespace EldaRen.Include
 		private void AddData(string Melvovex_StarCRM_Name,string Melvovex_StarCRM_Ctype,double Melvovex_StarCRM_Num,string Melvovex_StarCRM_Info,string DeleteFlag)
 		{
 			ADOHelper CnnDB=new ADOHelper();
-			string   StrSelect;
-			StrSelect="insert into Melvovex_StarCRM_MConfig(Melvovex_StarCRM_Name,Melvovex_StarCRM_Ctype,Melvovex_StarCRM_Num,Melvovex_StarCRM_Info,DeleteFlag) values ('"+SqlText(Melvovex_StarCRM_Name)+"','"+SqlText(Melvovex_StarCRM_Ctype)+"',"+Melvovex_StarCRM_Num+",'"+SqlText(Melvovex_StarCRM_Info)+"','"+SqlText(DeleteFlag)+"')";
-			CnnDB.ExecuteUpdate(StrSelect);
+			string   StrSql;
+			StrSql="insert into Melvovex_StarCRM_MConfig(Melvovex_StarCRM_Name,Melvovex_StarCRM_Ctype,Melvovex_StarCRM_Num,Melvovex_StarCRM_Info,DeleteFlag) values ('"+SqlText(Melvovex_StarCRM_Name)+"','"+SqlText(Melvovex_StarCRM_Ctype)+"',"+Melvovex_StarCRM_Num+",'"+SqlText(Melvovex_StarCRM_Info)+"','"+SqlText(DeleteFlag)+"')";
+			CnnDB.ExecuteUpdate(StrSql);
 			CnnDB.DisposeD();
 			Msg.Text="已成功添加记录";
 		}
@@ -186,10 +186,10 @@ namespace EldaRen.Include
 		private void EditData(int Melvovex_StarCRM_Id,string Melvovex_StarCRM_Name,string Melvovex_StarCRM_Ctype,double Melvovex_StarCRM_Num,string Melvovex_StarCRM_Info,string DeleteFlag)
 		{
 			ADOHelper CnnDB=new ADOHelper();
-			string   StrSelect;
-			StrSelect="update Melvovex_StarCRM_MConfig set Melvovex_StarCRM_Name='"+SqlText(Melvovex_StarCRM_Name)+"',Melvovex_StarCRM_Ctype='"+SqlText(Melvovex_StarCRM_Ctype)+"',Melvovex_StarCRM_Num="+Melvovex_StarCRM_Num+",Melvovex_StarCRM_Info='"+SqlText(Melvovex_StarCRM_Info)+"',DeleteFlag='"+SqlText(DeleteFlag)+"' where Melvovex_StarCRM_Id="+Melvovex_StarCRM_Id+"";
+			string   StrSql;
+			StrSql="update Melvovex_StarCRM_MConfig set Melvovex_StarCRM_Name='"+SqlText(Melvovex_StarCRM_Name)+"',Melvovex_StarCRM_Ctype='"+SqlText(Melvovex_StarCRM_Ctype)+"',Melvovex_StarCRM_Num="+Melvovex_StarCRM_Num+",Melvovex_StarCRM_Info='"+SqlText(Melvovex_StarCRM_Info)+"',DeleteFlag='"+SqlText(DeleteFlag)+"' where Melvovex_StarCRM_Id="+Melvovex_StarCRM_Id+"";
 
-			CnnDB.ExecuteUpdate(StrSelect);
+			CnnDB.ExecuteUpdate(StrSql);
 			Msg.Text="已成功修改记录";
 			CnnDB.DisposeD();
 		}
