@@ -89,7 +89,7 @@ namespace EldaRen.Include
 
 		private void DataGrid1_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			int type=(int)DataGrid1.DataKeys[e.Item.ItemIndex] ;
+			int id=(int)DataGrid1.DataKeys[e.Item.ItemIndex] ;
 			string fname=((TextBox) e.Item.Cells[2].Controls[0]).Text;
 			string tname=((TextBox) e.Item.Cells[3].Controls[0]).Text;
 			string fc =((TextBox) e.Item.Cells[4].Controls[0]).Text;
@@ -103,7 +103,7 @@ namespace EldaRen.Include
 			strSel = strSel + "tc ='" +  tc.Replace("'", "''") +  "'";
 		
 			WebHelp.ADOHelper adoh;
-			strSel = strSel + "where id = "  +  type + "";
+			strSel = strSel + "where id = "  +  id + "";
 			adoh = new WebHelp.ADOHelper();
 			
 			adoh.ExecuteUpdate(strSel);
