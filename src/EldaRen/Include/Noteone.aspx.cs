@@ -156,9 +156,9 @@ namespace EldaRen.Include
 				objR.Close();
 				adoh.DisposeD();
 			}
-			catch(Exception eeee)
+			catch(Exception ex)
 			{
-				Msg.Text=eeee.Message.ToString();
+				Msg.Text=ex.Message.ToString();
 			}
 		}
 
