@@ -125,7 +125,7 @@ namespace EldaRen.Include
 			this.Button6.Click += new System.EventHandler(this.Button6_Click);
 			this.Button9.Click += new System.EventHandler(this.Button9_Click);
 			this.Button8.Click += new System.EventHandler(this.Button8_Click);
-			this.DataGridLimitTime.DeleteCommand += new DataGridCommandEventHandler(this.Datagrid3_DeleteCommand);
+			this.DataGridLimitTime.DeleteCommand += new DataGridCommandEventHandler(this.DataGridLimitTime_DeleteCommand);
 			this.Load += new System.EventHandler(this.Page_Load);
 
 		}
@@ -198,7 +198,7 @@ namespace EldaRen.Include
 
 		private void Datagridcode_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			int id = (int) DataGridcode.DataKeys[(int) e.Item.ItemIndex];
+			int id = (int) DataGridcode.DataKeys[e.Item.ItemIndex];
 			string tname=((TextBox) e.Item.Cells[2].Controls[0]).Text;
 			string tc=((TextBox) e.Item.Cells[3].Controls[0]).Text;
 			string startwith=((TextBox) e.Item.Cells[4].Controls[0]).Text;
@@ -268,7 +268,7 @@ namespace EldaRen.Include
 
 		private void DataGrid1_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			int id = (int) DataGrid1.DataKeys[(int) e.Item.ItemIndex];
+			int id = (int) DataGrid1.DataKeys[e.Item.ItemIndex];
 			string name=((TextBox) e.Item.Cells[2].Controls[0]).Text;
 			string info=((TextBox) e.Item.Cells[3].Controls[0]).Text;
 			
@@ -322,7 +322,7 @@ namespace EldaRen.Include
 
 		private void Datagrid2_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			int id = (int) Datagrid2.DataKeys[(int) e.Item.ItemIndex];
+			int id = (int) Datagrid2.DataKeys[e.Item.ItemIndex];
 			string tname=((TextBox) e.Item.Cells[2].Controls[0]).Text;
 			string tc=((TextBox) e.Item.Cells[3].Controls[0]).Text;
 			
@@ -509,7 +509,7 @@ namespace EldaRen.Include
 
 		private void DataGridDefault_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			int id = (int) DataGridDefault.DataKeys[(int) e.Item.ItemIndex];
+			int id = (int) DataGridDefault.DataKeys[e.Item.ItemIndex];
 			string tname=((TextBox) e.Item.Cells[2].Controls[0]).Text;
 			string tc=((TextBox) e.Item.Cells[3].Controls[0]).Text;
 			string DefaultValue=((TextBox) e.Item.Cells[4].Controls[0]).Text;
@@ -552,7 +552,7 @@ namespace EldaRen.Include
 			DataGridLimitTime.DataBind(); 
 		}
 
-		private void Datagrid3_DeleteCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
+		private void DataGridLimitTime_DeleteCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
 			WebHelp.ADOHelper MyADOHelper= new WebHelp.ADOHelper();  
 			int id = System.Convert.ToInt32(e.Item.Cells[0].Text);
