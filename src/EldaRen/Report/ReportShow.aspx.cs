@@ -228,7 +228,6 @@ namespace EldaRen.Report
 				while(myreader.Read())
 				{
 					c1.Text=myreader["c1"].ToString(); 
-					c1.Text=myreader["c1"].ToString();
 					c2.Text=myreader["c2"].ToString(); 
 					c3.Text=myreader["c3"].ToString(); 
 					c4.Text=myreader["c4"].ToString(); 
