@@ -359,7 +359,7 @@ namespace EldaRen.Include
 			}
 			catch(Exception e)
 			{
-				Msg.Text=e.Message.ToString();
+				Msg.Text=e.Message;
 			}
 		}
 		private void ReadDataSMTP()
@@ -381,7 +381,7 @@ namespace EldaRen.Include
 			}
 			catch(Exception e)
 			{
-				Msg.Text=e.Message.ToString();
+				Msg.Text=e.Message;
 			}
 		}
 

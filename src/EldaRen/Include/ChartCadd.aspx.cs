@@ -105,7 +105,7 @@ namespace EldaRen.Include
 			}
 			catch( System.Exception ex )
 			{
-				Msg.Text=ex.Message.ToString();
+				Msg.Text=ex.Message;
 			}
 		}
 

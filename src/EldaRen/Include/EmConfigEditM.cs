@@ -148,7 +148,7 @@ namespace EldaRen.Include
 			}
 			catch(Exception e1)
 			{
-				Msg.Text = e1.Message.ToString();
+				Msg.Text = e1.Message;
 			}
 		}
 
@@ -168,7 +168,7 @@ namespace EldaRen.Include
 			}
 			catch(Exception e5)
 			{
-				Msg.Text = e5.Message.ToString();
+				Msg.Text = e5.Message;
 
 			}
 		}

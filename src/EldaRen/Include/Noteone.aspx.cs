@@ -158,7 +158,7 @@ namespace EldaRen.Include
 			}
 			catch(Exception ex)
 			{
-				Msg.Text=ex.Message.ToString();
+				Msg.Text=ex.Message;
 			}
 		}
 

@@ -277,7 +277,7 @@ namespace EldaRen.Include
 			}
 			catch(Exception ss)
 			{
-				Msg.Text =ss.Message.ToString();
+				Msg.Text =ss.Message;
 			}
 			finally
 			{

@@ -205,7 +205,7 @@ namespace EldaRen.Report
 			}
 			catch(Exception ex)
 			{
-				Msg.Text=ex.Message.ToString();
+				Msg.Text=ex.Message;
 			}
 			finally
 			{
@@ -287,7 +287,7 @@ namespace EldaRen.Report
 			}
 			catch(Exception ex)
 			{
-				Msg.Text=ex.Message.ToString();
+				Msg.Text=ex.Message;
 			}
 			finally
 			{

@@ -44,7 +44,7 @@ namespace EldaRen.Report
                 }
                 catch (Exception ex)
                 {
-                    Msg.Text = ex.Message.ToString();
+                    Msg.Text = ex.Message;
                 }
             }
         }
