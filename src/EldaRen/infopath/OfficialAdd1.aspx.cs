@@ -90,7 +90,7 @@ namespace EldaRen.infopath
 			}
 			catch (Exception ex)
 			{
-				this.Msg.Text=ex.Message.ToString();
+				this.Msg.Text=ex.Message;
 			}
 		}
 		

@@ -88,7 +88,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 			}
 			catch(Exception E)
 			{
-				Msg.Text=E.Message.ToString();
+				Msg.Text=E.Message;
 			}
 }
 //归档日期
@@ -109,7 +109,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 			}
 			catch(Exception E)
 			{
-				Msg.Text=E.Message.ToString();
+				Msg.Text=E.Message;
 			}
 }
 //归档类目
@@ -130,7 +130,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 			}
 			catch(Exception E)
 			{
-				Msg.Text=E.Message.ToString();
+				Msg.Text=E.Message;
 			}
 }
 
@@ -201,7 +201,7 @@ string sql="SELECT c.Wsdn_StarCRM_Name FROM Wsdn_StarCRM_ConfigType t INNER JOIN
 				}
 			}
 			catch(Exception E){
-				Msg.Text = E.Message.ToString();
+				Msg.Text = E.Message;
 			}
 			finally{
 				if(dr1!=null)dr1.Close();if(ado!=null)ado.DisposeD();

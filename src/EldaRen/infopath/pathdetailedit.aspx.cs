@@ -307,7 +307,7 @@ namespace EldaRen.infopath
 			}
 			catch(Exception er)
 			{
-				Msg.Text=er.Message.ToString();
+				Msg.Text=er.Message;
 			}
 			finally
 			{
@@ -527,7 +527,7 @@ namespace EldaRen.infopath
 			}
 			catch(Exception e)
 			{
-				Msg.Text=e.Message.ToString();
+				Msg.Text=e.Message;
 			}
 		}
 
@@ -689,7 +689,7 @@ namespace EldaRen.infopath
 			}
 			catch(Exception er)
 			{
-				Msg.Text=er.Message.ToString();
+				Msg.Text=er.Message;
 			}
 		}
 
@@ -772,7 +772,7 @@ namespace EldaRen.infopath
 			}
 			catch(Exception e)
 			{
-				Msg.Text=e.Message.ToString();
+				Msg.Text=e.Message;
 			}
 		}
 		
@@ -873,7 +873,7 @@ namespace EldaRen.infopath
 			}
 			catch(Exception e)
 			{
-				Msg.Text=e.Message.ToString();
+				Msg.Text=e.Message;
 			}
 		}
 		
@@ -906,7 +906,7 @@ namespace EldaRen.infopath
 			}
 			catch(Exception e)
 			{
-				Msg.Text=e.Message.ToString();
+				Msg.Text=e.Message;
 			}
 		}
 
