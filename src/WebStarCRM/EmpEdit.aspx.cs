@@ -313,7 +313,7 @@ namespace WebStarCRM
 			}
 			catch (Exception e)
 			{
-				Msg.Text = e.Message.ToString();
+				Msg.Text = e.Message;
 			}
 			finally
 			{
@@ -1054,7 +1054,7 @@ namespace WebStarCRM
 			}
 			catch (Exception e)
 			{
-				Msg.Text = e.Message.ToString();		//显示错误信息
+				Msg.Text = e.Message;		//显示错误信息
 			}	
 		}
 

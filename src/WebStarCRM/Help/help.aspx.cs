@@ -46,7 +46,7 @@ namespace WebStarCRM.Help
 			dr.Close();
 			}catch(Exception ex)
 			{
-				msg.Text=ex.Message.ToString();
+				msg.Text=ex.Message;
 			}
 		}
 		#region Web 窗体设计器生成的代码

@@ -112,7 +112,7 @@ namespace WebStarCRM.Help
 			}
 			catch(Exception ex)
 			{
-				msg.Text=ex.Message.ToString();
+				msg.Text=ex.Message;
 			}
 		}
 

@@ -63,7 +63,7 @@ namespace WebStarCRM.Include
 			}
 			catch(Exception e)
 			{
-				this.Label2.Text = e.Message.ToString()+StrSelect;
+				this.Label2.Text = e.Message+StrSelect;
 				return false;
 			}
 		}

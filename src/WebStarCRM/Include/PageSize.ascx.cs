@@ -124,7 +124,7 @@ namespace WebStarCRM.Include
 			}
 			catch(Exception ee)
 			{
-				Msg.Text=ee.Message.ToString()+strSql;
+				Msg.Text=ee.Message+strSql;
 				return false;
 			}
 		}

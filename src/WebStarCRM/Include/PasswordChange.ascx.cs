@@ -55,7 +55,7 @@ namespace WebStarCRM.Include
 
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
-			if(TextBox1.Text.ToString().Length<3)
+			if(TextBox1.Text.Length<3)
 				Msg.Text="您设置的密码必须大于3位";
 			else if(TextBox1.Text==TextBox2.Text) 
 				ResetPw(Convert.ToInt32(Label4.Text),TextBox1.Text);

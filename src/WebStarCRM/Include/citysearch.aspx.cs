@@ -129,7 +129,7 @@ namespace WebStarCRM.Include
 			}
 			catch( System.Exception ex )
 			{
-				Msg.Text=ex.Message.ToString();
+				Msg.Text=ex.Message;
 			}
 		}
 
