@@ -103,7 +103,7 @@ namespace EldaRen.infopath{
 			{
 				System.Web.UI.WebControls.CheckBox cb=(System.Web.UI.WebControls.CheckBox)DataGrid1.Items[i].FindControl("ChkDelete");
 				System.Web.UI.WebControls.TextBox mtb=(System.Web.UI.WebControls.TextBox)DataGrid1.Items[i].FindControl("TextBox1");
-				if(cb.Checked) DoDelete(Convert.ToInt32(mtb.CssClass.ToString()),"Y");
+				if(cb.Checked) DoDelete(Convert.ToInt32(mtb.CssClass),"Y");
 			}
 			BindDbGrid(Li.Text);
 		}

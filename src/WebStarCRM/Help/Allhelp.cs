@@ -181,7 +181,7 @@ namespace WebStarCRM.Help
 				TextBox txtid =(TextBox)DataGrid1.Items[i].FindControl("TextBox1");
 				if(cb.Checked)
 				{
-					DoDelete(Convert.ToInt32(txtid.CssClass.ToString()),"Y");
+					DoDelete(Convert.ToInt32(txtid.CssClass),"Y");
 					deleted++;
 				}
 			}

@@ -186,7 +186,7 @@ namespace WebStarCRM.Office
 			{
 				CheckBox chkDelete = (CheckBox) DataGrid1.Items[i].FindControl("ChkDelete");
 				TextBox txtid= (TextBox) DataGrid1.Items[i].FindControl("TextBox1");
-				if(chkDelete.Checked)	{ DoDelete(Convert.ToInt32(txtid.CssClass.ToString()),"Y"); deleted++; }
+				if(chkDelete.Checked)	{ DoDelete(Convert.ToInt32(txtid.CssClass),"Y"); deleted++; }
 			}
 			if(deleted==DataGrid1.Items.Count && DataGrid1.CurrentPageIndex>0) DataGrid1.CurrentPageIndex--;
 			BindDbGrid(Wsdn_StarCRM_Name.Text,Wsdn_StarCRM_Uploader.Text,Wsdn_StarCRM_Prior.Text,Wsdn_StarCRM_Class.Text);

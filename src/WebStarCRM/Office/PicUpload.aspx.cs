@@ -236,12 +236,12 @@ namespace WebStarCRM.Office
 
                 if (cktest.Checked == true)
                 {
-                    DoDelete(Convert.ToInt32(Ntest.CssClass.ToString()), "Y");
+                    DoDelete(Convert.ToInt32(Ntest.CssClass), "Y");
                     deleted++;
                 }
                 else
                 {
-                    DoDelete(Convert.ToInt32(Ntest.CssClass.ToString()), "N");
+                    DoDelete(Convert.ToInt32(Ntest.CssClass), "N");
                 }
             }
             if (deleted == DataGrid1.Items.Count && DataGrid1.CurrentPageIndex > 0) DataGrid1.CurrentPageIndex--;
