@@ -146,19 +146,19 @@ namespace CydaNex.include {
 
 		private void AddData(string Melvovex_StarCRM_Name,string Melvovex_StarCRM_Ctype,double Melvovex_StarCRM_Num,string Melvovex_StarCRM_Info,string DeleteFlag) {
 			ADOHelper CnnDB=new ADOHelper();
-			string   StrSelect;
-			StrSelect="insert into Wsdn_StarCRM_Config(Wsdn_StarCRM_Name,Wsdn_StarCRM_Ctype,Wsdn_StarCRM_Num,Wsdn_StarCRM_Info,DeleteFlag) values ('"+SqlText(Melvovex_StarCRM_Name)+"','"+SqlText(Melvovex_StarCRM_Ctype)+"',"+Melvovex_StarCRM_Num+",'"+SqlText(Melvovex_StarCRM_Info)+"','"+SqlText(DeleteFlag)+"')";
-			CnnDB.ExecuteUpdate(StrSelect);
+			string   StrSql;
+			StrSql="insert into Wsdn_StarCRM_Config(Wsdn_StarCRM_Name,Wsdn_StarCRM_Ctype,Wsdn_StarCRM_Num,Wsdn_StarCRM_Info,DeleteFlag) values ('"+SqlText(Melvovex_StarCRM_Name)+"','"+SqlText(Melvovex_StarCRM_Ctype)+"',"+Melvovex_StarCRM_Num+",'"+SqlText(Melvovex_StarCRM_Info)+"','"+SqlText(DeleteFlag)+"')";
+			CnnDB.ExecuteUpdate(StrSql);
 			CnnDB.DisposeD();
 			Msg.Text="已成功添加记录";
 		}
 
 		private void EditData(int Melvovex_StarCRM_Id,string Melvovex_StarCRM_Name,string Melvovex_StarCRM_Ctype,double Melvovex_StarCRM_Num,string Melvovex_StarCRM_Info,string DeleteFlag) {
 			ADOHelper CnnDB=new ADOHelper();
-			string   StrSelect;
-			StrSelect="update Wsdn_StarCRM_Config set Wsdn_StarCRM_Name='"+SqlText(Melvovex_StarCRM_Name)+"',Wsdn_StarCRM_Ctype='"+SqlText(Melvovex_StarCRM_Ctype)+"',Wsdn_StarCRM_Num="+Melvovex_StarCRM_Num+",Wsdn_StarCRM_Info='"+SqlText(Melvovex_StarCRM_Info)+"',DeleteFlag='"+SqlText(DeleteFlag)+"' where Wsdn_StarCRM_Id="+Melvovex_StarCRM_Id+"";
+			string   StrSql;
+			StrSql="update Wsdn_StarCRM_Config set Wsdn_StarCRM_Name='"+SqlText(Melvovex_StarCRM_Name)+"',Wsdn_StarCRM_Ctype='"+SqlText(Melvovex_StarCRM_Ctype)+"',Wsdn_StarCRM_Num="+Melvovex_StarCRM_Num+",Wsdn_StarCRM_Info='"+SqlText(Melvovex_StarCRM_Info)+"',DeleteFlag='"+SqlText(DeleteFlag)+"' where Wsdn_StarCRM_Id="+Melvovex_StarCRM_Id+"";
 
-			CnnDB.ExecuteUpdate(StrSelect);
+			CnnDB.ExecuteUpdate(StrSql);
 			Msg.Text="已成功修改记录";
 			CnnDB.DisposeD();
 		}

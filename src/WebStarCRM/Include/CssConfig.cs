@@ -52,18 +52,18 @@ namespace WebStarCRM.Include
 		}
 		private bool EditCss(string css)
 		{
-			string   StrSelect="";
-			StrSelect="UPDATE [Wsdn_StarCRM_Employee]  set Css='"+(css==null?css:css.Replace("'","''"))+"' where Wsdn_StarCRM_Id="+Session["EmployeeCode"];
+			string   StrSql="";
+			StrSql="UPDATE [Wsdn_StarCRM_Employee]  set Css='"+(css==null?css:css.Replace("'","''"))+"' where Wsdn_StarCRM_Id="+Session["EmployeeCode"];
 			ADOHelper CnnDB =new ADOHelper();
 			try
 			{
-				CnnDB.ExecuteUpdate(StrSelect);
+				CnnDB.ExecuteUpdate(StrSql);
 				this.Label2.Text ="已成功修改记录";
 				return true;
 			}
 			catch(Exception e)
 			{
-				this.Label2.Text = e.Message+StrSelect;
+				this.Label2.Text = e.Message+StrSql;
 				return false;
 			}
 		}
